@@ -1,0 +1,31 @@
+using System.Data.SqlClient;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using CrystalDecisions.Windows.Forms;
+
+namespace BelveDor.FormRpt
+{
+	public partial class RptDialog : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Parameterless callback type.
+		/// </summary>
+		private delegate void MyDelegate();
+
+		/// <summary>
+		/// Values are positions in the status-bar panel order, so reordering panels means
+		/// reordering these.
+		/// </summary>
+		public enum enmPanelIndex
+		{ 
+			eDisplayText,
+			eFAYear,
+			eBranchName,
+			eServerName,
+			eDatabase,
+			eUserName,
+			eProgressBar,
+			eDateTime
+		}
+	}
+}
