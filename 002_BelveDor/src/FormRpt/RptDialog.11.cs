@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using CrystalDecisions.Windows.Forms;
 
 namespace BelveDor.FormRpt
 {

@@ -3,18 +3,12 @@
 using System;
 using System.Windows.Forms;
 using BelveDor.Classes;
-using JAYA.VB.RDC;
 using ADODB;
 using CrystalDecisions.CrystalReports;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.ReportSource;
 
-using Excel = Microsoft.Office.Interop.Excel;
 using JAYA.VB;
 using Microsoft.VisualBasic.Compatibility.VB6;
-using BelveDor.Reports.Form24Q;
-using BelveDor.Reports.Form27Q;
 using BelveDor.Reports.MasterListing;
 
 #endregion

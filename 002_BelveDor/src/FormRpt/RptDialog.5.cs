@@ -2,11 +2,9 @@
 using System;
 using System.Windows.Forms;
 //
-using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 //
 using BelveDor.Reports;
-using BelveDor.FormCtrl;
 using BelveDor.Classes;
 #endregion
 

@@ -2,9 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Windows.Forms;
 using DGControl;
-using JAYA.VB.Microsoft.VisualBasic;
 using BelveDor.Classes;
 
 namespace BelveDor.FormRpt

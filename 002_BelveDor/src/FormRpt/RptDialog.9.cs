@@ -4,10 +4,8 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.Compatibility.VB6;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 using BelveDor.Classes;
-using BelveDor.Rpts;
 using BelveDor.Reports.Transaction;
 
 namespace BelveDor.FormRpt

@@ -3,13 +3,8 @@ using System.Drawing;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
-using JCommLib;
-using BelveDorLib;
 using BelveDor.Classes;
 
-using BelveDorLib.Services;
-using BelveDor.Classes.Services;
-using BelveDor.DGControl.Components;
 
 namespace BelveDor.FormRpt
 {

@@ -353,29 +353,29 @@ namespace BelveDor.FormSys
 		//T R A N S A C T I O N___ST A R T 
 		private void mnuForm24Q_Click(object sender, System.EventArgs e)
 		{
-			// The form number is kept in a static field before the shared transaction form is
-			// created, because that form is the same for all four form types. The window title
-			// repeats the form number.
+			// The form number is kept in a static field before the transaction form is
+			// created; Form 24Q has its own form, 26Q, 27Q and 27EQ share TrnForm26Q1. The window
+			// title repeats the form number.
 			BelveDor.Classes.BelveDor.T_pFormNo = "24Q";
-			cmnService.J_ShowChildForm(new TrnTransactions(), this, "Form No. " + BelveDor.Classes.BelveDor.T_pFormNo);
+			cmnService.J_ShowChildForm(new TrnForm24Q(), this, "Form No. " + BelveDor.Classes.BelveDor.T_pFormNo);
 		}
 		
 		private void mnuForm26Q_Click(object sender, System.EventArgs e)
 		{
 			BelveDor.Classes.BelveDor.T_pFormNo = "26Q";
-			cmnService.J_ShowChildForm(new TrnTransactions(), this, "Form No. " + BelveDor.Classes.BelveDor.T_pFormNo);
+			cmnService.J_ShowChildForm(new TrnForm26Q1(), this, "Form No. " + BelveDor.Classes.BelveDor.T_pFormNo);
 		}
 
 		private void mnuForm27Q_Click(object sender, System.EventArgs e)
 		{
 			BelveDor.Classes.BelveDor.T_pFormNo = "27Q";
-			cmnService.J_ShowChildForm(new TrnTransactions(), this, "Form No. " + BelveDor.Classes.BelveDor.T_pFormNo);
+			cmnService.J_ShowChildForm(new TrnForm26Q1(), this, "Form No. " + BelveDor.Classes.BelveDor.T_pFormNo);
 		}
 
 		private void mnuForm27EQ_Click(object sender, System.EventArgs e)
 		{
 			BelveDor.Classes.BelveDor.T_pFormNo = "27EQ";
-			cmnService.J_ShowChildForm(new TrnTransactions(), this, "Form No. " + BelveDor.Classes.BelveDor.T_pFormNo);
+			cmnService.J_ShowChildForm(new TrnForm26Q1(), this, "Form No. " + BelveDor.Classes.BelveDor.T_pFormNo);
 		}
 		//T R A N S A C T I O N___E N D 
 		

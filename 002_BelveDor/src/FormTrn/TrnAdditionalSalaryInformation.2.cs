@@ -4,11 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 using BelveDor.Classes;
 using BelveDor.FormMst;
-using BelveDor.FormReport;
 using BelveDor.FormTrn;
-using BelveDor.FormOth;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 
 namespace BelveDor.FormTrn

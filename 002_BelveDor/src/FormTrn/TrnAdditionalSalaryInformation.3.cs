@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BelveDor.UI;
 using BelveDor.Classes;
 
 namespace BelveDor.FormTrn

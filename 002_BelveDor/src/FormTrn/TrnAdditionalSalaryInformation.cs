@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Resources;
 
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 
 using System.IO;
 using System.Management;

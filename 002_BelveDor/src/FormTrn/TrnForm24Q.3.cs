@@ -7,7 +7,6 @@ using System.Diagnostics;
 using ADODB;
 using BelveDor;
 using BelveDor.Classes;
-using BelveDor.DAL;
 using BelveDor.FormGen;
 
 namespace BelveDor.FormTrn

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BelveDor.Classes;
-using BelveDor.FormQry;
 using System.Data;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

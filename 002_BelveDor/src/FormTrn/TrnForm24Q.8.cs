@@ -3,8 +3,6 @@ using System.IO;
 using System.Drawing;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using BelveDor.GenData;
-using BelveDor.FormDef;
 using BelveDor.FormGen;
 using  BelveDor.Classes;
 

@@ -9,10 +9,6 @@ using System.Threading;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using JAYA;
-using ISTS.BusinessLayer;
-using ISTS.DataLayer;
-using BelveDor.BusinessLogic;
-using JVDotNet.BusinessLayer.FormGen;
 using VB6 = Microsoft.VisualBasic.Compatibility.VB6.Support;
 
 namespace BelveDor.FormTrn

@@ -10,18 +10,14 @@ using BelveDor.Classes;
 using ADODB;
 using DGControl;
 using BelveDor.FormMst;
-using BelveDor.FormMnu;
 using System.Windows.Forms.VisualStyles;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 using BelveDor.FormRpt;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using ZALVINOR.VB;
 #endregion
 namespace BelveDor.FormTrn
 {

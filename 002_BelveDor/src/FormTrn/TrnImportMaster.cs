@@ -8,12 +8,10 @@ using System.IO;
 
 using BelveDor.Classes;
 using BelveDor.FormRpt;
-using ZALVINOR.VB;
+using JAYA.VB;
 using DGControl;
 
-using CrystalDecisions.Shared;
 
-using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic.Compatibility.VB6;
 
 
