@@ -41,10 +41,9 @@ namespace BelveDor.Classes
         public static int T_pVersionType;
         public static string T_pVersionTypeMessage;
     }
-    public class CommonService
+    public partial class CommonService
     {
         public string J_ConvertMsAccessDatabasePath(string path, global::BelveDor.Classes.J_Colon colon) { return null; }
-        public string J_DateOperator() { return null; }
         public string J_Decode(string text) { return null; }
         public string J_Encode(string text) { return null; }
         public string J_GenerateDataGridViewSelectedId(global::System.Windows.Forms.DataGridView grid) { return null; }
@@ -63,11 +62,6 @@ namespace BelveDor.Classes
         public short J_ReturnInt16Value(string value) { return 0; }
         public int J_ReturnInt32Value(string value) { return 0; }
         public global::System.IO.StreamWriter J_ReturnStreamWriter(string filePath) { return null; }
-        public string J_SQLDBFormat(string column, global::BelveDor.Classes.J_SQLColFormat format) { return null; }
-        public string J_SQLDBFormat(string column, global::BelveDor.Classes.J_ColumnType columnType, global::BelveDor.Classes.J_SQLColFormat format) { return null; }
-        public string J_SQLDBFormat(string column, global::BelveDor.Classes.J_SQLColFormat format, string[,] caseMatrix) { return null; }
-        public string J_SQLDBFormat(string[,] caseMatrix, global::BelveDor.Classes.J_SQLColFormat format) { return null; }
-        public string J_SQLDBFormat(string[,] caseMatrix, global::BelveDor.Classes.J_SQLColFormat format, global::BelveDor.Classes.J_ElsePart elsePart) { return null; }
         public bool J_SaveConfirmationMessage(ref global::System.Windows.Forms.ComboBox focusControl) { return false; }
         public bool J_SaveConfirmationMessage(ref global::System.Windows.Forms.TextBox focusControl) { return false; }
         public void J_ShowChildForm(global::System.Windows.Forms.Form childForm, global::System.Windows.Forms.Form mdiParent, string caption) { }

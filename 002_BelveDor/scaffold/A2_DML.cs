@@ -34,3 +34,15 @@ namespace BelveDor.Classes
         public global::System.Data.IDbCommand J_pCommand { get { return null; } }
     }
 }
+namespace BelveDor.Classes
+{
+    public partial class CommonService
+    {
+        public string J_DateOperator() { return null; }
+        public string J_SQLDBFormat(string column, global::BelveDor.Classes.J_SQLColFormat format) { return null; }
+        public string J_SQLDBFormat(string column, global::BelveDor.Classes.J_ColumnType columnType, global::BelveDor.Classes.J_SQLColFormat format) { return null; }
+        public string J_SQLDBFormat(string column, global::BelveDor.Classes.J_SQLColFormat format, string[,] caseMatrix) { return null; }
+        public string J_SQLDBFormat(string[,] caseMatrix, global::BelveDor.Classes.J_SQLColFormat format) { return null; }
+        public string J_SQLDBFormat(string[,] caseMatrix, global::BelveDor.Classes.J_SQLColFormat format, global::BelveDor.Classes.J_ElsePart elsePart) { return null; }
+    }
+}
