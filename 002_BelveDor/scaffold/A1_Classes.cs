@@ -43,6 +43,8 @@ namespace BelveDor.Classes
     }
     public partial class CommonService
     {
+        public static global::System.Windows.Forms.DialogResult? J_pAutoAnswer;
+        public static string J_pLastMessage;
         public string J_ConvertMsAccessDatabasePath(string path, global::BelveDor.Classes.J_Colon colon) { return null; }
         public string J_Decode(string text) { return null; }
         public string J_Encode(string text) { return null; }
