@@ -1,14 +1,6 @@
 // TEMPORARY SCAFFOLD (throwaway signatures from shared/signatures.cs.txt) so that the build compiles while
 // the real code is written. Each owner deletes the entries it implements; no scaffold file may remain.
 #pragma warning disable
-namespace BelveDor
-{
-    // no entry point exists in the project (CS5001)
-    public static class Program
-    {
-        [global::System.STAThread] static void Main() { global::System.Windows.Forms.Application.Run(new global::BelveDor.FormSys.mdiBelveDor()); }
-    }
-}
 namespace BelveDor.FormSys
 {
     public class SysBackup : global::System.Windows.Forms.Form
