@@ -41,39 +41,6 @@ namespace BelveDor.Classes
         public static int T_pVersionType;
         public static string T_pVersionTypeMessage;
     }
-    public partial class CommonService
-    {
-        public static global::System.Windows.Forms.DialogResult? J_pAutoAnswer;
-        public static string J_pLastMessage;
-        public string J_ConvertMsAccessDatabasePath(string path, global::BelveDor.Classes.J_Colon colon) { return null; }
-        public string J_Decode(string text) { return null; }
-        public string J_Encode(string text) { return null; }
-        public string J_GenerateDataGridViewSelectedId(global::System.Windows.Forms.DataGridView grid) { return null; }
-        public void J_GridToolTip(global::DGControl.DGControl grid, int x, int y) { }
-        public bool J_IsFileExist(string filePath) { return false; }
-        public bool J_IsProcessOpen(string processName) { return false; }
-        public string J_Left(string text, int length) { return null; }
-        public string J_Right(string text, int length) { return null; }
-        public string J_Mid(string text, int start, int length) { return null; }
-        public long J_NullToZero(object value) { return 0; }
-        public string J_NumericData(global::System.Windows.Forms.TextBox textBox) { return null; }
-        public string J_OpenFolderDialog() { return null; }
-        public void J_PanelMessage(global::BelveDor.Classes.J_PanelIndex panel, string message) { }
-        public string J_ReplaceQuote(string text) { return null; }
-        public double J_ReturnDoubleValue(string value) { return 0; }
-        public short J_ReturnInt16Value(string value) { return 0; }
-        public int J_ReturnInt32Value(string value) { return 0; }
-        public global::System.IO.StreamWriter J_ReturnStreamWriter(string filePath) { return null; }
-        public bool J_SaveConfirmationMessage(ref global::System.Windows.Forms.ComboBox focusControl) { return false; }
-        public bool J_SaveConfirmationMessage(ref global::System.Windows.Forms.TextBox focusControl) { return false; }
-        public void J_ShowChildForm(global::System.Windows.Forms.Form childForm, global::System.Windows.Forms.Form mdiParent, string caption) { }
-        public void J_ShowChildReportForm(global::BelveDor.FormSys.mdiBelveDor mdiParent, global::BelveDor.Classes.J_Reports report, string caption) { }
-        public void J_StatusButton(global::System.Windows.Forms.Form form, string mode) { }
-        public global::System.Windows.Forms.DialogResult J_UserMessage(string message) { return 0; }
-        public global::System.Windows.Forms.DialogResult J_UserMessage(string message, global::System.Windows.Forms.MessageBoxButtons buttons) { return 0; }
-        public global::System.Windows.Forms.DialogResult J_UserMessage(string message, global::System.Windows.Forms.MessageBoxButtons buttons, global::System.Windows.Forms.MessageBoxIcon icon) { return 0; }
-        public void J_WriteLine(ref global::System.IO.StreamWriter writer, string line) { }
-    }
     public class DateService
     {
         public string J_ConvertMMddyyyy(global::System.Windows.Forms.MaskedTextBox dateBox) { return null; }
@@ -82,43 +49,6 @@ namespace BelveDor.Classes
         public bool J_IsDateGreater(ref global::System.Windows.Forms.MaskedTextBox fromDate, ref global::System.Windows.Forms.MaskedTextBox toDate, global::BelveDor.Classes.J_ShowMessage showMessage) { return false; }
         public bool J_IsDateValid(global::System.Windows.Forms.MaskedTextBox dateBox) { return false; }
     }
-    public enum GenerateOutputFile { Regular }
-    public enum J_ApplicationType { StandAlone_SingleMachine, StandAlone_Network }
-    public enum J_Colon { YES }
-    public enum J_ColumnType { String, Integer, Date }
-    public enum J_ComboBoxDefaultText { NO }
-    public enum J_ComboBoxSelectedIndex { YES }
-    public enum J_DatabaseType { MsAccess }
-    public enum J_ElsePart { YES }
-    public enum J_LoginScreen { YES, NO }
-    public enum J_PanelIndex { e00_DisplayText, e01_FAYear, e02_BranchName, e03_ServerName, e04_Database, e05_UserDisplayName, e07_DateTime }
-    public enum J_Reports { User, EmloyeeList, DeducteeList, CertForm16A26Q, CertForm16A27Q, CertForm27D27EQ, QuarterWiseReportF24Q, QuarterWiseReportF26Q, QuarterWiseReportF27Q, QuarterWiseReportF27EQ, CompanyDetails, PartyEmployeeWiseDetail, PartyEmployeeWiseSummary, ChallanReport, QuarterWiseChallanReport, QuarterWiseDeducteeReport, ChallanWiseQueryReport, DeductionsSummary, QuarterWiseReport, DeducteeWiseQueryReport, AllDeductionsSummary, FileGenerationLog, CertForm1624Q, CorrectionStatement, CorrectionLog, CompanyList, Listing, Master, Transaction }
-    public enum J_SQLColFormat { Case_End, DateFormatDDMMYYYY, NullCheck }
-    public enum J_SQLType { DDL, DML }
-    public enum J_ShowMessage { NO }
-    public static class J_Var
-    {
-        public static global::BelveDor.Classes.J_ApplicationType J_pApplicationType;
-        public static string J_pBranchCode;
-        public static string J_pBranchName;
-        public static int J_pCommandTimeout;
-        public static string J_pDatabaseName;
-        public static global::BelveDor.Classes.J_DatabaseType J_pDatabaseType;
-        public static string J_pFABegDate;
-        public static string J_pFAEndDate;
-        public static global::BelveDor.Classes.J_LoginScreen J_pLoginScreen;
-        public static string J_pMsAccessDatabaseName;
-        public static string J_pMsAccessDatabasePassword;
-        public static string J_pProjectName;
-        public static int J_pReportEnumIndex;
-        public static string J_pServerName;
-        public static string J_pXmlConnectionFileName;
-        public static global::BelveDor.FormSys.mdiBelveDor frmMain;
-    }
-    public enum T_FVU { FVU_3_0, FVU_2_129 }
-    public enum T_SRL_NO { CHALLAN }
-    public enum T_TANPAN { PAN }
-    public enum Updt_SrlNo { ChlnSrlNo, DeducteeSrlNo }
 }
 namespace JAYA.VB
 {
