@@ -1,35 +1,6 @@
 // TEMPORARY SCAFFOLD (throwaway signatures from shared/signatures.cs.txt) so that the build compiles while
 // the real code is written. Each owner deletes the entries it implements; no scaffold file may remain.
 #pragma warning disable
-namespace BelveDor.FormGen
-{
-    public class GenForm : global::System.Windows.Forms.Form
-    {
-        protected global::System.Windows.Forms.Button BtnAdd;
-        protected global::System.Windows.Forms.Button BtnCancel;
-        protected global::System.Windows.Forms.Button BtnDelete;
-        protected global::System.Windows.Forms.Button BtnEdit;
-        protected global::System.Windows.Forms.Button BtnExit;
-        protected global::System.Windows.Forms.Button BtnPrint;
-        protected global::System.Windows.Forms.Button BtnRefresh;
-        protected global::System.Windows.Forms.Button BtnSave;
-        protected global::System.Windows.Forms.Button BtnSearch;
-        protected global::System.Windows.Forms.Button BtnSearchCancel;
-        protected global::System.Windows.Forms.Button BtnSearchOK;
-        protected global::System.Windows.Forms.Button BtnSort;
-        protected global::System.Windows.Forms.GroupBox grpButton;
-        protected global::System.Windows.Forms.GroupBox grpSearch;
-        protected global::System.Windows.Forms.GroupBox grpSort;
-        protected global::System.Windows.Forms.Label lblMode;
-        protected global::System.Windows.Forms.Label lblSearchMode;
-        protected global::System.Windows.Forms.Label lblTitle;
-        protected global::System.Windows.Forms.Panel pnlControls;
-        protected global::System.Windows.Forms.Panel pnlFooter;
-        protected global::System.Windows.Forms.Panel pnlHeader;
-        protected global::System.Windows.Forms.Panel pnlTitle;
-        protected global::System.Windows.Forms.DataGridView ViewGrid;
-    }
-}
 namespace BelveDor.FormTrn
 {
     public partial class TrnForm24Q
