@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -540,12 +541,21 @@ namespace BelveDor.FormRpt
                 case (int)J_Reports.QuarterWiseReportF27EQ:
                 case (int)J_Reports.PartyEmployeeWiseDetail:
                     if (cmbCombo1.SelectedIndex < 0) return;
-                    strSQL = " SELECT COMPANY_ID, " +
-                             "        COMPANY_NAME " +
-                             " FROM   MST_COMPANY " +
-                             " WHERE  GROUP_ID = " + Convert.ToInt32(Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex)) +
-                             " ORDER BY COMPANY_NAME ";
-                    dmlService.J_PopulateComboBox(strSQL, ref cmbCombo2);
+                    IDbCommand cmdCompany = dmlService.J_pCommand;
+                    IDbDataParameter prmGroupId = cmdCompany.CreateParameter();
+                    prmGroupId.ParameterName = "@GROUP_ID";
+                    prmGroupId.Value = Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex);
+                    cmdCompany.Parameters.Clear();
+                    cmdCompany.Parameters.Add(prmGroupId);
+                    IDataReader rdrCompany = dmlService.J_ExecSqlReturnReader(cmdCompany, "SELECT COMPANY_ID, COMPANY_NAME FROM MST_COMPANY WHERE GROUP_ID = @GROUP_ID ORDER BY COMPANY_NAME");
+                    if (rdrCompany == null) return;
+                    // A blank first item, as in the lists filled by J_PopulateComboBox.
+                    cmbCombo2.Items.Clear();
+                    cmbCombo2.Items.Add(new ListBoxItem("", 0));
+                    while (rdrCompany.Read())
+                        cmbCombo2.Items.Add(new ListBoxItem(Convert.ToString(rdrCompany["COMPANY_NAME"]), Convert.ToInt32(rdrCompany["COMPANY_ID"])));
+                    rdrCompany.Close();
+                    cmdCompany.Parameters.Clear();
                     break;
             }
         }
