@@ -243,7 +243,7 @@ namespace BelveDor.FormRpt
                                 + "                     LEFT JOIN  MST_MINISTRY "
                                 + "                     ON TRN_COMPANY_INFO.MINISTRY_ID       = MST_MINISTRY.MINISTRY_ID) "
                                 + "                    INNER JOIN TRN_BASIC_INFO "
-                                + "                     ON TRN_COMPANY_INFO.COMPANY_ID = TRN_BASIC_INFO.COMPANY_ID) "
+                                + "                     ON TRN_COMPANY_INFO.BASIC_INFO_ID = TRN_BASIC_INFO.BASIC_INFO_ID) "
                             + "      WHERE   TRN_BASIC_INFO.COMPANY_ID    = " + Convert.ToInt32(Support.GetItemData(cmbCombo2, cmbCombo2.SelectedIndex)) + " ";
 
 

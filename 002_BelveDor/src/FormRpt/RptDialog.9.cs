@@ -189,7 +189,7 @@ namespace BelveDor.FormRpt
                     ((TextObject)this.rptcls.ReportDefinition.Sections[3].ReportObjects["txtTaxDeposited"]).Text =
                         string.Format("{0:0.00}", System.Convert.ToDouble(System.Convert.ToString(this.dmlService.J_ExecSqlReturnScalar(this.strSQL))));
                     
-                    ((TextObject)this.rptcls.ReportDefinition.Sections[3].ReportObjects["txtFAYear"]).Text = this.cmbCombo2.Text;
+                    ((TextObject)this.rptcls.ReportDefinition.Sections[3].ReportObjects["txtFAYear"]).Text = BelveDor.Classes.BelveDor.T_pFinancialYear;
 
                     // Each row of strArrField pairs a report text object name with the text to put
                     // in it. The title is built from T_pFormNo, so it follows the form chosen
@@ -485,7 +485,7 @@ namespace BelveDor.FormRpt
                     crSalaryDetails objrpt = new crSalaryDetails();
                     this.rptcls = objrpt;
 
-                    ((TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtFAYear"]).Text = this.cmbCombo2.Text;
+                    ((TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtFAYear"]).Text = BelveDor.Classes.BelveDor.T_pFinancialYear;
 
                     string[,] strArrField = { { "txtReportTitle", "Form No. " + BelveDor.Classes.BelveDor.T_pFormNo + " - Salary Details" } };
 
