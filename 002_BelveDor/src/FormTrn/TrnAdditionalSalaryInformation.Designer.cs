@@ -60,8 +60,8 @@ namespace BelveDor.FormTrn
             // 
             PlaceControl(this, this.panel1, "", 0, 0, 990, 44);
             this.panel1.BorderStyle = BorderStyle.FixedSingle;
-            PlaceCaption(this.panel1, this.label62, "Employee Name", 8, 12, 90);
-            PlaceControl(this.panel1, this.txtDispEmpName, "", 100, 10, 300, 20);
+            PlaceCaption(this.panel1, this.label62, "Employee Name", 4, 12, 98);
+            PlaceControl(this.panel1, this.txtDispEmpName, "", 104, 10, 296, 20);
             PlaceCaption(this.panel1, this.label1, "Designation", 412, 12, 68);
             PlaceControl(this.panel1, this.txtDispEmpDesignation, "", 482, 10, 180, 20);
             PlaceCaption(this.panel1, this.label2, "Category", 672, 12, 54);

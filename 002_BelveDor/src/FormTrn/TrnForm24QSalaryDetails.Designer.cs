@@ -73,15 +73,15 @@ namespace BelveDor.FormTrn
             // grpSalary
             // 
             this.grpSalary.Location = new Point(5, 235);
-            this.grpSalary.Size = new Size(890, 335);
+            this.grpSalary.Size = new Size(890, 362);
             this.grpSalary.TabIndex = 1;
             this.grpSalary.Text = "Salary Details of the Employee";
             PlaceRow("Employee Name", this.txtEmployeeName, 10, 20, 340);
-            PlaceRow("PAN of the Employee", this.txtEmployeePAN, 450, 20, 110);
+            PlaceRow("PAN of the Employee", this.txtEmployeePAN, 10, 45, 110);
             this.txtEmployeeName.ReadOnly = this.txtEmployeePAN.ReadOnly = true;
             this.txtEmployeeName.TabStop = this.txtEmployeePAN.TabStop = false;
-            PlaceRow("Period of Employment: From", this.mskFromDate, 10, 45, 80);
-            PlaceRow("To", this.mskToDate, 450, 45, 80);
+            PlaceRow("Period of Employment: From", this.mskFromDate, 450, 45, 80);
+            PlaceRow("To", this.mskToDate, 450, 68, 80);
             this.mskFromDate.Mask = this.mskToDate.Mask = "00/00/0000";
             this.mskFromDate.KeyPress += new KeyPressEventHandler(this.Date_KeyPress);
             this.mskToDate.KeyPress += new KeyPressEventHandler(this.Date_KeyPress);
@@ -92,30 +92,30 @@ namespace BelveDor.FormTrn
             Control[] ctlLeft = { this.txtTotalSalary, this.txtEntertainment, this.txtTaxOnEmployment, this.lblUS16Aggregate, this.lblIncomeChargeable, this.txtOtherIncome,
                                   this.lblGrossTotalIncome, this.txt80CCE, this.txt80CCF, this.txtOtherVIA, this.lblChVIATotal };
             for (int i = 0; i < ctlLeft.Length; i++)
-                PlaceRow(strLeft[i], ctlLeft[i], 10, 78 + 23 * i, 110);
+                PlaceRow(strLeft[i], ctlLeft[i], 10, 100 + 23 * i, 110);
             string[] strRight = { "Total Income", "Income tax on Total Income", "Surcharge", "Education Cess", "Income tax, surcharge and cess",
                                   "Relief u/s 89", "Net tax payable", "Total tax deducted at source for the year", "Shortfall (+) / Excess (-)" };
             Control[] ctlRight = { this.lblTotalIncome, this.txtTaxOnTotalIncome, this.txtSurcharge, this.txtEducationCess, this.lblTaxPayableAggregate,
                                    this.txtRelief89, this.lblTaxPayable, this.txtTDS, this.lblShortfall };
             for (int i = 0; i < ctlRight.Length; i++)
-                PlaceRow(strRight[i], ctlRight[i], 450, 78 + 23 * i, 110);
+                PlaceRow(strRight[i], ctlRight[i], 450, 100 + 23 * i, 110);
             // 
             // buttons
             // 
             this.lblMode.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
-            this.lblMode.Location = new Point(10, 582);
+            this.lblMode.Location = new Point(10, 609);
             this.lblMode.Size = new Size(120, 20);
-            this.btnSave.Location = new Point(480, 576);
+            this.btnSave.Location = new Point(480, 603);
             this.btnSave.Size = new Size(100, 28);
             this.btnSave.TabIndex = 2;
             this.btnSave.Text = "&Save";
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
-            this.btnAdditionalInfo.Location = new Point(585, 576);
+            this.btnAdditionalInfo.Location = new Point(585, 603);
             this.btnAdditionalInfo.Size = new Size(200, 28);
             this.btnAdditionalInfo.TabIndex = 3;
             this.btnAdditionalInfo.Text = "&Additional Information";
             this.btnAdditionalInfo.Click += new EventHandler(this.btnAdditionalInfo_Click);
-            this.btnExit.Location = new Point(790, 576);
+            this.btnExit.Location = new Point(790, 603);
             this.btnExit.Size = new Size(100, 28);
             this.btnExit.TabIndex = 4;
             this.btnExit.Text = "E&xit";
@@ -123,7 +123,7 @@ namespace BelveDor.FormTrn
             // 
             // TrnForm24QSalaryDetails
             // 
-            this.ClientSize = new Size(900, 612);
+            this.ClientSize = new Size(900, 639);
             this.Controls.Add(this.pnlTitle);
             this.Controls.Add(this.dgvSalary);
             this.Controls.Add(this.grpSalary);
