@@ -68,7 +68,7 @@ namespace BelveDor.FormTrn
             this.dgvSalary.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvSalary.Size = new Size(890, 190);
             this.dgvSalary.TabIndex = 0;
-            this.dgvSalary.CellClick += new DataGridViewCellEventHandler(this.dgvSalary_CellClick);
+            this.dgvSalary.CurrentCellChanged += new EventHandler(this.dgvSalary_CurrentCellChanged);
             // 
             // grpSalary
             // 

@@ -89,7 +89,11 @@ namespace BelveDor.FormTrn
             AddParameter(cmd, lngBasicInfoID);
             AddParameter(cmd, BelveDor.Classes.BelveDor.T_pCompanyId);
             IDataReader dr = dmlService.J_ExecSqlReturnReader(cmd, strSQL);
-            dtblSalary = new DataTable();
+            // The key columns of the salary row are empty for employees without one, so the
+            // reader's key constraints are not enforced on the table.
+            DataSet dsetSalary = new DataSet();
+            dsetSalary.EnforceConstraints = false;
+            dtblSalary = dsetSalary.Tables.Add();
             dtblSalary.Load(dr);
             dr.Close();
 
@@ -102,6 +106,11 @@ namespace BelveDor.FormTrn
             ShowColumn("TS_BALANCE", "Total Salary", 120);
             ShowColumn("TOTAL_INCOME", "Total Income", 120);
             ShowColumn("TOTAL_TDS_DEDUCTED", "TDS Deducted", 120);
+            foreach (string strColumn in new string[] { "TS_BALANCE", "TOTAL_INCOME", "TOTAL_TDS_DEDUCTED" })
+            {
+                dgvSalary.Columns[strColumn].DefaultCellStyle.Format = "0.00";
+                dgvSalary.Columns[strColumn].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            }
 
             ClearControls();
             foreach (DataGridViewRow row in dgvSalary.Rows)
@@ -109,10 +118,10 @@ namespace BelveDor.FormTrn
                 if (EmployeeId == 0 || Convert.ToInt64(row.Cells["EMPLOYEE_ID"].Value) == EmployeeId)
                 {
                     dgvSalary.CurrentCell = row.Cells["EMPLOYEE_NAME"];
-                    ShowRecord(((DataRowView)row.DataBoundItem).Row);
                     break;
                 }
             }
+            dgvSalary_CurrentCellChanged(dgvSalary, EventArgs.Empty);
         }
 
         private void ShowColumn(string Name, string Header, int Width)
@@ -123,10 +132,11 @@ namespace BelveDor.FormTrn
             dgvSalary.Columns[Name].DisplayIndex = dgvSalary.Columns.Count - 1;
         }
 
-        private void dgvSalary_CellClick(object sender, DataGridViewCellEventArgs e)
+        // The employee of the current grid row is shown, whether he was clicked or reached by key.
+        private void dgvSalary_CurrentCellChanged(object sender, EventArgs e)
         {
-            if (e.RowIndex >= 0)
-                ShowRecord(((DataRowView)dgvSalary.Rows[e.RowIndex].DataBoundItem).Row);
+            if (dgvSalary.CurrentRow != null && dgvSalary.CurrentRow.DataBoundItem != null)
+                ShowRecord(((DataRowView)dgvSalary.CurrentRow.DataBoundItem).Row);
         }
         #endregion
 
