@@ -130,7 +130,19 @@ namespace BelveDor.Tests
             J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
             using (DMLService dmlService = new DMLService())
             {
+                // Made on the caller's command, the row belongs to the caller's unit of work, and so
+                // does the last worked return.
+                dmlService.J_BeginTransaction();
+                Assert.True(tdsMan.T_GenerateBasicInfoId(dmlService.J_pCommand, 1, "Q2", 1, "26Q"));
+                tdsMan.T_UpdateLastWorked(1, "Q2", "26Q", 1);
+                dmlService.J_Rollback();
                 Assert.Equal(0, tdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand, 1, "Q2", 1, "26Q"));
+                Assert.Equal(0, Convert.ToInt32(dmlService.J_ExecSqlReturnScalar("SELECT COUNT(*) FROM TRN_LAST_WORKED")));
+
+                tdsMan.T_UpdateLastWorked(1, "Q3", "24Q", 2);
+                tdsMan.T_UpdateLastWorked(1, "Q2", "26Q", 1);
+                Assert.Equal("Q2 26Q 1", Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT QTR + ' ' + FORM_NO + ' ' + COMPANY_ID FROM TRN_LAST_WORKED")));
+
                 Assert.True(tdsMan.T_GenerateBasicInfoId(dmlService.J_pCommand, 1, "Q2", 1, "26Q"));
                 Assert.True(tdsMan.T_GenerateBasicInfoId(dmlService.J_pCommand, 1, "Q3", 1, "26Q"));
                 long lngQ2 = tdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand, 1, "Q2", 1, "26Q");
