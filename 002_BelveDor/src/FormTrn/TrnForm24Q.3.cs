@@ -381,6 +381,7 @@ namespace BelveDor.FormTrn
         
         private void btnPrint27A_Click(Object sender, EventArgs e)
         {
+            rptDialog.PrintForm27A(lngBasicInfoID, cmbQuarter.Text, cmbFinancialYear.Text, strFormNo, "", "");
         }
 
         private void btnPrintFVUReports_Click(Object sender, EventArgs e)
