@@ -139,6 +139,7 @@ namespace BelveDor.FormGen
             this.ViewGrid.MultiSelect = false;
             this.ViewGrid.Name = "ViewGrid";
             this.ViewGrid.ReadOnly = true;
+            this.ViewGrid.RowHeadersVisible = false;
             this.ViewGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.ViewGrid.Size = new Size(1003, 196);
             this.ViewGrid.TabIndex = 1;
