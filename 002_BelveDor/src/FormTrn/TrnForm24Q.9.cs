@@ -42,15 +42,15 @@ namespace BelveDor.FormTrn
                            "AND    TRN_CHALLAN.BASIC_INFO_ID = " + BasicInfoId + " ";
                 strOrderBy = "TRN_CHALLAN.SL_NO";
 
-                // Column name, heading and width; a width of 0 hides the key column.
-                strMatrix = new string[,] { { "CHALLAN_ID", "Id", "0" },
-                                            { "SL_NO", "Sl. No.", "45" },
-                                            { "SECTION_NO", "Section", "55" },
-                                            { "DEPOSIT_DATE", "Date", "75" },
-                                            { "BSR_CODE", "BSR Code", "70" },
-                                            { "CHALLAN_NO", "Challan/Vchr No.", "105" },
-                                            { "TOT_TAX", "Total Tax", "110" },
-                                            { "CTRL_TOT_TAX", "Employee Total", "110" } };
+                // Heading, width, format and alignment of each column; a width of 0 hides the key.
+                strMatrix = new string[,] { { "Id", "0", "", "" },
+                                            { "Sl. No.", "45", "", "Right" },
+                                            { "Section", "55", "", "" },
+                                            { "Date", "75", "", "" },
+                                            { "BSR Code", "70", "", "" },
+                                            { "Challan/Vchr No.", "105", "", "" },
+                                            { "Total Tax", "110", "0.00", "Right" },
+                                            { "Employee Total", "110", "0.00", "Right" } };
 
                 strCheckFields = "";
                 strSQL = strQuery + "order by " + strOrderBy;
@@ -219,14 +219,14 @@ namespace BelveDor.FormTrn
                            "AND    TRN_DEDUCTEE_DETAILS.CHALLAN_ID = " + ChallanId + " ";
                 strOrderBy = "TRN_DEDUCTEE_DETAILS.SL_NO";
 
-                strMatrix = new string[,] { { "DEDUCTEE_DETAIL_ID", "Id", "0" },
-                                            { "SL_NO", "Sl. No.", "45" },
-                                            { "EMPLOYEE_NAME", "Employee Name", "160" },
-                                            { "EMPLOYEE_PAN", "PAN", "80" },
-                                            { "PAYMENT_DATE", "Date", "75" },
-                                            { "PAYMENT_AMOUNT", "Amount Paid", "85" },
-                                            { "TOTAL_AMOUNT", "Total Tax", "75" },
-                                            { "TAX_DEPOSITED_AMOUNT", "Deposited", "75" } };
+                strMatrix = new string[,] { { "Id", "0", "", "" },
+                                            { "Sl. No.", "45", "", "Right" },
+                                            { "Employee Name", "160", "", "" },
+                                            { "PAN", "80", "", "" },
+                                            { "Date", "75", "", "" },
+                                            { "Amount Paid", "85", "0.00", "Right" },
+                                            { "Total Tax", "75", "0.00", "Right" },
+                                            { "Deposited", "75", "0.00", "Right" } };
 
                 strCheckFields = "";
                 strSQL = strQuery + "order by " + strOrderBy;
@@ -292,9 +292,9 @@ namespace BelveDor.FormTrn
                     blnShowPANHelp = false;
                     txtDeducteePAN.Text = Convert.ToString(dr["EMPLOYEE_PAN"]);
                     blnShowPANHelp = true;
-                    // The categories are listed as General, Woman, SeniorCitizen and stored by
-                    // their first letter.
-                    cmbEmployeeCategory.SelectedIndex = "GWS".IndexOf(cmnService.J_Left(Convert.ToString(dr["CATEGORY"]) + "G", 1));
+                    // The categories are listed as General, Woman, SeniorCitizen after the blank
+                    // first item and stored by their first letter.
+                    cmbEmployeeCategory.SelectedIndex = 1 + "GWS".IndexOf(cmnService.J_Left(Convert.ToString(dr["CATEGORY"]) + "G", 1));
                     mskDeducteeDate.Text = Convert.ToString(dr["PAYMENT_DATE"]);
                     txtDeducteeAmountOfPayment.Text = String.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(dr["PAYMENT_AMOUNT"])));
                     txtDeducteeIncometax.Text = String.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(dr["TAX_AMOUNT"])));
@@ -379,7 +379,6 @@ namespace BelveDor.FormTrn
                 strSQL = " SELECT SECTION_ID," + " SECTION_NO " + " FROM   MST_SECTION " + " WHERE  FORM_NAME = '" + strFormNo + "' " + " ORDER BY SECTION_ID";
                 if (dmlService.J_PopulateComboBox(strSQL, ref cmbSectionNoSearch) == false)
                     return;
-                cmbSectionNoSearch.SelectedIndex = -1;
 
                 grpSearch.Visible = true;
                 grpSearch.BringToFront();
@@ -412,7 +411,7 @@ namespace BelveDor.FormTrn
                 {
                     if (txtSlNoSearch.Text.Trim() != "")
                         strCheckFields += "AND TRN_CHALLAN.SL_NO = " + cmnService.J_ReturnInt32Value(txtSlNoSearch.Text) + " ";
-                    if (cmbSectionNoSearch.SelectedIndex >= 0 && Convert.ToInt32(Support.GetItemData(cmbSectionNoSearch, cmbSectionNoSearch.SelectedIndex)) > 0)
+                    if (cmbSectionNoSearch.SelectedIndex > 0)
                         strCheckFields += "AND TRN_CHALLAN.SECTION_ID = " + Convert.ToInt32(Support.GetItemData(cmbSectionNoSearch, cmbSectionNoSearch.SelectedIndex)) + " ";
                     if (txtChallanNoSearch.Text.Trim() != "")
                         strCheckFields += "AND TRN_CHALLAN.CHALLAN_NO LIKE '" + cmnService.J_ReplaceQuote(txtChallanNoSearch.Text.Trim()) + "%' ";
@@ -574,7 +573,7 @@ namespace BelveDor.FormTrn
             // ShowChallanRecord shows the stored description itself while it sets the section.
             if (blnSectionDisplay == false)
                 return;
-            if (cmbSection.SelectedIndex < 0)
+            if (cmbSection.SelectedIndex <= 0)
             {
                 lblSectionDisplay.Visible = false;
                 return;
@@ -683,7 +682,7 @@ namespace BelveDor.FormTrn
         {
             if (lblSearchMode.Text == "Challan Details")
             {
-                if (cmbSection.SelectedIndex < 0)
+                if (cmbSection.SelectedIndex <= 0)
                 {
                     cmnService.J_UserMessage("Select the Section");
                     cmbSection.Select();
@@ -787,13 +786,13 @@ namespace BelveDor.FormTrn
         }
 
         /// <summary>
-        /// Puts the values, in order, as the parameters (?) of the next statement run on the data
-        /// service's own command.
+        /// A new command on the data file's connection carrying the values, in order, as the
+        /// parameters (?) of the statement it is given to run. It is not the service's own command,
+        /// which the field handlers may use while a reader of this one is still open.
         /// </summary>
         private IDbCommand ParamCommand(params object[] Values)
         {
-            IDbCommand cmdParam = dmlService.J_pCommand;
-            cmdParam.Parameters.Clear();
+            IDbCommand cmdParam = dmlService.J_pCommand.Connection.CreateCommand();
             foreach (object objValue in Values)
             {
                 IDbDataParameter prmValue = cmdParam.CreateParameter();
