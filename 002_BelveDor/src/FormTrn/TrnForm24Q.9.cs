@@ -65,13 +65,9 @@ namespace BelveDor.FormTrn
             }
         }
 
-        /// <summary>
-        /// Loads the grid and makes its current row the selected challan, as a click on it would.
-        /// </summary>
         private void LoadChallanGrid(long BasicInfoId, object sender, EventArgs e)
         {
             LoadChallanGrid(BasicInfoId);
-            dgcViewChallan_Click(sender, e);
         }
 
         private void dgcViewChallan_Click(object sender, EventArgs e)
