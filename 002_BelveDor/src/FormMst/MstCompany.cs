@@ -62,7 +62,7 @@ namespace BelveDor.FormMst
             J_AddField(new TextBox(), "txtRPMobileNo", "P_MOBILE", "Mobile No.", 2, 12, 215);
             J_AddField(new TextBox(), "txtRPEmail", "P_EMAIL", "E-mail", 2, 13, 215);
 
-            J_TANPANField(txtTANNo, (T_TANPAN)1); // TEMPORARY: T_TANPAN.TAN once BelveDor.Classes has it
+            J_TANPANField(txtTANNo, T_TANPAN.TAN);
             J_TANPANField(txtPANNo, T_TANPAN.PAN);
             txtName = txtCompanyName;
             Name = "MstCompany";

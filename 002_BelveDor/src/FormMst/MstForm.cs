@@ -482,24 +482,35 @@ namespace BelveDor.FormMst
 
         #region Layout
         /// <summary>
-        /// Places the fields panel, the grid under it and the buttons at the bottom; the panel is
-        /// as high as the fields added to it.
+        /// Fits GenForm's layout to the fields: the panel is as high as the fields added to it, the
+        /// grid follows it and whatever lies below the grid moves down when the panel is taller
+        /// than GenForm's. Sort, Refresh and Print have no use here and the other buttons close up.
         /// </summary>
         protected void J_Layout(string Title)
         {
             lblTitle.Text = Title;
-            pnlControls.Location = new Point(9, 40);
-            pnlControls.Size = new Size(1000, intNextTop + 5);
-            ViewGrid.Location = new Point(9, pnlControls.Bottom + 5);
-            ViewGrid.Size = new Size(1000, Math.Max(150, 520 - ViewGrid.Top));
+            pnlControls.Height = intNextTop + 5;
+            ViewGrid.Top = pnlControls.Bottom + 6;
+            ViewGrid.Height = Math.Max(150, grpButton.Top - 6 - ViewGrid.Top);
             ViewGrid.ReadOnly = true;
             ViewGrid.AllowUserToAddRows = false;
             ViewGrid.AllowUserToDeleteRows = false;
             ViewGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             ViewGrid.MultiSelect = false;
-            grpButton.Location = new Point(9, ViewGrid.Bottom + 5);
-            grpSearch.Location = new Point(ViewGrid.Right - grpSearch.Width - 10, ViewGrid.Top + 10);
-            ClientSize = new Size(1018, grpButton.Bottom + 10);
+            grpSearch.Top = ViewGrid.Top;
+
+            int intShift = ViewGrid.Bottom + 6 - grpButton.Top;
+            if (intShift > 0)
+            {
+                foreach (Control ctl in new Control[] { grpButton, pnlFooter, pnlHeader, pnlTitle, lblMode, lblSearchMode })
+                    ctl.Top += intShift;
+                ClientSize = new Size(ClientSize.Width, ClientSize.Height + intShift);
+            }
+
+            BtnSort.Visible = BtnRefresh.Visible = BtnPrint.Visible = false;
+            int intIndex = 0;
+            foreach (Button btn in new Button[] { BtnAdd, BtnEdit, BtnSave, BtnCancel, BtnSearch, BtnDelete, BtnExit })
+                btn.Left = 7 + (intIndex++) * 88;
         }
 
         /// <summary>
