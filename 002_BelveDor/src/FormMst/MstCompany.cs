@@ -50,7 +50,7 @@ namespace BelveDor.FormMst
             cmbMinistry = J_AddField(new ComboBox(), "cmbMinistry", "MINISTRY_ID", "Ministry", 1, 10, 215);
             J_AddField(new TextBox(), "txtOtherMinistry", "MINISTRY_OTHER", "Ministry (Other)", 1, 11, 215);
 
-            txtRPName = J_AddField(new TextBox(), "txtRPName", "PERSON_NAME", "Responsible Person", 2, 0, 215);
+            txtRPName = J_AddField(new TextBox(), "txtRPName", "PERSON_NAME", "Resp. Person", 2, 0, 215);
             J_AddField(new TextBox(), "txtRPDesignation", "DESIGNATION", "Designation", 2, 1, 215);
             J_AddField(new TextBox(), "txtRPFatherName", "FATHER_NAME", "Father's Name", 2, 2, 215);
             for (int intLine = 1; intLine <= 5; intLine++)
