@@ -236,7 +236,11 @@ namespace BelveDor.FormMst
                     }
                 }
 
-                J_ExecSql(strDeleteSQL, lngSearchId);
+                if (!J_ExecSql(strDeleteSQL, lngSearchId))
+                {
+                    SetMode("View Mode");
+                    return;
+                }
                 cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "  Data deleted");
                 ClearControls();
                 SetMode("View Mode");
@@ -283,17 +287,8 @@ namespace BelveDor.FormMst
         /// </summary>
         protected void LoadGrid(long Id)
         {
-            DataTable dtbGrid = new DataTable();
-            IDbCommand cmd = J_Command(strQuery + " ORDER BY " + strOrderBy, txtSearch.Text.Trim() + "%");
-            try
-            {
-                using (IDataReader drd = cmd.ExecuteReader())
-                    dtbGrid.Load(drd);
-            }
-            finally
-            {
-                cmd.Parameters.Clear();
-            }
+            DataTable dtbGrid = J_ExecTable(strQuery + " ORDER BY " + strOrderBy, new object[] { txtSearch.Text.Trim() + "%" });
+            if (dtbGrid == null) return;
             ViewGrid.DataSource = dtbGrid;
 
             for (int intRow = 0; intRow < strMatrix.GetLength(0); intRow++)
@@ -305,11 +300,12 @@ namespace BelveDor.FormMst
                 if (col.Visible) col.Width = Convert.ToInt32(strMatrix[intRow, 2]);
             }
 
+            // The current cell has to be a visible one: the first column (the id) is hidden.
             foreach (DataGridViewRow row in ViewGrid.Rows)
             {
                 if (Convert.ToInt64(row.Cells[0].Value) == Id)
                 {
-                    ViewGrid.CurrentCell = row.Cells[ViewGrid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
+                    ViewGrid.CurrentCell = row.Cells[1];
                     break;
                 }
             }
@@ -318,69 +314,58 @@ namespace BelveDor.FormMst
 
         #region Data
         /// <summary>
-        /// The form's command with the values as its parameters, one for each ? of the statement
-        /// in order.
+        /// Runs the statement through the data service on its command, with the values as the
+        /// parameters of the ?s in order; the rows it returns are loaded into a table. Null when
+        /// the statement fails (the data service has shown why).
         /// </summary>
-        private IDbCommand J_Command(string SQL, params object[] Values)
+        private DataTable J_ExecTable(string SQL, object[] Values)
         {
             IDbCommand cmd = dmlService.J_pCommand;
             cmd.Parameters.Clear();
-            cmd.CommandText = SQL;
             foreach (object objValue in Values)
             {
                 IDbDataParameter prm = cmd.CreateParameter();
                 prm.Value = objValue ?? DBNull.Value;
                 cmd.Parameters.Add(prm);
             }
-            return cmd;
-        }
-
-        protected int J_ExecSql(string SQL, params object[] Values)
-        {
-            IDbCommand cmd = J_Command(SQL, Values);
             try
             {
-                return cmd.ExecuteNonQuery();
+                IDataReader drd = dmlService.J_ExecSqlReturnReader(cmd, SQL);
+                if (drd == null) return null;
+                DataTable dtbRows = new DataTable();
+                using (drd)
+                    dtbRows.Load(drd);
+                return dtbRows;
             }
             finally
             {
                 cmd.Parameters.Clear();
             }
+        }
+
+        protected bool J_ExecSql(string SQL, params object[] Values)
+        {
+            return J_ExecTable(SQL, Values) != null;
         }
 
         protected object J_ReturnScalar(string SQL, params object[] Values)
         {
-            IDbCommand cmd = J_Command(SQL, Values);
-            try
-            {
-                return cmd.ExecuteScalar();
-            }
-            finally
-            {
-                cmd.Parameters.Clear();
-            }
+            DataTable dtbRows = J_ExecTable(SQL, Values);
+            if (dtbRows == null || dtbRows.Rows.Count == 0) return null;
+            return dtbRows.Rows[0][0];
         }
 
         /// <summary>The first row the statement returns, or null when there is none.</summary>
         protected DataRow J_ReturnRow(string SQL, params object[] Values)
         {
-            DataTable dtbRow = new DataTable();
-            IDbCommand cmd = J_Command(SQL, Values);
-            try
-            {
-                using (IDataReader drd = cmd.ExecuteReader())
-                    dtbRow.Load(drd);
-            }
-            finally
-            {
-                cmd.Parameters.Clear();
-            }
-            if (dtbRow.Rows.Count == 0)
+            DataTable dtbRows = J_ExecTable(SQL, Values);
+            if (dtbRows == null) return null;
+            if (dtbRows.Rows.Count == 0)
             {
                 cmnService.J_UserMessage("Data does not exist");
                 return null;
             }
-            return dtbRow.Rows[0];
+            return dtbRows.Rows[0];
         }
 
         /// <summary>The fields added with a column name, in the order they were added.</summary>
@@ -437,14 +422,15 @@ namespace BelveDor.FormMst
 
             if (lngSearchId == 0)
             {
-                J_ExecSql("INSERT INTO " + strTable + " (" + string.Join(", ", lstColumns.ToArray()) + ") VALUES (" +
-                          string.Join(", ", lstColumns.ConvertAll(delegate (string s) { return "?"; }).ToArray()) + ")", lstValues.ToArray());
+                if (!J_ExecSql("INSERT INTO " + strTable + " (" + string.Join(", ", lstColumns.ToArray()) + ") VALUES (" +
+                          string.Join(", ", lstColumns.ConvertAll(delegate (string s) { return "?"; }).ToArray()) + ")", lstValues.ToArray()))
+                    return false;
                 lngSearchId = dmlService.J_ReturnMaxValue(strTable, strIdColumn);
             }
             else
             {
                 lstValues.Add(lngSearchId);
-                J_ExecSql("UPDATE " + strTable + " SET " + string.Join(" = ?, ", lstColumns.ToArray()) + " = ? WHERE " + strIdColumn + " = ?", lstValues.ToArray());
+                return J_ExecSql("UPDATE " + strTable + " SET " + string.Join(" = ?, ", lstColumns.ToArray()) + " = ? WHERE " + strIdColumn + " = ?", lstValues.ToArray());
             }
             return true;
         }

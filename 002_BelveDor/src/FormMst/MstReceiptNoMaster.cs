@@ -125,9 +125,8 @@ namespace BelveDor.FormMst
             if (!dtService.J_IsBlankDateCheck(ref mskDateOfFiling, J_ShowMessage.NO))
                 strDateOfFiling = cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(mskDateOfFiling) + cmnService.J_DateOperator();
 
-            J_ExecSql("UPDATE TRN_BASIC_INFO SET RECEIPT_NO = ?, DATE_OF_FILING = " + strDateOfFiling + " WHERE BASIC_INFO_ID = ?",
-                      txtReceiptNo.Text.Trim(), lngSearchId);
-            return true;
+            return J_ExecSql("UPDATE TRN_BASIC_INFO SET RECEIPT_NO = ?, DATE_OF_FILING = " + strDateOfFiling + " WHERE BASIC_INFO_ID = ?",
+                             txtReceiptNo.Text.Trim(), lngSearchId);
         }
     }
 }
