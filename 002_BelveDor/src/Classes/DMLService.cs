@@ -432,10 +432,11 @@ namespace BelveDor.Classes
             }
         }
 
-        // Makes the row whose key column holds keyValue the grid's current, selected row.
+        // Makes the row whose key column holds keyValue the grid's current, selected row. (Mono's
+        // DataGrid takes a current row only once its window exists.)
         public void J_setGridPosition(ref DGControl.DGControl grid, DataSet gridData, string keyColumn, long keyValue)
         {
-            if (gridData == null || gridData.Tables.Count == 0 || grid.BindingContext == null)
+            if (gridData == null || gridData.Tables.Count == 0 || !grid.IsHandleCreated)
                 return;
             CurrencyManager cm = (CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember];
             for (int i = 0; i < cm.Count; i++)
