@@ -162,7 +162,8 @@ namespace BelveDor.Classes
         {
             try
             {
-                J_NewCommand(sqlText).ExecuteNonQuery();
+                using (SqliteCommand cmd = J_NewCommand(sqlText))
+                    cmd.ExecuteNonQuery();
                 return true;
             }
             catch (Exception excep)
@@ -206,7 +207,8 @@ namespace BelveDor.Classes
         {
             try
             {
-                return J_NewCommand(sqlText).ExecuteScalar();
+                using (SqliteCommand cmd = J_NewCommand(sqlText))
+                    return cmd.ExecuteScalar();
             }
             catch (Exception excep)
             {
@@ -234,7 +236,8 @@ namespace BelveDor.Classes
             try
             {
                 DataSet ds = new DataSet();
-                using (SqliteDataAdapter adapter = new SqliteDataAdapter(J_NewCommand(sqlText)))
+                using (SqliteCommand cmd = J_NewCommand(sqlText))
+                using (SqliteDataAdapter adapter = new SqliteDataAdapter(cmd))
                     adapter.Fill(ds);
                 return ds;
             }
@@ -287,7 +290,8 @@ namespace BelveDor.Classes
         {
             try
             {
-                return Convert.ToString(J_NewCommand(sqlText).ExecuteScalar());
+                using (SqliteCommand cmd = J_NewCommand(sqlText))
+                    return Convert.ToString(cmd.ExecuteScalar());
             }
             catch (Exception)
             {
@@ -347,11 +351,15 @@ namespace BelveDor.Classes
 
         private bool J_FillComboBox(string sqlText, string[] items, ComboBox comboBox, string firstItemText, int selectedIndex)
         {
+            SqliteCommand cmd = null;
             IDataReader reader = null;
             try
             {
                 if (sqlText != null)
-                    reader = J_NewCommand(sqlText).ExecuteReader();
+                {
+                    cmd = J_NewCommand(sqlText);
+                    reader = cmd.ExecuteReader();
+                }
 
                 comboBox.BeginUpdate();
                 comboBox.Items.Clear();
@@ -381,6 +389,11 @@ namespace BelveDor.Classes
                 comboBox.EndUpdate();
                 cmnService.J_UserMessage(excep.Message);
                 return false;
+            }
+            finally
+            {
+                if (cmd != null)
+                    cmd.Dispose();
             }
         }
 
