@@ -162,7 +162,8 @@ namespace BelveDor.Classes
         {
             try
             {
-                J_NewCommand(sqlText).ExecuteNonQuery();
+                using (SqliteCommand cmd = J_NewCommand(sqlText))
+                    cmd.ExecuteNonQuery();
                 return true;
             }
             catch (Exception excep)
@@ -206,7 +207,8 @@ namespace BelveDor.Classes
         {
             try
             {
-                return J_NewCommand(sqlText).ExecuteScalar();
+                using (SqliteCommand cmd = J_NewCommand(sqlText))
+                    return cmd.ExecuteScalar();
             }
             catch (Exception excep)
             {
@@ -234,7 +236,8 @@ namespace BelveDor.Classes
             try
             {
                 DataSet ds = new DataSet();
-                using (SqliteDataAdapter adapter = new SqliteDataAdapter(J_NewCommand(sqlText)))
+                using (SqliteCommand cmd = J_NewCommand(sqlText))
+                using (SqliteDataAdapter adapter = new SqliteDataAdapter(cmd))
                     adapter.Fill(ds);
                 return ds;
             }
@@ -287,7 +290,8 @@ namespace BelveDor.Classes
         {
             try
             {
-                return Convert.ToString(J_NewCommand(sqlText).ExecuteScalar());
+                using (SqliteCommand cmd = J_NewCommand(sqlText))
+                    return Convert.ToString(cmd.ExecuteScalar());
             }
             catch (Exception)
             {
@@ -347,11 +351,15 @@ namespace BelveDor.Classes
 
         private bool J_FillComboBox(string sqlText, string[] items, ComboBox comboBox, string firstItemText, int selectedIndex)
         {
+            SqliteCommand cmd = null;
             IDataReader reader = null;
             try
             {
                 if (sqlText != null)
-                    reader = J_NewCommand(sqlText).ExecuteReader();
+                {
+                    cmd = J_NewCommand(sqlText);
+                    reader = cmd.ExecuteReader();
+                }
 
                 comboBox.BeginUpdate();
                 comboBox.Items.Clear();
@@ -381,6 +389,11 @@ namespace BelveDor.Classes
                 comboBox.EndUpdate();
                 cmnService.J_UserMessage(excep.Message);
                 return false;
+            }
+            finally
+            {
+                if (cmd != null)
+                    cmd.Dispose();
             }
         }
 
@@ -432,10 +445,11 @@ namespace BelveDor.Classes
             }
         }
 
-        // Makes the row whose key column holds keyValue the grid's current, selected row.
+        // Makes the row whose key column holds keyValue the grid's current, selected row. (Mono's
+        // DataGrid takes a current row only once its window exists.)
         public void J_setGridPosition(ref DGControl.DGControl grid, DataSet gridData, string keyColumn, long keyValue)
         {
-            if (gridData == null || gridData.Tables.Count == 0 || grid.BindingContext == null)
+            if (gridData == null || gridData.Tables.Count == 0 || !grid.IsHandleCreated)
                 return;
             CurrencyManager cm = (CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember];
             for (int i = 0; i < cm.Count; i++)
