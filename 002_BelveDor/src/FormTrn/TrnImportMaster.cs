@@ -733,7 +733,7 @@ namespace BelveDor.FormTrn
 
                             // Ministry is matched on the code column, not on the source
                             // MinistryID.
-                            strSQL = "SELECT MINISTRY_ID FROM MST_MINISTRY WHERE MinistryCode = '" + cmnService.J_ReplaceQuote(strArray[intRow, (long)enmCompanyIndex.MinistryCode] ) + "'";
+                            strSQL = "SELECT MINISTRY_ID FROM MST_MINISTRY WHERE MINISTRY_CODE = '" + cmnService.J_ReplaceQuote(strArray[intRow, (long)enmCompanyIndex.MinistryCode] ) + "'";
                             lngMinistryID = Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(strSQL));
 
                             strSQL = "SELECT STATE_ID FROM MST_STATE WHERE STATE_CODE = '" + cmnService.J_ReplaceQuote(strArray[intRow, (long)enmCompanyIndex.DStateCode]) + "'";
