@@ -11,7 +11,6 @@ namespace BelveDor.FormSys
 	/// </summary>
 	public class SysBackup : Form
 	{
-		private DMLService dmlService = new DMLService();
 		private CommonService cmnService = new CommonService();
 
 		private Label lblFolder;
@@ -33,8 +32,7 @@ namespace BelveDor.FormSys
 		}
 
 		/// <summary>
-		/// The data file is copied as BelveDor_yyyyMMdd.db. Pending changes are first written into
-		/// the data file itself, so that the copy holds them.
+		/// The data file is copied as BelveDor_yyyyMMdd.db.
 		/// </summary>
 		private void btnBackup_Click(object sender, EventArgs e)
 		{
@@ -50,7 +48,6 @@ namespace BelveDor.FormSys
 
 			try
 			{
-				dmlService.J_ExecSql("PRAGMA wal_checkpoint(FULL)");
 				File.Copy(strDataFile, strBackupFile, true);
 				cmnService.J_UserMessage("Backup taken in " + strBackupFile);
 			}
@@ -62,7 +59,6 @@ namespace BelveDor.FormSys
 
 		private void btnClose_Click(object sender, EventArgs e)
 		{
-			dmlService.Dispose();
 			this.Close();
 		}
 
