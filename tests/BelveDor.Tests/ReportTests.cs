@@ -29,14 +29,20 @@ namespace BelveDor.Tests
             Classes.BelveDor.T_pFinancialYearId = 5;
             Classes.BelveDor.T_pFinancialYear = "2011-2012";
             dmlService = new DMLService();
+            CloseForms();
             Seed();
         }
 
         public void Dispose()
         {
+            CloseForms();
+            CommonService.J_pAutoAnswer = null;
+        }
+
+        private static void CloseForms()
+        {
             foreach (Form frm in Application.OpenForms.Cast<Form>().ToArray())
                 frm.Dispose();
-            CommonService.J_pAutoAnswer = null;
         }
 
         private void Sql(string strSQL)
