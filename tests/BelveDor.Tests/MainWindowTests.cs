@@ -32,6 +32,7 @@ namespace BelveDor.Tests
             Assert.Equal(Convert.ToString(new DMLService().J_ExecSqlReturnScalar("SELECT MAX(FA_YEAR) FROM MST_ASSESSMENT WHERE VISIBILITY_FLAG = 0")), BelveDor.Classes.BelveDor.T_pFinancialYear);
             Assert.EndsWith("t20110601]", frm.Text);
             frm.Dispose();
+            J_Var.frmMain = null;
         }
         static string NewDataFile()
         {
@@ -53,6 +54,7 @@ namespace BelveDor.Tests
             frm.btnBackup.PerformClick();
             string copy = Path.Combine(folder, "backup/BelveDor_" + DateTime.Now.ToString("yyyyMMdd") + ".db");
             Assert.Equal("Backup taken in " + copy, CommonService.J_pLastMessage);
+            frm.Close();
             J_Var.J_pDatabaseName = Path.GetDirectoryName(copy);
             J_Var.J_pMsAccessDatabaseName = Path.GetFileName(copy);
             Assert.Equal("BACKED UP", Convert.ToString(new DMLService().J_ExecSqlReturnScalar("SELECT GROUP_NAME FROM MST_GROUP WHERE GROUP_ID = 7")));
@@ -85,6 +87,7 @@ namespace BelveDor.Tests
                 import.PerformClick();
                 Assert.Equal("Selected file is open. Close it.", CommonService.J_pLastMessage);
             }
+            frm.Close();
         }
 
         [Fact]
