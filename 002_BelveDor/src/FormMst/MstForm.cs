@@ -60,7 +60,6 @@ namespace BelveDor.FormMst
             txtSearch.Size = new Size(200, 20);
             grpSearch.Controls.Add(lblSearch);
             grpSearch.Controls.Add(txtSearch);
-            grpSearch.Visible = false;
 
             BtnAdd.Click += new EventHandler(BtnAdd_Click);
             BtnEdit.Click += new EventHandler(BtnEdit_Click);
