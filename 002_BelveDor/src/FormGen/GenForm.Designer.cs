@@ -230,7 +230,6 @@ namespace BelveDor.FormGen
             // 
             // GenForm
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1028, 672);
             this.Controls.Add(this.grpButton);
