@@ -75,6 +75,18 @@ namespace BelveDor.Tests
             Assert.Equal("Text File is successfully generated", CommonService.J_pLastMessage);
 
             string path = Get<TextBox>("txtTextFilePath").Text;
+
+            // Quit and Generate Returns again: the output folder now exists and opens in the file manager.
+            string report = Path.Combine(folder, "explorer.txt");
+            string oldPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs")) + Path.PathSeparator + oldPath);
+            Environment.SetEnvironmentVariable("EXPLORER_REPORT", report);
+            Click("btnQuitGenerateReturns");
+            Click("BtnCancel");
+            Click("btnOpenOutputFolder");
+            for (int i = 0; i < 100 && !File.Exists(report); i++) System.Threading.Thread.Sleep(100);
+            Environment.SetEnvironmentVariable("PATH", oldPath);
+            Assert.Contains(Path.GetDirectoryName(path).TrimEnd('/', '\\'), File.ReadAllText(report));
             string[][] lines = File.ReadAllLines(path).Select(l => l.Split('^')).ToArray();
             // The form writes into eReturns beside the running program (here the test host).
             File.Delete(path);

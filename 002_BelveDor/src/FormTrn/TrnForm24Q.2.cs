@@ -276,8 +276,8 @@ namespace BelveDor.FormTrn
 					cmbSection.Text = "192B";
 				}
 
-				// The payment date defaults to the current date and time as text.
-				mskDateOfPayment.Text = System.DateTime.Now.ToString();
+				// The payment date defaults to the current date, in the box's DD/MM/YYYY order.
+				mskDateOfPayment.Text = System.DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 				txtBSRCode.Text = "";
 				txtChequeNo.Text = "";
 				// The next challan serial is the highest SL_NO for this basic-info ID plus one;
@@ -409,7 +409,7 @@ namespace BelveDor.FormTrn
 					cmbSection.Text = "192B";
 				}
 
-				mskDateOfPayment.Text = System.DateTime.Now.ToString();
+				mskDateOfPayment.Text = System.DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 				txtBSRCode.Text = "";
 				txtChequeNo.Text = "";
 				txtChallanSrlNo.Text = Convert.ToString(dmlService.J_ReturnMaxValue("TRN_CHALLAN", "SL_NO", "BASIC_INFO_ID = " + lngBasicInfoID + "") + 1);
