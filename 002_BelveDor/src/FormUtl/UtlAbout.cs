@@ -11,23 +11,31 @@ namespace BelveDor.FormUtl
 	{
 		public UtlAbout()
 		{
+			UtlAbout.ShowProduct(this, "About", BelveDor.Classes.BelveDor.T_pPackageName + "\n" + (J_Var.frmMain == null ? "" : J_Var.frmMain.Text));
+		}
+
+		/// <summary>
+		/// Lays out a plain dialog: the given text above an OK button.
+		/// </summary>
+		internal static void ShowProduct(Form frm, string strTitle, string strText)
+		{
 			Label lblProduct = new Label();
 			Button btnOK = new Button();
 			lblProduct.Location = new System.Drawing.Point(12, 12);
 			lblProduct.Size = new System.Drawing.Size(360, 50);
-			lblProduct.Text = BelveDor.Classes.BelveDor.T_pPackageName + "\n" + (J_Var.frmMain == null ? "" : J_Var.frmMain.Text);
+			lblProduct.Text = strText;
 			btnOK.Location = new System.Drawing.Point(297, 70);
 			btnOK.Text = "&OK";
 			btnOK.DialogResult = DialogResult.OK;
-			this.Controls.AddRange(new Control[] { lblProduct, btnOK });
-			this.AcceptButton = btnOK;
-			this.ClientSize = new System.Drawing.Size(384, 105);
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.Name = "UtlAbout";
-			this.Text = "About";
+			frm.Controls.AddRange(new Control[] { lblProduct, btnOK });
+			frm.AcceptButton = btnOK;
+			frm.ClientSize = new System.Drawing.Size(384, 105);
+			frm.FormBorderStyle = FormBorderStyle.FixedDialog;
+			frm.MaximizeBox = false;
+			frm.MinimizeBox = false;
+			frm.StartPosition = FormStartPosition.CenterParent;
+			frm.Name = frm.GetType().Name;
+			frm.Text = strTitle;
 		}
 	}
 }

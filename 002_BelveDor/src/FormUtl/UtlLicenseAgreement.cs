@@ -11,23 +11,7 @@ namespace BelveDor.FormUtl
 	{
 		public UtlLicenseAgreement()
 		{
-			Label lblProduct = new Label();
-			Button btnOK = new Button();
-			lblProduct.Location = new System.Drawing.Point(12, 12);
-			lblProduct.Size = new System.Drawing.Size(360, 50);
-			lblProduct.Text = "License Agreement of " + BelveDor.Classes.BelveDor.T_pPackageName;
-			btnOK.Location = new System.Drawing.Point(297, 70);
-			btnOK.Text = "&OK";
-			btnOK.DialogResult = DialogResult.OK;
-			this.Controls.AddRange(new Control[] { lblProduct, btnOK });
-			this.AcceptButton = btnOK;
-			this.ClientSize = new System.Drawing.Size(384, 105);
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.Name = "UtlLicenseAgreement";
-			this.Text = "License Agreement";
+			UtlAbout.ShowProduct(this, "License Agreement", "License Agreement of " + BelveDor.Classes.BelveDor.T_pPackageName);
 		}
 	}
 }
