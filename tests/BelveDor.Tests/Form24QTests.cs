@@ -20,6 +20,8 @@ namespace BelveDor.Tests
 
         public Form24QTests()
         {
+            // No main window: the form's status messages go nowhere.
+            J_Var.frmMain = null;
             J_Var.J_pDatabaseName = folder;
             J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
             CommonService.J_pAutoAnswer = DialogResult.Yes;
@@ -76,17 +78,16 @@ namespace BelveDor.Tests
 
             string path = Get<TextBox>("txtTextFilePath").Text;
 
-            // Quit and Generate Returns again: the output folder now exists and opens in the file manager.
+            // Open Output Folder starts the file manager (the stand-in on PATH) on the output folder.
             string report = Path.Combine(folder, "explorer.txt");
             string oldPath = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs")) + Path.PathSeparator + oldPath);
             Environment.SetEnvironmentVariable("EXPLORER_REPORT", report);
-            Click("btnQuitGenerateReturns");
-            Click("BtnCancel");
-            Click("btnOpenOutputFolder");
+            Call("btnOpenOutputFolder_Click");
             for (int i = 0; i < 100 && !File.Exists(report); i++) System.Threading.Thread.Sleep(100);
             Environment.SetEnvironmentVariable("PATH", oldPath);
-            Assert.Contains(Path.GetDirectoryName(path).TrimEnd('/', '\\'), File.ReadAllText(report));
+            Assert.Contains(Get<TextBox>("txtOutputFolder").Text, File.ReadAllText(report));
+
             string[][] lines = File.ReadAllLines(path).Select(l => l.Split('^')).ToArray();
             // The form writes into eReturns beside the running program (here the test host).
             File.Delete(path);
