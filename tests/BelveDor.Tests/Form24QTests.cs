@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using BelveDor.Classes;
 using BelveDor.FormTrn;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
 using Xunit;
 
 namespace BelveDor.Tests
@@ -77,6 +79,13 @@ namespace BelveDor.Tests
             Assert.Equal("Text File is successfully generated", CommonService.J_pLastMessage);
 
             string path = Get<TextBox>("txtTextFilePath").Text;
+
+            // Print 27A previews the control statement of this return.
+            Click("btnPrint27A");
+            Form preview = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<CrystalReportViewer>().Any());
+            ReportDocument statement = (ReportDocument)preview.Controls.OfType<CrystalReportViewer>().Single().ReportSource;
+            preview.Dispose();
+            Assert.Equal(new[] { "Form 27A", "3", "4635.00" }, new[] { "txtReportTitle", "txtNoOfDeducteeRecords", "txtTaxDeposited" }.Select(n => ((TextObject)statement.ReportDefinition.ReportObjects[n]).Text));
 
             // Open Output Folder starts the file manager (the stand-in on PATH) on the output folder.
             string report = Path.Combine(folder, "explorer.txt");
