@@ -9,5 +9,14 @@ namespace DGControl
     /// </summary>
     public class DGControl : DataGrid
     {
+        /// <summary>
+        /// -1 while the grid shows no row, as the forms' click handlers expect before they read
+        /// the key of the current row.
+        /// </summary>
+        public new int CurrentRowIndex
+        {
+            get { return (DataSource == null || BindingContext[DataSource, DataMember].Count == 0) ? -1 : base.CurrentRowIndex; }
+            set { base.CurrentRowIndex = value; }
+        }
     }
 }
