@@ -359,9 +359,10 @@ namespace BelveDor.FormTrn
 		bool blnSectionDisplay = true;
 		/// <summary>
 		/// Used both in the Exit caption and as the form key when the return record is looked up,
-		/// so changing it changes which records open.
+		/// so changing it changes which records open. The menu sets T_pFormNo (26Q, 27Q or 27EQ)
+		/// before it opens the form.
 		/// </summary>
-		string strFormNo = "26Q";
+		string strFormNo = BelveDor.Classes.BelveDor.T_pFormNo;
 		string newOutputFileName = "";
 		#endregion
 
@@ -380,7 +381,7 @@ namespace BelveDor.FormTrn
 				lblMode.Text = "View Mode";
 				cmnService.J_StatusButton(this, lblMode.Text);
 				BtnExit.Text = "E&xit from "+strFormNo;
-				lblTitle.Text = "Form 26Q (Domestic)";
+				lblTitle.Text = "Form " + strFormNo;
 				BtnAdd_Click(sender, e);
 				// Set after BtnAdd_Click on purpose, because that call overwrites this label.
 				lblSearchMode.Text = "Basic Information";
