@@ -15,15 +15,14 @@ namespace BelveDor.FormTrn
 		#region Data access of this form's own statements
 
 		/// <summary>
-		/// Prepares a statement on the data layer's command, so it runs inside the transaction that
-		/// J_BeginTransaction opened. Values go in as parameters, one for each ? in the order given;
-		/// dates go in as #MM/dd/yyyy# literals like everywhere else in the program.
+		/// Puts the values, in order, as the parameters (?) of the next statement run on the data
+		/// service's own command, which the open unit of work takes in. Dates go in as
+		/// #MM/dd/yyyy# literals, as everywhere else in the program.
 		/// </summary>
-		private IDbCommand SqlCommand(string sql, params object[] values)
+		private IDbCommand ParamCommand(params object[] values)
 		{
 			IDbCommand cmd = dmlService.J_pCommand;
 			cmd.Parameters.Clear();
-			cmd.CommandText = sql;
 			foreach (object value in values)
 			{
 				IDbDataParameter prm = cmd.CreateParameter();
@@ -33,30 +32,45 @@ namespace BelveDor.FormTrn
 			return cmd;
 		}
 
-		private void Exec(string sql, params object[] values)
+		/// <summary>
+		/// Runs an INSERT, UPDATE or DELETE with parameters. It goes through the reader call, which
+		/// has the statement translated like every other; a failure has been shown and rolls back
+		/// the open unit of work.
+		/// </summary>
+		private bool Exec(string sql, params object[] values)
 		{
-			IDbCommand cmd = SqlCommand(sql, values);
-			cmd.ExecuteNonQuery();
-			cmd.Parameters.Clear();
+			IDataReader rdr = dmlService.J_ExecSqlReturnReader(ParamCommand(values), sql);
+			dmlService.J_pCommand.Parameters.Clear();
+			if (rdr == null)
+			{
+				dmlService.J_Rollback();
+				return false;
+			}
+			rdr.Close();
+			return true;
 		}
 
 		private object Scalar(string sql, params object[] values)
 		{
-			IDbCommand cmd = SqlCommand(sql, values);
-			object result = cmd.ExecuteScalar();
-			cmd.Parameters.Clear();
+			object result = dmlService.J_ExecSqlReturnScalar(ParamCommand(values), sql);
+			dmlService.J_pCommand.Parameters.Clear();
 			return result;
 		}
 
 		/// <summary>
-		/// Reads the whole result into a table, so no reader stays open on the shared command.
+		/// The rows of a query, read whole so no reader stays open on the shared command; empty when
+		/// the query failed (its message has been shown).
 		/// </summary>
 		private DataTable Table(string sql, params object[] values)
 		{
 			DataTable dt = new DataTable();
-			IDbCommand cmd = SqlCommand(sql, values);
-			using (IDataReader rdr = cmd.ExecuteReader()) dt.Load(rdr);
-			cmd.Parameters.Clear();
+			IDataReader rdr = dmlService.J_ExecSqlReturnReader(ParamCommand(values), sql);
+			if (rdr != null)
+			{
+				dt.Load(rdr);
+				rdr.Close();
+			}
+			dmlService.J_pCommand.Parameters.Clear();
 			return dt;
 		}
 
@@ -148,6 +162,7 @@ namespace BelveDor.FormTrn
 			{
 				if (cmbSection.SelectedIndex < 0) return Invalid(cmbSection, "Select the Section");
 				if (!dtService.J_IsDateValid(mskDateOfPayment)) return Invalid(mskDateOfPayment, "Enter a valid Date of Payment");
+				if (txtBSRCode.Text.Trim() != "" && txtBSRCode.Text.Trim().Length != 7) return Invalid(txtBSRCode, "BSR Code must be of 7 digits");
 			}
 			else if (lblSearchMode.Text == "Deductee Details")
 			{
@@ -155,10 +170,19 @@ namespace BelveDor.FormTrn
 				if (txtDeducteePAN.Text.Trim().Length != 10) return Invalid(txtDeducteePAN, "Enter the 10 character PAN, or PANNOTAVBL");
 				if (cmbDeducteeCode.Text == "") return Invalid(cmbDeducteeCode, "Select the Deductee Code");
 				if (!dtService.J_IsDateValid(mskDeducteeDate)) return Invalid(mskDeducteeDate, "Enter a valid Date of Payment/Credit");
+				if (Amount(txtDeducteeAmountOfPayment) <= 0) return Invalid(txtDeducteeAmountOfPayment, "Enter the Amount of Payment");
+				// The deposits of all rows may not pass the challan amount left for them.
+				if (Amount(txtViewDeducteeTotalTaxDeposited) + Amount(txtDeducteeTaxDeposited) - Amount(txtOldDeducteeTaxDeposited) > Amount(txtViewChallanDetailsTotalTax))
+					return Invalid(txtDeducteeTaxDeposited, "Deductee total can not be more than Challan total");
 			}
 			else if (lblSearchMode.Text == "Basic Information")
 			{
-				if (txtTAN.Text.Trim() == "") return Invalid(cmbCompany, "TAN of the company is missing");
+				// FH and BH need these; they are kept in the Company master.
+				if (txtTAN.Text.Trim().Length != 10) return Invalid(cmbCompany, "TAN of the Company is not valid - correct it in the Company Master");
+				if (txtDedEmpColName.Text.Trim() == "" || txtAddress1.Text.Trim() == "" || txtPIN.Text.Trim() == "")
+					return Invalid(cmbCompany, "Name, Address or PIN of the Company is missing - enter it in the Company Master");
+				if (txtRPName.Text.Trim() == "" || txtRPAddress1.Text.Trim() == "" || txtRPPIN.Text.Trim() == "")
+					return Invalid(cmbCompany, "Name, Address or PIN of the Responsible Person is missing - enter it in the Company Master");
 			}
 			return true;
 		}
@@ -190,11 +214,20 @@ namespace BelveDor.FormTrn
 		}
 
 		/// <summary>
+		/// The company's address and responsible person are kept in the Company master.
+		/// </summary>
+		private void lnkViewCompanyDetails_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			cmnService.J_ShowChildForm(new BelveDor.FormMst.MstCompany(), J_Var.frmMain, "COMPANY MASTER");
+		}
+
+		/// <summary>
 		/// A book entry carries a transfer voucher number in place of the challan number; the two
 		/// boxes share one place, so exactly one of them is shown.
 		/// </summary>
 		private void chkBookEntry_CheckedChanged(object sender, EventArgs e)
 		{
+			(chkBookEntry.Checked ? txtChallanNo : txtTransferVoucherNo).Text = "";
 			txtTransferVoucherNo.Visible = chkBookEntry.Checked;
 			txtChallanNo.Visible = !chkBookEntry.Checked;
 			lblTrVchNo.Text = chkBookEntry.Checked ? "Trf Vchr(DDO Sl.)" : "Challan No.";
@@ -211,10 +244,13 @@ namespace BelveDor.FormTrn
 		{
 			strQuery = "SELECT TRN_CHALLAN.CHALLAN_ID AS CHALLAN_ID, TRN_CHALLAN.SL_NO AS SL_NO, MST_SECTION.SECTION_NO AS SECTION_NO, "
 				+ cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DEPOSIT_DATE, "
-				+ "TRN_CHALLAN.BSR_CODE AS BSR_CODE, TRN_CHALLAN.CHALLAN_NO AS CHALLAN_NO, TRN_CHALLAN.TRANSFER_VOUCHER_NO AS TRANSFER_VOUCHER_NO, "
-				+ "TRN_CHALLAN.TOT_TAX AS TOT_TAX, TRN_CHALLAN.CTRL_TOT_TAX AS DEDUCTEE_TAX_DEPOSITED "
+				+ "TRN_CHALLAN.BSR_CODE AS BSR_CODE, " + cmnService.J_SQLDBFormat(new string[,] { { "TRN_CHALLAN.BOOK_ENTRY = 1 ", "F", "TRN_CHALLAN.TRANSFER_VOUCHER_NO", "F" },
+					{ "TRN_CHALLAN.BOOK_ENTRY = 0 ", "F", "TRN_CHALLAN.CHALLAN_NO", "F" } }, J_SQLColFormat.Case_End) + " AS CHALLAN_NO, TRN_CHALLAN.TOT_TAX AS TOT_TAX, TRN_CHALLAN.CTRL_TOT_TAX AS CTRL_TOT_TAX "
 				+ "FROM TRN_CHALLAN, MST_SECTION WHERE TRN_CHALLAN.SECTION_ID = MST_SECTION.SECTION_ID AND TRN_CHALLAN.BASIC_INFO_ID = " + basicInfoId + " ";
 			strOrderBy = "TRN_CHALLAN.SL_NO";
+			// Heading and width of each column; width 0 hides the key column.
+			strMatrix = new string[,] { { "Id", "0" }, { "Sl. No.", "45" }, { "Section", "55" }, { "Date", "75" }, { "BSR Code", "70" }, { "Challan/Vchr No.", "105" },
+				{ "Total Tax", "110" }, { "Deductee Total", "110" } };
 			ShowGrid(dgcViewChallan, "");
 			if (dsetGridClone != null && dsetGridClone.Tables.Count > 0 && dsetGridClone.Tables[0].Rows.Count > 0) dgcViewChallan_Click(sender, e);
 		}
@@ -231,6 +267,8 @@ namespace BelveDor.FormTrn
 				+ "TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT AS TAX_DEPOSITED_AMOUNT "
 				+ "FROM TRN_DEDUCTEE_DETAILS, MST_DEDUCTEE WHERE TRN_DEDUCTEE_DETAILS.PARTY_ID = MST_DEDUCTEE.DEDUCTEE_ID AND TRN_DEDUCTEE_DETAILS.CHALLAN_ID = " + challanId + " ";
 			strOrderBy = "TRN_DEDUCTEE_DETAILS.SL_NO";
+			strMatrix = new string[,] { { "Id", "0" }, { "Sl. No.", "45" }, { "Deductee Name", "140" }, { "PAN", "80" }, { "Code", "35" }, { "Date", "75" },
+				{ "Amount Paid", "80" }, { "Rate", "50" }, { "Total Tax", "70" }, { "Deposited", "70" } };
 			ShowGrid(dgcViewDeductee, "");
 		}
 
@@ -315,6 +353,8 @@ namespace BelveDor.FormTrn
 		{
 			lblMode.Text = "Delete Mode";
 			Insert_Update_Delete_Data();
+			// A failed step can return with Delete Mode still set; the next Save must not delete.
+			if (lblMode.Text == "Delete Mode") lblMode.Text = "Add Mode";
 		}
 
 		/// <summary>
@@ -486,14 +526,16 @@ namespace BelveDor.FormTrn
 						Amount(txtTDS), Amount(txtSurcharge), Amount(txtEducationCess), Amount(txtInterests), Amount(txtOthers), Amount(txtTotalTax),
 						Amount(txtInterestAllocated), Amount(txtOthersAllocated), txtRemarks.Text.Trim(), chkBookEntry.Checked ? 1 : 0,
 						blnEdit ? lngChallanID : lngBasicInfoID, cmnService.J_ReturnInt32Value(txtChallanSrlNo.Text) };
-					if (blnEdit)
-						Exec("UPDATE TRN_CHALLAN SET SECTION_ID = ?, DEPOSIT_DATE = " + DateValue(mskDateOfPayment) + ", BSR_CODE = ?, CHALLAN_NO = ?, TRANSFER_VOUCHER_NO = ?, CHEQUE_NO = ?, "
+					if (!(blnEdit ? Exec("UPDATE TRN_CHALLAN SET SECTION_ID = ?, DEPOSIT_DATE = " + DateValue(mskDateOfPayment) + ", BSR_CODE = ?, CHALLAN_NO = ?, TRANSFER_VOUCHER_NO = ?, CHEQUE_NO = ?, "
 							+ "TDS = ?, SURCHARGE = ?, EDUCATION_CESS = ?, INTEREST = ?, OTHERS = ?, TOT_TAX = ?, INTEREST_ALLOCATED = ?, OTHERS_ALLOCATED = ?, REMARKS = ?, BOOK_ENTRY = ? "
-							+ "WHERE CHALLAN_ID = ?", values.Take(16).ToArray());
-					else
-						Exec("INSERT INTO TRN_CHALLAN (SECTION_ID, DEPOSIT_DATE, BSR_CODE, CHALLAN_NO, TRANSFER_VOUCHER_NO, CHEQUE_NO, TDS, SURCHARGE, EDUCATION_CESS, INTEREST, OTHERS, "
+							+ "WHERE CHALLAN_ID = ?", values.Take(16).ToArray())
+						: Exec("INSERT INTO TRN_CHALLAN (SECTION_ID, DEPOSIT_DATE, BSR_CODE, CHALLAN_NO, TRANSFER_VOUCHER_NO, CHEQUE_NO, TDS, SURCHARGE, EDUCATION_CESS, INTEREST, OTHERS, "
 							+ "TOT_TAX, INTEREST_ALLOCATED, OTHERS_ALLOCATED, REMARKS, BOOK_ENTRY, BASIC_INFO_ID, SL_NO, CTRL_TDS, CTRL_SURCHARGE, CTRL_EDU_CESS, CTRL_TOT, CTRL_TOT_TAX) "
-							+ "VALUES (?, " + DateValue(mskDateOfPayment) + ", ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0, 0, 0, 0)", values);
+							+ "VALUES (?, " + DateValue(mskDateOfPayment) + ", ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0, 0, 0, 0)", values)))
+					{
+						cmbSection.Select();
+						return;
+					}
 					TdsMan.T_UpdateLastWorked(ItemData(cmbFinancialYear), cmbQuarter.Text, strFormNo, ItemData(cmbCompany));
 					if (!blnEdit) lngChallanID = dmlService.J_ReturnMaxValue("TRN_CHALLAN", "CHALLAN_ID", "BASIC_INFO_ID = " + lngBasicInfoID);
 					dmlService.J_Commit();
@@ -535,24 +577,22 @@ namespace BelveDor.FormTrn
 							txtDeducteeName.Select();
 							return;
 						}
-						Exec("INSERT INTO MST_DEDUCTEE (DEDUCTEE_CODE, DEDUCTEE_NAME, DEDUCTEE_PAN, GROUP_ID) VALUES (?, ?, ?, ?)",
-							cmbDeducteeCode.Text, txtDeducteeName.Text.Trim(), txtDeducteePAN.Text.Trim(), BelveDor.Classes.BelveDor.T_pGroupId);
+						if (!Exec("INSERT INTO MST_DEDUCTEE (DEDUCTEE_CODE, DEDUCTEE_NAME, DEDUCTEE_PAN, GROUP_ID) VALUES (?, ?, ?, ?)",
+							cmbDeducteeCode.Text, txtDeducteeName.Text.Trim(), txtDeducteePAN.Text.Trim(), BelveDor.Classes.BelveDor.T_pGroupId)) return;
 						lngDeducteeID = dmlService.J_ReturnMaxValue("MST_DEDUCTEE", "DEDUCTEE_ID");
 					}
 					object[] values = { lngDeducteeID, Amount(txtDeducteeAmountOfPayment), Amount(txtDeducteeRate), Amount(txtDeducteeIncometax), Amount(txtDeducteeSurcharge),
 						Amount(txtDeducteeCess), Amount(txtDeducteeTotal), Amount(txtDeducteeTaxDeposited), strFlag,
 						blnEdit ? lngDeducteeDetailID : lngChallanID, lngBasicInfoID, cmnService.J_ReturnInt32Value(txtDeducteeSrlNo.Text) };
-					if (blnEdit)
-						Exec("UPDATE TRN_DEDUCTEE_DETAILS SET PARTY_ID = ?, PAYMENT_DATE = " + DateValue(mskDeducteeDate) + ", DEDUCTED_DATE = " + strDeductedDate + ", PAYMENT_AMOUNT = ?, RATE = ?, "
-							+ "TAX_AMOUNT = ?, SURCHARGE_AMOUNT = ?, CESS_AMOUNT = ?, TOTAL_AMOUNT = ?, TAX_DEPOSITED_AMOUNT = ?, NON_DEDUCTION_FLAG = ? WHERE DEDUCTEE_DETAIL_ID = ?", values.Take(10).ToArray());
-					else
-						Exec("INSERT INTO TRN_DEDUCTEE_DETAILS (PARTY_ID, PAYMENT_DATE, DEDUCTED_DATE, PAYMENT_AMOUNT, RATE, TAX_AMOUNT, SURCHARGE_AMOUNT, CESS_AMOUNT, TOTAL_AMOUNT, "
-							+ "TAX_DEPOSITED_AMOUNT, NON_DEDUCTION_FLAG, CHALLAN_ID, BASIC_INFO_ID, SL_NO) VALUES (?, " + DateValue(mskDeducteeDate) + ", " + strDeductedDate + ", ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values);
+					if (!(blnEdit ? Exec("UPDATE TRN_DEDUCTEE_DETAILS SET PARTY_ID = ?, PAYMENT_DATE = " + DateValue(mskDeducteeDate) + ", DEDUCTED_DATE = " + strDeductedDate + ", PAYMENT_AMOUNT = ?, RATE = ?, "
+							+ "TAX_AMOUNT = ?, SURCHARGE_AMOUNT = ?, CESS_AMOUNT = ?, TOTAL_AMOUNT = ?, TAX_DEPOSITED_AMOUNT = ?, NON_DEDUCTION_FLAG = ? WHERE DEDUCTEE_DETAIL_ID = ?", values.Take(10).ToArray())
+						: Exec("INSERT INTO TRN_DEDUCTEE_DETAILS (PARTY_ID, PAYMENT_DATE, DEDUCTED_DATE, PAYMENT_AMOUNT, RATE, TAX_AMOUNT, SURCHARGE_AMOUNT, CESS_AMOUNT, TOTAL_AMOUNT, "
+							+ "TAX_DEPOSITED_AMOUNT, NON_DEDUCTION_FLAG, CHALLAN_ID, BASIC_INFO_ID, SL_NO) VALUES (?, " + DateValue(mskDeducteeDate) + ", " + strDeductedDate + ", ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values))) return;
 					// The challan's control totals move by new less old amounts; the old ones are 0.00
 					// for a new row.
-					UpdateControlTotals(Amount(txtDeducteeIncometax) - Amount(txtOldDeducteeIncometax), Amount(txtDeducteeSurcharge) - Amount(txtOldDeducteeSurcharge),
+					if (!UpdateControlTotals(Amount(txtDeducteeIncometax) - Amount(txtOldDeducteeIncometax), Amount(txtDeducteeSurcharge) - Amount(txtOldDeducteeSurcharge),
 						Amount(txtDeducteeCess) - Amount(txtOldDeducteeCess), Amount(txtDeducteeTotal) - Amount(txtOldDeducteeTotal),
-						Amount(txtDeducteeTaxDeposited) - Amount(txtOldDeducteeTaxDeposited));
+						Amount(txtDeducteeTaxDeposited) - Amount(txtOldDeducteeTaxDeposited))) return;
 					TdsMan.T_UpdateLastWorked(ItemData(cmbFinancialYear), cmbQuarter.Text, strFormNo, ItemData(cmbCompany));
 					if (!blnEdit) lngDeducteeDetailID = dmlService.J_ReturnMaxValue("TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID", "BASIC_INFO_ID = " + lngBasicInfoID);
 					dmlService.J_Commit();
@@ -576,9 +616,9 @@ namespace BelveDor.FormTrn
 			}
 		}
 
-		private void UpdateControlTotals(double tds, double surcharge, double cess, double total, double deposited)
+		private bool UpdateControlTotals(double tds, double surcharge, double cess, double total, double deposited)
 		{
-			Exec("UPDATE TRN_CHALLAN SET CTRL_TDS = CTRL_TDS + ?, CTRL_SURCHARGE = CTRL_SURCHARGE + ?, CTRL_EDU_CESS = CTRL_EDU_CESS + ?, CTRL_TOT = CTRL_TOT + ?, "
+			return Exec("UPDATE TRN_CHALLAN SET CTRL_TDS = CTRL_TDS + ?, CTRL_SURCHARGE = CTRL_SURCHARGE + ?, CTRL_EDU_CESS = CTRL_EDU_CESS + ?, CTRL_TOT = CTRL_TOT + ?, "
 				+ "CTRL_TOT_TAX = CTRL_TOT_TAX + ? WHERE CHALLAN_ID = ?", tds, surcharge, cess, total, deposited, lngChallanID);
 		}
 
@@ -617,14 +657,14 @@ namespace BelveDor.FormTrn
 					return;
 				}
 				dmlService.J_BeginTransaction();
-				Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE CHALLAN_ID = ?", lngChallanID);
+				if (!Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE CHALLAN_ID = ?", lngChallanID)) return;
 				if (!TdsMan.T_UpdateSrlNo(Convert.ToInt32(Scalar("SELECT SL_NO FROM TRN_CHALLAN WHERE CHALLAN_ID = ?", lngChallanID)), lngBasicInfoID, Updt_SrlNo.ChlnSrlNo))
 				{
 					dmlService.J_Rollback();
 					lblMode.Text = "Add Mode";
 					return;
 				}
-				Exec("DELETE FROM TRN_CHALLAN WHERE CHALLAN_ID = ?", lngChallanID);
+				if (!Exec("DELETE FROM TRN_CHALLAN WHERE CHALLAN_ID = ?", lngChallanID)) return;
 				dmlService.J_Commit();
 				cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "  Data deleted");
 
@@ -649,16 +689,16 @@ namespace BelveDor.FormTrn
 				}
 				DataRow row = dt.Rows[0];
 				dmlService.J_BeginTransaction();
-				UpdateControlTotals(-cmnService.J_ReturnDoubleValue(Convert.ToString(row["TAX_AMOUNT"])), -cmnService.J_ReturnDoubleValue(Convert.ToString(row["SURCHARGE_AMOUNT"])),
+				if (!UpdateControlTotals(-cmnService.J_ReturnDoubleValue(Convert.ToString(row["TAX_AMOUNT"])), -cmnService.J_ReturnDoubleValue(Convert.ToString(row["SURCHARGE_AMOUNT"])),
 					-cmnService.J_ReturnDoubleValue(Convert.ToString(row["CESS_AMOUNT"])), -cmnService.J_ReturnDoubleValue(Convert.ToString(row["TOTAL_AMOUNT"])),
-					-cmnService.J_ReturnDoubleValue(Convert.ToString(row["TAX_DEPOSITED_AMOUNT"])));
+					-cmnService.J_ReturnDoubleValue(Convert.ToString(row["TAX_DEPOSITED_AMOUNT"])))) return;
 				if (!TdsMan.T_UpdateSrlNo(Convert.ToInt32(row["SL_NO"]), lngChallanID, Updt_SrlNo.DeducteeSrlNo))
 				{
 					dmlService.J_Rollback();
 					lblMode.Text = "Add Mode";
 					return;
 				}
-				Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = ?", lngDeducteeID);
+				if (!Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = ?", lngDeducteeID)) return;
 				dmlService.J_Commit();
 				cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "  Data deleted");
 
@@ -804,33 +844,25 @@ namespace BelveDor.FormTrn
 				chkNILReturn.Checked = !blnNil;
 				return;
 			}
-			try
+			dmlService.J_BeginTransaction();
+			if (lngBasicInfoID == 0 && TdsMan.T_GenerateBasicInfoId(dmlService.J_pCommand, ItemData(cmbFinancialYear), cmbQuarter.Text, ItemData(cmbCompany), strFormNo))
 			{
-				dmlService.J_BeginTransaction();
-				if (lngBasicInfoID == 0)
-				{
-					if (TdsMan.T_GenerateBasicInfoId(dmlService.J_pCommand, ItemData(cmbFinancialYear), cmbQuarter.Text, ItemData(cmbCompany), strFormNo))
-					{
-						lngBasicInfoID = TdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand, ItemData(cmbFinancialYear), cmbQuarter.Text, ItemData(cmbCompany), strFormNo);
-						InsertCompanyBasicInfo(ItemData(cmbCompany), lngBasicInfoID);
-					}
-				}
-				Exec("UPDATE TRN_BASIC_INFO SET NIL_RETURN = ? WHERE BASIC_INFO_ID = ?", blnNil ? 1 : 0, lngBasicInfoID);
-				Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = ?", lngBasicInfoID);
-				Exec("DELETE FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?", lngBasicInfoID);
-				if (blnNil)
-					Exec("INSERT INTO TRN_CHALLAN (BASIC_INFO_ID, SL_NO, SECTION_ID, DEPOSIT_DATE, TOT_TAX, CTRL_TDS, CTRL_SURCHARGE, CTRL_EDU_CESS, CTRL_TOT, CTRL_TOT_TAX) "
-						+ "SELECT ?, 1, MIN(SECTION_ID), " + cmnService.J_DateOperator() + TdsMan.T_ReturnQuarterEndDate(cmbQuarter.Text, cmbFinancialYear.Text) + cmnService.J_DateOperator()
-						+ ", 0, 0, 0, 0, 0, 0 FROM MST_SECTION WHERE FORM_NAME = ?", lngBasicInfoID, strFormNo);
-				dmlService.J_Commit();
+				lngBasicInfoID = TdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand, ItemData(cmbFinancialYear), cmbQuarter.Text, ItemData(cmbCompany), strFormNo);
+				InsertCompanyBasicInfo(ItemData(cmbCompany), lngBasicInfoID);
 			}
-			catch (Exception ex)
+			// The quarter's last day comes as dd/MM/yyyy; date literals are MM/dd/yyyy.
+			string strQuarterEnd = DateTime.ParseExact(TdsMan.T_ReturnQuarterEndDate(cmbQuarter.Text, cmbFinancialYear.Text), "dd/MM/yyyy", null).ToString("MM'/'dd'/'yyyy");
+			if (!(Exec("UPDATE TRN_BASIC_INFO SET NIL_RETURN = ? WHERE BASIC_INFO_ID = ?", blnNil ? 1 : 0, lngBasicInfoID)
+				&& Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = ?", lngBasicInfoID)
+				&& Exec("DELETE FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?", lngBasicInfoID)
+				&& (!blnNil || Exec("INSERT INTO TRN_CHALLAN (BASIC_INFO_ID, SL_NO, SECTION_ID, DEPOSIT_DATE, TOT_TAX, CTRL_TDS, CTRL_SURCHARGE, CTRL_EDU_CESS, CTRL_TOT, CTRL_TOT_TAX) "
+					+ "SELECT ?, 1, MIN(SECTION_ID), " + cmnService.J_DateOperator() + strQuarterEnd + cmnService.J_DateOperator() + ", 0, 0, 0, 0, 0, 0 FROM MST_SECTION WHERE FORM_NAME = ?",
+					lngBasicInfoID, strFormNo))))
 			{
-				dmlService.J_Rollback();
 				chkNILReturn.Checked = !blnNil;
-				cmnService.J_UserMessage(ex.Message);
 				return;
 			}
+			dmlService.J_Commit();
 			Enable(btnChallanDeducteeEntry, !blnNil);
 			ControlSummaryBasicInfo(lngBasicInfoID);
 		}

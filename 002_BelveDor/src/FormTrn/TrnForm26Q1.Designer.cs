@@ -177,6 +177,8 @@ namespace BelveDor.FormTrn
 			this.label75 = Cap(this.grpCompanyName, new Label(), 2, 123, 122, "Responsible Person");
 			this.txtResponsiblePersonName = Box(this.grpCompanyName, new Label(), 130, 120, 387, ContentAlignment.MiddleLeft);
 			this.lnkViewRPDetails = Put(this.grpCompanyName, new LinkLabel(), 522, 124, 80, 15, "View Details");
+			this.lnkViewCompanyDetails.LinkClicked += this.lnkViewCompanyDetails_LinkClicked;
+			this.lnkViewRPDetails.LinkClicked += this.lnkViewCompanyDetails_LinkClicked;
 			this.txtDedEmpColName = new TextBox();
 			Hidden(this.grpCompanyName, this.txtDedEmpColName);
 
