@@ -238,7 +238,8 @@ namespace BelveDor.FormTrn
 
 		/// <summary>
 		/// Shows the challans of the return. Column 0 is CHALLAN_ID, which the grid handlers read.
-		/// The first row becomes the current challan, so deductees can be entered under it at once.
+		/// The current challan stays current (else the first row), so deductees can be entered
+		/// under it at once.
 		/// </summary>
 		private void LoadChallanGrid(long basicInfoId, object sender, EventArgs e)
 		{
@@ -248,11 +249,12 @@ namespace BelveDor.FormTrn
 					{ "TRN_CHALLAN.BOOK_ENTRY = 0 ", "F", "TRN_CHALLAN.CHALLAN_NO", "F" } }, J_SQLColFormat.Case_End) + " AS CHALLAN_NO, TRN_CHALLAN.TOT_TAX AS TOT_TAX, TRN_CHALLAN.CTRL_TOT_TAX AS CTRL_TOT_TAX "
 				+ "FROM TRN_CHALLAN, MST_SECTION WHERE TRN_CHALLAN.SECTION_ID = MST_SECTION.SECTION_ID AND TRN_CHALLAN.BASIC_INFO_ID = " + basicInfoId + " ";
 			strOrderBy = "TRN_CHALLAN.SL_NO";
-			// Heading and width of each column; width 0 hides the key column.
-			strMatrix = new string[,] { { "Id", "0" }, { "Sl. No.", "45" }, { "Section", "55" }, { "Date", "75" }, { "BSR Code", "70" }, { "Challan/Vchr No.", "105" },
-				{ "Total Tax", "110" }, { "Deductee Total", "110" } };
+			// Heading, width (0 hides the key column), format and alignment of each column.
+			strMatrix = new string[,] { { "Id", "0", "", "" }, { "Sl. No.", "45", "", "" }, { "Section", "55", "", "" }, { "Date", "75", "", "" }, { "BSR Code", "70", "", "" },
+				{ "Challan/Vchr No.", "105", "", "" }, { "Total Tax", "110", "0.00", "Right" }, { "Deductee Total", "110", "0.00", "Right" } };
 			ShowGrid(dgcViewChallan, "");
-			if (dsetGridClone != null && dsetGridClone.Tables.Count > 0 && dsetGridClone.Tables[0].Rows.Count > 0) dgcViewChallan_Click(sender, e);
+			dmlService.J_setGridPosition(ref dgcViewChallan, dsetGridClone, "CHALLAN_ID", lngChallanID);
+			dgcViewChallan_Click(sender, e);
 		}
 
 		/// <summary>
@@ -267,8 +269,8 @@ namespace BelveDor.FormTrn
 				+ "TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT AS TAX_DEPOSITED_AMOUNT "
 				+ "FROM TRN_DEDUCTEE_DETAILS, MST_DEDUCTEE WHERE TRN_DEDUCTEE_DETAILS.PARTY_ID = MST_DEDUCTEE.DEDUCTEE_ID AND TRN_DEDUCTEE_DETAILS.CHALLAN_ID = " + challanId + " ";
 			strOrderBy = "TRN_DEDUCTEE_DETAILS.SL_NO";
-			strMatrix = new string[,] { { "Id", "0" }, { "Sl. No.", "45" }, { "Deductee Name", "140" }, { "PAN", "80" }, { "Code", "35" }, { "Date", "75" },
-				{ "Amount Paid", "80" }, { "Rate", "50" }, { "Total Tax", "70" }, { "Deposited", "70" } };
+			strMatrix = new string[,] { { "Id", "0", "", "" }, { "Sl. No.", "40", "", "" }, { "Deductee Name", "110", "", "" }, { "PAN", "80", "", "" }, { "Code", "35", "", "" },
+				{ "Date", "70", "", "" }, { "Amount Paid", "75", "0.00", "Right" }, { "Rate", "45", "0.00", "Right" }, { "Total Tax", "65", "0.00", "Right" }, { "Deposited", "65", "0.00", "Right" } };
 			ShowGrid(dgcViewDeductee, "");
 		}
 

@@ -160,6 +160,12 @@ namespace BelveDor.FormTrn
 			this.tbpChallanDetails = Put(this.tbcCompany, new TabPage(), 4, 4, 991, 437, "Challan Details");
 			this.tbpDeducteeDetails = Put(this.tbcCompany, new TabPage(), 4, 4, 991, 437, "Deductee Details");
 			this.tbpGenerateTDSReturn = Put(this.tbcCompany, new TabPage(), 4, 4, 991, 437, "Generate TDS Return");
+			// Mono leaves a page hidden when it takes the selected place because the selected page
+			// before it was removed (BtnCancel_Click adds the basic page, then removes the challan page).
+			this.tbcCompany.ControlRemoved += delegate
+			{
+				if (this.tbcCompany.SelectedIndex >= 0 && this.tbcCompany.SelectedIndex < this.tbcCompany.TabCount) this.tbcCompany.SelectedTab.Show();
+			};
 			#endregion
 
 			#region Basic information
@@ -417,12 +423,12 @@ namespace BelveDor.FormTrn
 			this.label58 = Cap(pnl, new Label(), 4, 262, 158, "Tax Deposited");
 			this.txtDeducteeTaxDeposited = Txt(pnl, new TextBox(), 168, 259, 130, 0, true);
 			this.grpRemarks = Put(pnl, new GroupBox(), 6, 283, 328, 82, "Remarks");
-			this.rbnNormal = Put(this.grpRemarks, new RadioButton(), 9, 16, 150, 18, "Normal");
-			this.rbnNoDeduction = Put(this.grpRemarks, new RadioButton(), 166, 16, 158, 18, "No Deduction (u/s 197A)");
-			this.rbnLowerNoDeduction = Put(this.grpRemarks, new RadioButton(), 9, 37, 155, 18, "Lower Deduction (u/s 197)");
-			this.rbnHigherRate = Put(this.grpRemarks, new RadioButton(), 166, 37, 158, 18, "Higher Rate");
-			this.rbnTransporter = Put(this.grpRemarks, new RadioButton(), 9, 58, 155, 18, "Transporter");
-			this.rbnThresholdLimit = Put(this.grpRemarks, new RadioButton(), 166, 58, 158, 18, "Threshold Limit");
+			this.rbnNormal = Put(this.grpRemarks, new RadioButton(), 6, 16, 170, 18, "Normal");
+			this.rbnNoDeduction = Put(this.grpRemarks, new RadioButton(), 178, 16, 148, 18, "No Deduction (u/s 197A)");
+			this.rbnLowerNoDeduction = Put(this.grpRemarks, new RadioButton(), 6, 37, 170, 18, "Lower Deduction (u/s 197)");
+			this.rbnHigherRate = Put(this.grpRemarks, new RadioButton(), 178, 37, 148, 18, "Higher Rate");
+			this.rbnTransporter = Put(this.grpRemarks, new RadioButton(), 6, 58, 170, 18, "Transporter");
+			this.rbnThresholdLimit = Put(this.grpRemarks, new RadioButton(), 178, 58, 148, 18, "Threshold Limit");
 			this.rbnNormal.Checked = true;
 			this.txtOldDeducteeName = new TextBox();
 			Hidden(pnl, this.txtOldDeducteeName, this.txtOldDeducteeIncometax = new TextBox(), this.txtOldDeducteeSurcharge = new TextBox(),
@@ -539,7 +545,11 @@ namespace BelveDor.FormTrn
 			#endregion
 
 			foreach (Control ctl in new Control[] { this.tbcCompany, this.grpSearchDeductee }) ctl.Font = fntBold;
-			this.dgcViewChallan.Font = this.dgcViewDeductee.Font = new Font("Microsoft Sans Serif", 8.25F);
+			Font fntRegular = new Font("Microsoft Sans Serif", 8.25F);
+			Font fntDate = new Font("Courier New", 9F);
+			foreach (Control ctl in new Control[] { this.dgcViewChallan, this.dgcViewDeductee, this.label75, this.rbnNormal, this.rbnNoDeduction, this.rbnLowerNoDeduction,
+				this.rbnHigherRate, this.rbnTransporter, this.rbnThresholdLimit, this.label52, this.label53, this.label112, this.label116 })
+				ctl.Font = ctl is Label && ctl != this.label75 ? fntDate : fntRegular;
 
 			this.dlgOpenOutputFile = new SaveFileDialog();
 			this.tmrShowValidationStatus = new Timer(this.components);
