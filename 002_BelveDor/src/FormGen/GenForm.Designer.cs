@@ -139,6 +139,7 @@ namespace BelveDor.FormGen
             this.ViewGrid.MultiSelect = false;
             this.ViewGrid.Name = "ViewGrid";
             this.ViewGrid.ReadOnly = true;
+            this.ViewGrid.RowHeadersVisible = false;
             this.ViewGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.ViewGrid.Size = new Size(1003, 196);
             this.ViewGrid.TabIndex = 1;
@@ -229,7 +230,6 @@ namespace BelveDor.FormGen
             // 
             // GenForm
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1028, 672);
             this.Controls.Add(this.grpButton);
