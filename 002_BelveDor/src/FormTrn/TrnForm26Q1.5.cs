@@ -15,14 +15,14 @@ namespace BelveDor.FormTrn
 		#region Data access of this form's own statements
 
 		/// <summary>
-		/// Puts the values, in order, as the parameters (?) of the next statement run on the data
-		/// service's own command, which the open unit of work takes in. Dates go in as
+		/// A new command on the data file's connection (so in the open unit of work) carrying the
+		/// values, in order, as the parameters (?) of the statement it is given. It is not the
+		/// service's own command, which the field handlers use for their readers. Dates go in as
 		/// #MM/dd/yyyy# literals, as everywhere else in the program.
 		/// </summary>
 		private IDbCommand ParamCommand(params object[] values)
 		{
-			IDbCommand cmd = dmlService.J_pCommand;
-			cmd.Parameters.Clear();
+			IDbCommand cmd = dmlService.J_pCommand.Connection.CreateCommand();
 			foreach (object value in values)
 			{
 				IDbDataParameter prm = cmd.CreateParameter();
@@ -40,7 +40,6 @@ namespace BelveDor.FormTrn
 		private bool Exec(string sql, params object[] values)
 		{
 			IDataReader rdr = dmlService.J_ExecSqlReturnReader(ParamCommand(values), sql);
-			dmlService.J_pCommand.Parameters.Clear();
 			if (rdr == null)
 			{
 				dmlService.J_Rollback();
@@ -52,14 +51,12 @@ namespace BelveDor.FormTrn
 
 		private object Scalar(string sql, params object[] values)
 		{
-			object result = dmlService.J_ExecSqlReturnScalar(ParamCommand(values), sql);
-			dmlService.J_pCommand.Parameters.Clear();
-			return result;
+			return dmlService.J_ExecSqlReturnScalar(ParamCommand(values), sql);
 		}
 
 		/// <summary>
-		/// The rows of a query, read whole so no reader stays open on the shared command; empty when
-		/// the query failed (its message has been shown).
+		/// The rows of a query, read whole so that its reader is closed at once; empty when the query
+		/// failed (its message has been shown).
 		/// </summary>
 		private DataTable Table(string sql, params object[] values)
 		{
@@ -70,7 +67,6 @@ namespace BelveDor.FormTrn
 				dt.Load(rdr);
 				rdr.Close();
 			}
-			dmlService.J_pCommand.Parameters.Clear();
 			return dt;
 		}
 
@@ -160,7 +156,8 @@ namespace BelveDor.FormTrn
 		{
 			if (lblSearchMode.Text == "Challan Details")
 			{
-				if (cmbSection.SelectedIndex < 0) return Invalid(cmbSection, "Select the Section");
+				// Index 0 is the list's blank item.
+				if (cmbSection.SelectedIndex <= 0) return Invalid(cmbSection, "Select the Section");
 				if (!dtService.J_IsDateValid(mskDateOfPayment)) return Invalid(mskDateOfPayment, "Enter a valid Date of Payment");
 				if (txtBSRCode.Text.Trim() != "" && txtBSRCode.Text.Trim().Length != 7) return Invalid(txtBSRCode, "BSR Code must be of 7 digits");
 			}
@@ -286,8 +283,9 @@ namespace BelveDor.FormTrn
 		}
 
 		/// <summary>
-		/// Selecting a challan in Add Mode makes it the current one and offers edit, delete and its
-		/// deductee entry. In Edit Mode the challan being edited stays current.
+		/// Selecting a challan in Add Mode (by click or by moving the current row) makes it the
+		/// current one and offers edit, delete and its deductee entry. In Edit Mode the challan
+		/// being edited stays current.
 		/// </summary>
 		private void dgcViewChallan_Click(object sender, EventArgs e)
 		{
@@ -309,22 +307,18 @@ namespace BelveDor.FormTrn
 			return Convert.ToInt64(Convert.ToString(dgc[dgc.CurrentRowIndex, 0]));
 		}
 
-		private void dgcViewChallan_CurrentCellChanged(object sender, EventArgs e)
-		{
-			dgcViewChallan_Click(sender, e);
-		}
-
 		private void dgcViewChallan_DoubleClick(object sender, EventArgs e)
 		{
 			try
 			{
-				if (dgcViewChallan.CurrentRowIndex < 0)
+				long lngId = GridId(dgcViewChallan);
+				if (lngId <= 0)
 				{
 					cmnService.J_UserMessage("Record not found");
 					return;
 				}
 				ClearControls();
-				if (!ShowChallanRecord(Convert.ToInt64(Convert.ToString(dgcViewChallan[dgcViewChallan.CurrentRowIndex, 0])))) return;
+				if (!ShowChallanRecord(lngId)) return;
 				lblMode.Text = "Edit Mode";
 				cmnService.J_StatusButton(this, lblMode.Text);
 				BackgroundColorChangeChallan(lblMode.Text);
@@ -360,15 +354,14 @@ namespace BelveDor.FormTrn
 		}
 
 		/// <summary>
-		/// Opens the search group of the screen shown; its section list offers the same sections as
-		/// the entry list, after a blank entry for any section.
+		/// Opens the search group of the screen shown; its section list is the entry list, whose
+		/// blank first item stands for any section.
 		/// </summary>
 		private void BtnSearch_Click(object sender, EventArgs e)
 		{
 			if (lblSearchMode.Text == "Challan Details")
 			{
 				cmbSectionNoSearch.Items.Clear();
-				cmbSectionNoSearch.Items.Add("");
 				foreach (object item in cmbSection.Items) cmbSectionNoSearch.Items.Add(item);
 				cmbSectionNoSearch.SelectedIndex = 0;
 				txtSlNoSearch.Text = txtChallanNoSearch.Text = txtTransferVoucherNoSearch.Text = mskDepositDateSearch.Text = "";
@@ -557,7 +550,6 @@ namespace BelveDor.FormTrn
 					}
 					txtChallanSrlNo.Text = Convert.ToString(dmlService.J_ReturnMaxValue("TRN_CHALLAN", "SL_NO", "BASIC_INFO_ID = " + lngBasicInfoID) + 1);
 					LoadChallanGrid(lngBasicInfoID, this, EventArgs.Empty);
-					dmlService.J_setGridPosition(ref dgcViewChallan, dsetGridClone, "CHALLAN_ID", lngChallanID);
 					cmbSection.Select();
 				}
 				else if (lblSearchMode.Text == "Deductee Details")

@@ -373,7 +373,7 @@ namespace BelveDor.FormTrn
 			this.dgcViewChallan.Click += this.dgcViewChallan_Click;
 			this.dgcViewChallan.MouseUp += this.dgcViewChallan_Click;
 			this.dgcViewChallan.DoubleClick += this.dgcViewChallan_DoubleClick;
-			this.dgcViewChallan.CurrentCellChanged += this.dgcViewChallan_CurrentCellChanged;
+			this.dgcViewChallan.CurrentCellChanged += this.dgcViewChallan_Click;
 			this.dgcViewChallan.KeyDown += this.dgcViewChallan_KeyDown;
 			#endregion
 
