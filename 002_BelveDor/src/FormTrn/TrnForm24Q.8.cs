@@ -857,6 +857,11 @@ namespace BelveDor.FormTrn
             this.tbcCompany.Location = new Point(3, 34);
             this.tbcCompany.Multiline = true;
             this.tbcCompany.Name = "tbcCompany";
+            // Mono leaves the page that becomes selected after a removal hidden; show it.
+            this.tbcCompany.ControlRemoved += delegate
+            {
+                if (this.tbcCompany.SelectedIndex >= 0 && this.tbcCompany.SelectedIndex < this.tbcCompany.TabCount) this.tbcCompany.SelectedTab.Show();
+            };
             this.tbcCompany.SelectedIndex = 0;
             this.tbcCompany.Size = new Size(999, 463);
             this.tbcCompany.TabIndex = 0;
