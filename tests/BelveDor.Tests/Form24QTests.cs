@@ -175,6 +175,15 @@ namespace BelveDor.Tests
             Click("BtnDelete");
             Assert.Equal(new object[] { 1L, "BINA RAO", 2000.0, 2000.0 }, Row("SELECT D.SL_NO, E.EMPLOYEE_NAME, C.CTRL_TDS, C.CTRL_TOT_TAX FROM TRN_DEDUCTEE_DETAILS D, MST_EMPLOYEE E, TRN_CHALLAN C WHERE D.PARTY_ID = E.EMPLOYEE_ID AND D.CHALLAN_ID = C.CHALLAN_ID"));
 
+            // A name with a quote is found as typed, on its date.
+            AddEmployee("MARY O'BRIEN", "EFGPO5678E", "500.00", "0.00", "500.00");
+            Click("BtnSave");
+            Click("BtnSearch");
+            Get<TextBox>("txtDeducteeNameSearch").Text = "MARY O'";
+            Get<MaskedTextBox>("mskDateSearch").Text = "30/04/2011";
+            Click("btnSearchDeductee");
+            Assert.Equal("MARY O'BRIEN", ((DataSet)Get<DGControl.DGControl>("dgcViewDeductee").DataSource).Tables[0].Rows.Cast<DataRow>().Single()["EMPLOYEE_NAME"]);
+
             Click("btnChallanDeducteeEntry");
             Click("BtnSearch");
             Get<TextBox>("txtChallanNoSearch").Text = "00012";

@@ -35,7 +35,7 @@ namespace BelveDor.Tests
 
         private T Get<T>(string name)
         {
-            return (T)typeof(TrnForm26Q1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (T)typeof(TrnForm26Q1).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         private void Call(string method, params object[] args)
@@ -175,7 +175,7 @@ namespace BelveDor.Tests
             Challan("194A", "07/05/2011", "0510308", "00012", "1000");
             OpenChallan(0);
             Deductee("SWIFT CARRIERS", "AAFCS1234K", "01", "20/04/2011", "10000", "10", "1000");
-            Deductee("RAVI KUMAR", "AAAPK1234C", "02", "21/04/2011", "5000", "0", "0");
+            Deductee("RAVI O'BRIEN", "AAAPK1234C", "02", "21/04/2011", "5000", "0", "0");
 
             // The first row opened, its deposit lowered: the challan moves by the difference only.
             Get<DGControl.DGControl>("dgcViewDeductee").CurrentRowIndex = 0;
@@ -193,6 +193,13 @@ namespace BelveDor.Tests
             Assert.Equal(0, Scalar("SELECT CTRL_TOT_TAX + CTRL_TDS FROM TRN_CHALLAN"));
             Assert.Equal(1, Scalar("SELECT SL_NO FROM TRN_DEDUCTEE_DETAILS"));
             Assert.Equal("2", Get<Label>("txtDeducteeSrlNo").Text);
+
+            // A name with a quote is found as typed, on its date.
+            Click("BtnSearch");
+            Set("txtDeducteeNameSearch", "RAVI O'");
+            Set("mskDateSearch", "21/04/2011");
+            Click("btnSearchDeductee");
+            Assert.Equal("RAVI O'BRIEN", ((DataSet)Get<DGControl.DGControl>("dgcViewDeductee").DataSource).Tables[0].Rows.Cast<DataRow>().Single()["DEDUCTEE_NAME"]);
         }
     }
 }

@@ -233,11 +233,17 @@ namespace BelveDor.Classes
 
         public DataSet J_ExecSqlReturnDataSet(string sqlText)
         {
+            using (SqliteCommand cmd = J_Connection().CreateCommand())
+                return J_ExecSqlReturnDataSet(cmd, sqlText);
+        }
+
+        public DataSet J_ExecSqlReturnDataSet(IDbCommand command, string sqlText)
+        {
             try
             {
                 DataSet ds = new DataSet();
-                using (SqliteCommand cmd = J_NewCommand(sqlText))
-                using (SqliteDataAdapter adapter = new SqliteDataAdapter(cmd))
+                command.CommandText = JetEngine.J_Translate(sqlText);
+                using (SqliteDataAdapter adapter = new SqliteDataAdapter((SqliteCommand)command))
                     adapter.Fill(ds);
                 return ds;
             }
@@ -409,7 +415,17 @@ namespace BelveDor.Classes
         /// </summary>
         public DataSet J_ShowDataInGrid(ref DGControl.DGControl grid, string sqlText, string[,] columnMatrix)
         {
-            DataSet ds = J_ExecSqlReturnDataSet(sqlText);
+            return J_ShowDataInGrid(ref grid, J_ExecSqlReturnDataSet(sqlText), columnMatrix);
+        }
+
+        // As above, for a query whose values (?) the caller has put on the command as parameters.
+        public DataSet J_ShowDataInGrid(ref DGControl.DGControl grid, IDbCommand command, string sqlText, string[,] columnMatrix)
+        {
+            return J_ShowDataInGrid(ref grid, J_ExecSqlReturnDataSet(command, sqlText), columnMatrix);
+        }
+
+        private DataSet J_ShowDataInGrid(ref DGControl.DGControl grid, DataSet ds, string[,] columnMatrix)
+        {
             if (ds == null)
                 return null;
             try

@@ -20,6 +20,15 @@ namespace BelveDor.Classes
             return dtDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
         }
 
+        // The date of the box as the data file stores it, the value of a date parameter (?).
+        public string J_ConvertStoredDate(MaskedTextBox dateBox)
+        {
+            DateTime dtDate;
+            if (!J_TryParse(dateBox.Text, out dtDate))
+                return "";
+            return dtDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+        }
+
         // "31/03/2011" gives 20110331; text that is not a dd/MM/yyyy date gives 0.
         public int J_ConvertToIntYYYYMMDD(string ddMMyyyy)
         {

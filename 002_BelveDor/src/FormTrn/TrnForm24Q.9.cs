@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,8 +17,9 @@ namespace BelveDor.FormTrn
         /// <summary>
         /// Fills the challan grid with the challans of one return. strQuery and strOrderBy are kept
         /// for the search, delete and not-found paths, which rebuild the grid as strQuery +
-        /// [strCheckFields] + "order by " + strOrderBy; strQuery therefore ends in a space. Column
-        /// 0 is CHALLAN_ID, which the grid handlers read as the row's key.
+        /// [strCheckFields] + "order by " + strOrderBy (with the values lstCheckValues of the
+        /// search's parameters); strQuery therefore ends in a space. Column 0 is CHALLAN_ID, which
+        /// the grid handlers read as the row's key.
         /// </summary>
         private void LoadChallanGrid(long BasicInfoId)
         {
@@ -329,7 +331,7 @@ namespace BelveDor.FormTrn
                 strSQL = strQuery + strCheckFields + "order by " + strOrderBy;
                 if (dsetGridClone != null)
                     dsetGridClone.Clear();
-                dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewDeductee, strSQL, strMatrix);
+                dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewDeductee, ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
                 return false;
             }
             catch (Exception err)
@@ -372,9 +374,10 @@ namespace BelveDor.FormTrn
                 txtTransferVoucherNoSearch.Text = "";
                 mskDepositDateSearch.Text = "";
 
-                strSQL = " SELECT SECTION_ID," + " SECTION_NO " + " FROM   MST_SECTION " + " WHERE  FORM_NAME = '" + strFormNo + "' " + " ORDER BY SECTION_ID";
-                if (dmlService.J_PopulateComboBox(strSQL, ref cmbSectionNoSearch) == false)
-                    return;
+                // The sections of the entry list, whose blank first item stands for any section.
+                cmbSectionNoSearch.Items.Clear();
+                foreach (object objSection in cmbSection.Items)
+                    cmbSectionNoSearch.Items.Add(objSection);
 
                 grpSearch.Visible = true;
                 grpSearch.BringToFront();
@@ -395,24 +398,26 @@ namespace BelveDor.FormTrn
 
         /// <summary>
         /// Narrows the grid of the current screen to the rows matching every filled search field.
-        /// The conditions are kept in strCheckFields, each ending in a space, because the grid is
-        /// rebuilt as strQuery + strCheckFields + "order by " + strOrderBy.
+        /// The conditions are kept in strCheckFields, each ending in a space, and the values of
+        /// their parameters in lstCheckValues, because the grid is rebuilt as strQuery +
+        /// strCheckFields + "order by " + strOrderBy.
         /// </summary>
         private void BtnSearchOK_Click(object sender, EventArgs e)
         {
             try
             {
                 strCheckFields = "";
+                lstCheckValues.Clear();
                 if (lblSearchMode.Text == "Challan Details")
                 {
                     if (txtSlNoSearch.Text.Trim() != "")
-                        strCheckFields += "AND TRN_CHALLAN.SL_NO = " + cmnService.J_ReturnInt32Value(txtSlNoSearch.Text) + " ";
+                        CheckField("AND TRN_CHALLAN.SL_NO = ? ", cmnService.J_ReturnInt32Value(txtSlNoSearch.Text));
                     if (cmbSectionNoSearch.SelectedIndex > 0)
-                        strCheckFields += "AND TRN_CHALLAN.SECTION_ID = " + Convert.ToInt32(Support.GetItemData(cmbSectionNoSearch, cmbSectionNoSearch.SelectedIndex)) + " ";
+                        CheckField("AND TRN_CHALLAN.SECTION_ID = ? ", Convert.ToInt32(Support.GetItemData(cmbSectionNoSearch, cmbSectionNoSearch.SelectedIndex)));
                     if (txtChallanNoSearch.Text.Trim() != "")
-                        strCheckFields += "AND TRN_CHALLAN.CHALLAN_NO LIKE '" + cmnService.J_ReplaceQuote(txtChallanNoSearch.Text.Trim()) + "%' ";
+                        CheckField("AND TRN_CHALLAN.CHALLAN_NO LIKE ? ", txtChallanNoSearch.Text.Trim() + "%");
                     if (txtTransferVoucherNoSearch.Text.Trim() != "")
-                        strCheckFields += "AND TRN_CHALLAN.TRANSFER_VOUCHER_NO LIKE '" + cmnService.J_ReplaceQuote(txtTransferVoucherNoSearch.Text.Trim()) + "%' ";
+                        CheckField("AND TRN_CHALLAN.TRANSFER_VOUCHER_NO LIKE ? ", txtTransferVoucherNoSearch.Text.Trim() + "%");
                     if (mskDepositDateSearch.MaskCompleted)
                     {
                         if (dtService.J_IsDateValid(mskDepositDateSearch) == false)
@@ -421,13 +426,13 @@ namespace BelveDor.FormTrn
                             mskDepositDateSearch.Select();
                             return;
                         }
-                        strCheckFields += "AND TRN_CHALLAN.DEPOSIT_DATE = " + cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(mskDepositDateSearch) + cmnService.J_DateOperator() + " ";
+                        CheckField("AND TRN_CHALLAN.DEPOSIT_DATE = ? ", dtService.J_ConvertStoredDate(mskDepositDateSearch));
                     }
 
                     strSQL = strQuery + strCheckFields + "order by " + strOrderBy;
                     if (dsetGridClone != null)
                         dsetGridClone.Clear();
-                    dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, strSQL, strMatrix);
+                    dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
                     grpSearch.Visible = false;
                     if (dsetGridClone != null && dsetGridClone.Tables[0].Rows.Count == 0)
                         cmnService.J_UserMessage("Record not found");
@@ -436,11 +441,11 @@ namespace BelveDor.FormTrn
                 else if (lblSearchMode.Text == "Employee Details")
                 {
                     if (txtSlNoDSearch.Text.Trim() != "")
-                        strCheckFields += "AND TRN_DEDUCTEE_DETAILS.SL_NO = " + cmnService.J_ReturnInt32Value(txtSlNoDSearch.Text) + " ";
+                        CheckField("AND TRN_DEDUCTEE_DETAILS.SL_NO = ? ", cmnService.J_ReturnInt32Value(txtSlNoDSearch.Text));
                     if (txtDeducteeNameSearch.Text.Trim() != "")
-                        strCheckFields += "AND MST_EMPLOYEE.EMPLOYEE_NAME LIKE '" + cmnService.J_ReplaceQuote(txtDeducteeNameSearch.Text.Trim()) + "%' ";
+                        CheckField("AND MST_EMPLOYEE.EMPLOYEE_NAME LIKE ? ", txtDeducteeNameSearch.Text.Trim() + "%");
                     if (txtPANSearch.Text.Trim() != "")
-                        strCheckFields += "AND MST_EMPLOYEE.EMPLOYEE_PAN LIKE '" + cmnService.J_ReplaceQuote(txtPANSearch.Text.Trim()) + "%' ";
+                        CheckField("AND MST_EMPLOYEE.EMPLOYEE_PAN LIKE ? ", txtPANSearch.Text.Trim() + "%");
                     if (mskDateSearch.MaskCompleted)
                     {
                         if (dtService.J_IsDateValid(mskDateSearch) == false)
@@ -449,13 +454,13 @@ namespace BelveDor.FormTrn
                             mskDateSearch.Select();
                             return;
                         }
-                        strCheckFields += "AND TRN_DEDUCTEE_DETAILS.PAYMENT_DATE = " + cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(mskDateSearch) + cmnService.J_DateOperator() + " ";
+                        CheckField("AND TRN_DEDUCTEE_DETAILS.PAYMENT_DATE = ? ", dtService.J_ConvertStoredDate(mskDateSearch));
                     }
 
                     strSQL = strQuery + strCheckFields + "order by " + strOrderBy;
                     if (dsetGridClone != null)
                         dsetGridClone.Clear();
-                    dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewDeductee, strSQL, strMatrix);
+                    dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewDeductee, ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
                     grpSearchDeductee.Visible = false;
                     if (dsetGridClone != null && dsetGridClone.Tables[0].Rows.Count == 0)
                         cmnService.J_UserMessage("Record not found");
@@ -796,6 +801,15 @@ namespace BelveDor.FormTrn
                 cmdParam.Parameters.Add(prmValue);
             }
             return cmdParam;
+        }
+
+        // The search conditions with the values of their parameters, kept for the grid's reloads.
+        private List<object> lstCheckValues = new List<object>();
+
+        private void CheckField(string Condition, object Value)
+        {
+            strCheckFields += Condition;
+            lstCheckValues.Add(Value);
         }
         #endregion
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Drawing;
@@ -273,14 +274,18 @@ namespace BelveDor.FormTrn
 
 		/// <summary>
 		/// Fills a grid from strQuery narrowed by the search conditions (each starting with AND and
-		/// ending with a space) and ordered by strOrderBy.
+		/// ending with a space) and ordered by strOrderBy. The values of the conditions' parameters
+		/// are kept with them for the reloads of the grid.
 		/// </summary>
-		private void ShowGrid(DGControl.DGControl dgc, string checkFields)
+		private void ShowGrid(DGControl.DGControl dgc, string checkFields, params object[] values)
 		{
 			strCheckFields = checkFields;
+			objCheckValues = values;
 			if (dsetGridClone != null) dsetGridClone.Clear();
-			dsetGridClone = dmlService.J_ShowDataInGrid(ref dgc, strQuery + strCheckFields + "order by " + strOrderBy, strMatrix);
+			dsetGridClone = dmlService.J_ShowDataInGrid(ref dgc, ParamCommand(objCheckValues), strQuery + strCheckFields + "order by " + strOrderBy, strMatrix);
 		}
+
+		private object[] objCheckValues = new object[0];
 
 		/// <summary>
 		/// Selecting a challan in Add Mode (by click or by moving the current row) makes it the
@@ -378,29 +383,30 @@ namespace BelveDor.FormTrn
 
 		/// <summary>
 		/// Narrows the grid to the rows matching every filled search field. Text is matched from its
-		/// start; the typed text reaches the statement only through J_ReplaceQuote.
+		/// start; the typed values reach the statement as parameters.
 		/// </summary>
 		private void BtnSearchOK_Click(object sender, EventArgs e)
 		{
 			string strWhere = "";
+			List<object> values = new List<object>();
 			if (lblSearchMode.Text == "Challan Details")
 			{
-				if (txtSlNoSearch.Text.Trim() != "") strWhere += "AND TRN_CHALLAN.SL_NO = " + cmnService.J_ReturnInt32Value(txtSlNoSearch.Text) + " ";
-				if (cmbSectionNoSearch.SelectedIndex > 0) strWhere += "AND TRN_CHALLAN.SECTION_ID = " + ItemData(cmbSectionNoSearch) + " ";
-				if (txtChallanNoSearch.Text.Trim() != "") strWhere += "AND TRN_CHALLAN.CHALLAN_NO LIKE '" + cmnService.J_ReplaceQuote(txtChallanNoSearch.Text.Trim()) + "%' ";
-				if (txtTransferVoucherNoSearch.Text.Trim() != "") strWhere += "AND TRN_CHALLAN.TRANSFER_VOUCHER_NO LIKE '" + cmnService.J_ReplaceQuote(txtTransferVoucherNoSearch.Text.Trim()) + "%' ";
-				if (dtService.J_IsDateValid(mskDepositDateSearch)) strWhere += "AND TRN_CHALLAN.DEPOSIT_DATE = " + DateValue(mskDepositDateSearch) + " ";
-				ShowGrid(dgcViewChallan, strWhere);
+				if (txtSlNoSearch.Text.Trim() != "") { strWhere += "AND TRN_CHALLAN.SL_NO = ? "; values.Add(cmnService.J_ReturnInt32Value(txtSlNoSearch.Text)); }
+				if (cmbSectionNoSearch.SelectedIndex > 0) { strWhere += "AND TRN_CHALLAN.SECTION_ID = ? "; values.Add(ItemData(cmbSectionNoSearch)); }
+				if (txtChallanNoSearch.Text.Trim() != "") { strWhere += "AND TRN_CHALLAN.CHALLAN_NO LIKE ? "; values.Add(txtChallanNoSearch.Text.Trim() + "%"); }
+				if (txtTransferVoucherNoSearch.Text.Trim() != "") { strWhere += "AND TRN_CHALLAN.TRANSFER_VOUCHER_NO LIKE ? "; values.Add(txtTransferVoucherNoSearch.Text.Trim() + "%"); }
+				if (dtService.J_IsDateValid(mskDepositDateSearch)) { strWhere += "AND TRN_CHALLAN.DEPOSIT_DATE = ? "; values.Add(dtService.J_ConvertStoredDate(mskDepositDateSearch)); }
+				ShowGrid(dgcViewChallan, strWhere, values.ToArray());
 				grpSearch.Visible = false;
 				dgcViewChallan.Select();
 			}
 			else if (lblSearchMode.Text == "Deductee Details")
 			{
-				if (txtSlNoDSearch.Text.Trim() != "") strWhere += "AND TRN_DEDUCTEE_DETAILS.SL_NO = " + cmnService.J_ReturnInt32Value(txtSlNoDSearch.Text) + " ";
-				if (txtPANSearch.Text.Trim() != "") strWhere += "AND MST_DEDUCTEE.DEDUCTEE_PAN LIKE '" + cmnService.J_ReplaceQuote(txtPANSearch.Text.Trim()) + "%' ";
-				if (txtDeducteeNameSearch.Text.Trim() != "") strWhere += "AND MST_DEDUCTEE.DEDUCTEE_NAME LIKE '" + cmnService.J_ReplaceQuote(txtDeducteeNameSearch.Text.Trim()) + "%' ";
-				if (dtService.J_IsDateValid(mskDateSearch)) strWhere += "AND TRN_DEDUCTEE_DETAILS.PAYMENT_DATE = " + DateValue(mskDateSearch) + " ";
-				ShowGrid(dgcViewDeductee, strWhere);
+				if (txtSlNoDSearch.Text.Trim() != "") { strWhere += "AND TRN_DEDUCTEE_DETAILS.SL_NO = ? "; values.Add(cmnService.J_ReturnInt32Value(txtSlNoDSearch.Text)); }
+				if (txtPANSearch.Text.Trim() != "") { strWhere += "AND MST_DEDUCTEE.DEDUCTEE_PAN LIKE ? "; values.Add(txtPANSearch.Text.Trim() + "%"); }
+				if (txtDeducteeNameSearch.Text.Trim() != "") { strWhere += "AND MST_DEDUCTEE.DEDUCTEE_NAME LIKE ? "; values.Add(txtDeducteeNameSearch.Text.Trim() + "%"); }
+				if (dtService.J_IsDateValid(mskDateSearch)) { strWhere += "AND TRN_DEDUCTEE_DETAILS.PAYMENT_DATE = ? "; values.Add(dtService.J_ConvertStoredDate(mskDateSearch)); }
+				ShowGrid(dgcViewDeductee, strWhere, values.ToArray());
 				grpSearchDeductee.Visible = false;
 				dgcViewDeductee.Select();
 			}
