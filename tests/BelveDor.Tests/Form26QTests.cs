@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using BelveDor.Classes;
 using BelveDor.FormTrn;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
 using Xunit;
 
 namespace BelveDor.Tests
@@ -22,8 +24,8 @@ namespace BelveDor.Tests
             J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
             CommonService.J_pAutoAnswer = DialogResult.Yes;
             CommonService.J_pLastMessage = null;
-            Assert.True(dml.J_ExecSql("INSERT INTO MST_COMPANY (COMPANY_NAME, TAN_NO, PAN_NO, D_CATEGORY_ID, STATE_ID, P_STATE_ID, ADDRESS1, PIN_CODE, " +
-                "PERSON_NAME, P_ADDRESS1, P_PIN_CODE) VALUES ('ABC LTD', 'DELA12345B', 'AAACA1234A', 9, 9, 9, '1 MAIN ROAD', '110001', 'R SHARMA', '2 PARK STREET', '110002')"));
+            Assert.True(dml.J_ExecSql("INSERT INTO MST_COMPANY (GROUP_ID, COMPANY_NAME, TAN_NO, PAN_NO, D_CATEGORY_ID, STATE_ID, P_STATE_ID, ADDRESS1, PIN_CODE, " +
+                "PERSON_NAME, P_ADDRESS1, P_PIN_CODE) VALUES (7, 'ABC LTD', 'DELA12345B', 'AAACA1234A', 9, 9, 9, '1 MAIN ROAD', '110001', 'R SHARMA', '2 PARK STREET', '110002')"));
         }
 
         public void Dispose()
@@ -117,6 +119,8 @@ namespace BelveDor.Tests
             OpenChallan(1);
             Deductee("MEHTA & ASSOCIATES", "AABFM5678L", "02", "15/05/2011", "20000", "10", "2000");
             Assert.Equal("Save the Record?", CommonService.J_pLastMessage);
+            // The deductees made on the form belong to the company's group.
+            Assert.Equal(3, Scalar("SELECT COUNT(*) FROM MST_DEDUCTEE WHERE GROUP_ID = 7"));
 
             Click("btnChallanDeducteeEntry");
             Click("BtnCancel");
@@ -144,6 +148,37 @@ namespace BelveDor.Tests
             Assert.Equal(Path.GetFileName(file), Convert.ToString(log["INPUT_FILE_NAME"]));
             Assert.Equal(2L, Convert.ToInt64(log["NO_OF_CHALLAN"]));
             Assert.Equal(3L, Convert.ToInt64(log["NO_OF_DEDUCTEES"]));
+
+            // Print 27A previews the control statement of this return.
+            Click("btnPrint27A");
+            Form preview = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<CrystalReportViewer>().Any());
+            ReportDocument statement = (ReportDocument)preview.Controls.OfType<CrystalReportViewer>().Single().ReportSource;
+            preview.Dispose();
+            Assert.Equal(new[] { "Form 27A", "3" }, new[] { "txtReportTitle", "txtNoOfDeducteeRecords" }.Select(n => ((TextObject)statement.ReportDefinition.ReportObjects[n]).Text));
+        }
+
+        [Fact]
+        public void NilReturnKeepsOneChallanOfTheQuarterEnd()
+        {
+            Open("26Q");
+            CheckBox chkNil = Get<CheckBox>("chkNILReturn");
+            chkNil.Checked = true;
+            Call("LoadNILReturn", chkNil, EventArgs.Empty);
+            Assert.Equal("NIL Return - Proceed??", CommonService.J_pLastMessage);
+            Assert.False(Get<Button>("btnChallanDeducteeEntry").Enabled);
+            Assert.Equal(1, Scalar("SELECT NIL_RETURN FROM TRN_BASIC_INFO"));
+            Assert.Equal(new DateTime(2011, 6, 30), dml.J_ExecSqlReturnScalar("SELECT DEPOSIT_DATE FROM TRN_CHALLAN"));
+
+            // The text file holds the one challan, of no tax, dated the quarter's last day, and no deductee.
+            Click("BtnCancel");
+            Click("btnGenerateTextFile");
+            Assert.Equal("Text File is successfully generated", CommonService.J_pLastMessage);
+            string file = Get<TextBox>("txtTextFilePath").Text;
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.Equal(new[] { "FH", "BH", "CD" }, lines.Select(l => l.Split('^')[1]).ToArray());
+            Assert.StartsWith("3^CD^1^1^0^Y^", lines[2]);
+            Assert.Contains("^30062011^", lines[2]);
         }
 
         private double Scalar(string sql)

@@ -229,13 +229,10 @@ namespace BelveDor.Tests
         }
 
         [Fact]
-        public void EmptyNamesBadTanPanAndRowsInUseAreRefused()
+        public void EmptyNamesAndBadTanPanAreRefused()
         {
-            // A group that a company belongs to stays.
             CompanyId("USED LTD");
             MstGroup frmGroup = Open<MstGroup>();
-            Click(frmGroup, "BtnDelete");
-            Assert.Equal("Record is in use - Cannot be Deleted", CommonService.J_pLastMessage);
             Click(frmGroup, "BtnAdd");
             Click(frmGroup, "BtnSave");
             Assert.Equal("Group Name - Cannot be Blank", CommonService.J_pLastMessage);

@@ -231,14 +231,7 @@ namespace BelveDor.Classes
         // Runs sqlText on the command with the values as its ? parameters, in order.
         private object T_Execute(IDbCommand command, string sqlText, bool scalar, params object[] values)
         {
-            command.CommandText = sqlText;
-            command.Parameters.Clear();
-            foreach (object value in values)
-            {
-                IDbDataParameter param = command.CreateParameter();
-                param.Value = value;
-                command.Parameters.Add(param);
-            }
+            dmlService.J_ParamCommand(command, values).CommandText = sqlText;
             try
             {
                 return scalar ? command.ExecuteScalar() : command.ExecuteNonQuery();

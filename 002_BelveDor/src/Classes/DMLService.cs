@@ -155,6 +155,23 @@ namespace BelveDor.Classes
         #region "Execute"
 
         /// <summary>
+        /// The command (J_pCommand, or a new one on the same connection) with its parameters
+        /// cleared and the values added, in order, as the parameters of the ?s of the statement
+        /// it is to run.
+        /// </summary>
+        public IDbCommand J_ParamCommand(IDbCommand command, params object[] values)
+        {
+            command.Parameters.Clear();
+            foreach (object value in values)
+            {
+                IDbDataParameter prm = command.CreateParameter();
+                prm.Value = value ?? DBNull.Value;
+                command.Parameters.Add(prm);
+            }
+            return command;
+        }
+
+        /// <summary>
         /// Runs an INSERT, UPDATE or DELETE. On failure the message is shown, the open unit of work
         /// is rolled back and false is returned.
         /// </summary>

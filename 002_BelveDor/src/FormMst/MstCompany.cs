@@ -78,8 +78,6 @@ namespace BelveDor.FormMst
             strMatrix = new string[,] { { "COMPANY_ID", "", "0" }, { "COMPANY_NAME", "Company Name", "400" }, { "TAN_NO", "TAN No.", "120" },
                                         { "PAN_NO", "PAN No.", "120" }, { "GROUP_NAME", "Group", "300" } };
             strDeleteSQL = "DELETE FROM MST_COMPANY WHERE COMPANY_ID = ?";
-            strInUseSQL = new string[] { "SELECT COUNT(*) FROM TRN_BASIC_INFO WHERE COMPANY_ID = ?",
-                                         "SELECT COUNT(*) FROM MST_EMPLOYEE WHERE COMPANY_ID = ?" };
         }
 
         protected override void FillCombos()

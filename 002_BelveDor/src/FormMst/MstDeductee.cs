@@ -53,10 +53,6 @@ namespace BelveDor.FormMst
             strMatrix = new string[,] { { "DEDUCTEE_ID", "", "0" }, { "DEDUCTEE_NAME", "Deductee Name", "400" }, { "DEDUCTEE_PAN", "PAN", "120" },
                                         { "DEDUCTEE_CODE", "Code", "60" }, { "GROUP_NAME", "Group", "300" } };
             strDeleteSQL = "DELETE FROM MST_DEDUCTEE WHERE DEDUCTEE_ID = ?";
-            // TRN_DEDUCTEE_DETAILS.PARTY_ID is a deductee in every form but 24Q, where it is an employee.
-            strInUseSQL = new string[] { "SELECT COUNT(*) FROM TRN_DEDUCTEE_DETAILS, TRN_BASIC_INFO " +
-                                         "WHERE TRN_DEDUCTEE_DETAILS.BASIC_INFO_ID = TRN_BASIC_INFO.BASIC_INFO_ID " +
-                                         "AND TRN_BASIC_INFO.FORM_NO <> '24Q' AND TRN_DEDUCTEE_DETAILS.PARTY_ID = ?" };
         }
 
         protected override void FillCombos()

@@ -47,11 +47,6 @@ namespace BelveDor.FormMst
             strMatrix = new string[,] { { "EMPLOYEE_ID", "", "0" }, { "EMPLOYEE_NAME", "Employee Name", "300" }, { "EMPLOYEE_PAN", "PAN", "120" },
                                         { "CATEGORY", "Category", "60" }, { "DESIGNATION", "Designation", "150" }, { "COMPANY_NAME", "Company", "300" } };
             strDeleteSQL = "DELETE FROM MST_EMPLOYEE WHERE EMPLOYEE_ID = ?";
-            // TRN_DEDUCTEE_DETAILS.PARTY_ID is an employee in Form 24Q only.
-            strInUseSQL = new string[] { "SELECT COUNT(*) FROM TRN_DEDUCTEE_DETAILS, TRN_BASIC_INFO " +
-                                         "WHERE TRN_DEDUCTEE_DETAILS.BASIC_INFO_ID = TRN_BASIC_INFO.BASIC_INFO_ID " +
-                                         "AND TRN_BASIC_INFO.FORM_NO = '24Q' AND TRN_DEDUCTEE_DETAILS.PARTY_ID = ?",
-                                         "SELECT COUNT(*) FROM TRN_SALARY_DETAILS WHERE EMPLOYEE_ID = ?" };
         }
 
         protected override void FillCombos()

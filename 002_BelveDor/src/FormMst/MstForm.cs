@@ -36,8 +36,6 @@ namespace BelveDor.FormMst
         protected string strTable, strIdColumn;
         /// <summary>Takes the row id as its only parameter.</summary>
         protected string strDeleteSQL;
-        /// <summary>Counts that take the row id; a row counted anywhere is in use and is not deleted.</summary>
-        protected string[] strInUseSQL = new string[0];
 
         protected DMLService dmlService = new DMLService();
         protected CommonService cmnService = new CommonService();
@@ -204,8 +202,7 @@ namespace BelveDor.FormMst
         }
 
         /// <summary>
-        /// Deletes the current row of the grid after the user confirms, unless another table still
-        /// points at it.
+        /// Deletes the current row of the grid after the user confirms.
         /// </summary>
         private void BtnDelete_Click(object sender, EventArgs e)
         {
@@ -223,16 +220,6 @@ namespace BelveDor.FormMst
                 {
                     SetMode("View Mode");
                     return;
-                }
-
-                foreach (string strInUse in strInUseSQL)
-                {
-                    if (Convert.ToInt64(J_ReturnScalar(strInUse, lngSearchId)) > 0)
-                    {
-                        cmnService.J_UserMessage("Record is in use - Cannot be Deleted");
-                        SetMode("View Mode");
-                        return;
-                    }
                 }
 
                 if (!J_ExecSql(strDeleteSQL, lngSearchId))
@@ -319,14 +306,7 @@ namespace BelveDor.FormMst
         /// </summary>
         private DataTable J_ExecTable(string SQL, object[] Values)
         {
-            IDbCommand cmd = dmlService.J_pCommand;
-            cmd.Parameters.Clear();
-            foreach (object objValue in Values)
-            {
-                IDbDataParameter prm = cmd.CreateParameter();
-                prm.Value = objValue ?? DBNull.Value;
-                cmd.Parameters.Add(prm);
-            }
+            IDbCommand cmd = dmlService.J_ParamCommand(dmlService.J_pCommand, Values);
             try
             {
                 IDataReader drd = dmlService.J_ExecSqlReturnReader(cmd, SQL);

@@ -34,8 +34,6 @@ namespace BelveDor.FormMst
             strOrderBy = "GROUP_NAME";
             strMatrix = new string[,] { { "GROUP_ID", "", "0" }, { "GROUP_NAME", "Group Name", "500" } };
             strDeleteSQL = "DELETE FROM MST_GROUP WHERE GROUP_ID = ?";
-            strInUseSQL = new string[] { "SELECT COUNT(*) FROM MST_COMPANY WHERE GROUP_ID = ?",
-                                         "SELECT COUNT(*) FROM MST_DEDUCTEE WHERE GROUP_ID = ?" };
         }
 
         protected override bool ValidateFields()

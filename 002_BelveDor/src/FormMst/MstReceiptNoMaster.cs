@@ -110,7 +110,7 @@ namespace BelveDor.FormMst
 
         /// <summary>
         /// Add Mode finds the return of the year, quarter, company and form chosen; a return that
-        /// does not exist yet gets no receipt. The date goes in as the date literal of the data file.
+        /// does not exist yet gets no receipt. A blank date of filing goes in as NULL.
         /// </summary>
         protected override bool SaveRecord()
         {
@@ -121,12 +121,12 @@ namespace BelveDor.FormMst
                     return J_Refuse(cmbCompany, "Return of the Company for the Financial Year, Quarter and Form No. does not exist");
             }
 
-            string strDateOfFiling = "NULL";
+            string strDateOfFiling = null;
             if (!dtService.J_IsBlankDateCheck(ref mskDateOfFiling, J_ShowMessage.NO))
-                strDateOfFiling = cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(mskDateOfFiling) + cmnService.J_DateOperator();
+                strDateOfFiling = dtService.J_ConvertStoredDate(mskDateOfFiling);
 
-            return J_ExecSql("UPDATE TRN_BASIC_INFO SET RECEIPT_NO = ?, DATE_OF_FILING = " + strDateOfFiling + " WHERE BASIC_INFO_ID = ?",
-                             txtReceiptNo.Text.Trim(), lngSearchId);
+            return J_ExecSql("UPDATE TRN_BASIC_INFO SET RECEIPT_NO = ?, DATE_OF_FILING = ? WHERE BASIC_INFO_ID = ?",
+                             txtReceiptNo.Text.Trim(), strDateOfFiling, lngSearchId);
         }
     }
 }

@@ -541,13 +541,8 @@ namespace BelveDor.FormRpt
                 case (int)J_Reports.QuarterWiseReportF27EQ:
                 case (int)J_Reports.PartyEmployeeWiseDetail:
                     if (cmbCombo1.SelectedIndex < 0) return;
-                    IDbCommand cmdCompany = dmlService.J_pCommand;
-                    IDbDataParameter prmGroupId = cmdCompany.CreateParameter();
-                    prmGroupId.ParameterName = "@GROUP_ID";
-                    prmGroupId.Value = Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex);
-                    cmdCompany.Parameters.Clear();
-                    cmdCompany.Parameters.Add(prmGroupId);
-                    IDataReader rdrCompany = dmlService.J_ExecSqlReturnReader(cmdCompany, "SELECT COMPANY_ID, COMPANY_NAME FROM MST_COMPANY WHERE GROUP_ID = @GROUP_ID ORDER BY COMPANY_NAME");
+                    IDbCommand cmdCompany = dmlService.J_ParamCommand(dmlService.J_pCommand, Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex));
+                    IDataReader rdrCompany = dmlService.J_ExecSqlReturnReader(cmdCompany, "SELECT COMPANY_ID, COMPANY_NAME FROM MST_COMPANY WHERE GROUP_ID = ? ORDER BY COMPANY_NAME");
                     if (rdrCompany == null) return;
                     // A blank first item, as in the lists filled by J_PopulateComboBox.
                     cmbCombo2.Items.Clear();

@@ -105,7 +105,7 @@ namespace BelveDor.FormTrn
 		/// LF would end the quoted argument or the command line, so such values throw instead. Null
 		/// is written as "".
 		/// </summary>
-		private static string QuoteBatchArgument(string value)
+		internal static string QuoteBatchArgument(string value)
 		{
 			value = value ?? "";
 			if (value.IndexOfAny(new char[] { '"', '\r', '\n' }) >= 0) throw new ArgumentException("Invalid character in path: " + value);

@@ -793,14 +793,7 @@ namespace BelveDor.FormTrn
         /// </summary>
         private IDbCommand ParamCommand(params object[] Values)
         {
-            IDbCommand cmdParam = dmlService.J_pCommand.Connection.CreateCommand();
-            foreach (object objValue in Values)
-            {
-                IDbDataParameter prmValue = cmdParam.CreateParameter();
-                prmValue.Value = objValue;
-                cmdParam.Parameters.Add(prmValue);
-            }
-            return cmdParam;
+            return dmlService.J_ParamCommand(dmlService.J_pCommand.Connection.CreateCommand(), Values);
         }
 
         // The search conditions with the values of their parameters, kept for the grid's reloads.

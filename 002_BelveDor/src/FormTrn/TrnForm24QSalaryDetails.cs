@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
@@ -84,10 +85,7 @@ namespace BelveDor.FormTrn
                      "       ON MST_EMPLOYEE.EMPLOYEE_ID = SD.EMPLOYEE_ID " +
                      "WHERE  MST_EMPLOYEE.COMPANY_ID = ? " +
                      "ORDER BY MST_EMPLOYEE.EMPLOYEE_NAME";
-            IDbCommand cmd = dmlService.J_pCommand;
-            cmd.Parameters.Clear();
-            AddParameter(cmd, lngBasicInfoID);
-            AddParameter(cmd, BelveDor.Classes.BelveDor.T_pCompanyId);
+            IDbCommand cmd = dmlService.J_ParamCommand(dmlService.J_pCommand, lngBasicInfoID, BelveDor.Classes.BelveDor.T_pCompanyId);
             IDataReader dr = dmlService.J_ExecSqlReturnReader(cmd, strSQL);
             // The key columns of the salary row are empty for employees without one, so the
             // reader's key constraints are not enforced on the table.
@@ -267,13 +265,11 @@ namespace BelveDor.FormTrn
 
                 dmlService.J_BeginTransaction();
                 IDbCommand cmd = dmlService.J_pCommand;
-                cmd.Parameters.Clear();
+                List<object> lstValues = new List<object>();
                 if (lngSalaryDetailID == 0)
                 {
-                    AddParameter(cmd, lngBasicInfoID);
-                    long lngSlNo = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar(cmd, "SELECT MAX(SL_NO) FROM TRN_SALARY_DETAILS WHERE BASIC_INFO_ID = ?")) + 1;
-                    AddParameter(cmd, lngEmployeeID);
-                    AddParameter(cmd, lngSlNo);
+                    long lngSlNo = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(cmd, lngBasicInfoID), "SELECT MAX(SL_NO) FROM TRN_SALARY_DETAILS WHERE BASIC_INFO_ID = ?")) + 1;
+                    lstValues.AddRange(new object[] { lngBasicInfoID, lngEmployeeID, lngSlNo });
                     strSQL = "INSERT INTO TRN_SALARY_DETAILS (BASIC_INFO_ID, EMPLOYEE_ID, SL_NO, " +
                              "       FROM_DATE, TO_DATE, TS_BALANCE, US_16_EA, US_16_TE, AIS_TOTAL, CVIA_SEC80CCE_TOTAL_DED_AMOUNT, CVIA_SEC80CCF_DED_AMOUNT, " +
                              "       CVIA_OTH_DED_TOTAL, TAX_TOTAL_INCOME, SCHG_TOTAL_INCOME, ECESS_TOTAL_INCOME, US_89_LESS, TOTAL_TDS_DEDUCTED, " +
@@ -288,15 +284,15 @@ namespace BelveDor.FormTrn
                              "       US_16_AGGREGATE = ?, INCOME_CHARGEABLE = ?, GROSS_TOTAL_INCOME = ?, CVIA_DED_TOTAL = ?, TOTAL_INCOME = ?, TAX_PAYABLE_AGGREGATE = ?, TAX_PAYABLE = ?, SHORTFALL_TAX = ? " +
                              "WHERE  SALARY_DETAILS_ID = ?";
                 }
-                AddParameter(cmd, DateTime.ParseExact(mskFromDate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture));
-                AddParameter(cmd, DateTime.ParseExact(mskToDate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture));
+                lstValues.Add(DateTime.ParseExact(mskFromDate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture));
+                lstValues.Add(DateTime.ParseExact(mskToDate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture));
                 foreach (TextBox txt in AmountBoxes())
-                    AddParameter(cmd, Amount(txt));
+                    lstValues.Add(Amount(txt));
                 foreach (Label lbl in new Label[] { lblUS16Aggregate, lblIncomeChargeable, lblGrossTotalIncome, lblChVIATotal, lblTotalIncome, lblTaxPayableAggregate, lblTaxPayable, lblShortfall })
-                    AddParameter(cmd, cmnService.J_ReturnDoubleValue(lbl.Text));
+                    lstValues.Add(cmnService.J_ReturnDoubleValue(lbl.Text));
                 if (lngSalaryDetailID != 0)
-                    AddParameter(cmd, lngSalaryDetailID);
-                cmd.CommandText = strSQL;
+                    lstValues.Add(lngSalaryDetailID);
+                dmlService.J_ParamCommand(cmd, lstValues.ToArray()).CommandText = strSQL;
                 cmd.ExecuteNonQuery();
                 cmd.Parameters.Clear();
 
@@ -311,13 +307,6 @@ namespace BelveDor.FormTrn
                 dmlService.J_Rollback();
                 cmnService.J_UserMessage(err.Message);
             }
-        }
-
-        private void AddParameter(IDbCommand Cmd, object Value)
-        {
-            IDbDataParameter param = Cmd.CreateParameter();
-            param.Value = Value;
-            Cmd.Parameters.Add(param);
         }
         #endregion
 

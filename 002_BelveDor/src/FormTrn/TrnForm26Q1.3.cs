@@ -280,6 +280,7 @@ namespace BelveDor.FormTrn
 
         private void btnPrint27A_Click(System.Object sender, System.EventArgs e)
         {
+            rptDialog.PrintForm27A(lngBasicInfoID, cmbQuarter.Text, cmbFinancialYear.Text, strFormNo, "", "");
         }
 
         private void btnPrintFVUReports_Click(System.Object sender, System.EventArgs e)

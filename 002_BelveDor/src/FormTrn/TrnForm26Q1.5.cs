@@ -18,19 +18,11 @@ namespace BelveDor.FormTrn
 		/// <summary>
 		/// A new command on the data file's connection (so in the open unit of work) carrying the
 		/// values, in order, as the parameters (?) of the statement it is given. It is not the
-		/// service's own command, which the field handlers use for their readers. Dates go in as
-		/// #MM/dd/yyyy# literals, as everywhere else in the program.
+		/// service's own command, which the field handlers use for their readers.
 		/// </summary>
 		private IDbCommand ParamCommand(params object[] values)
 		{
-			IDbCommand cmd = dmlService.J_pCommand.Connection.CreateCommand();
-			foreach (object value in values)
-			{
-				IDbDataParameter prm = cmd.CreateParameter();
-				prm.Value = value ?? DBNull.Value;
-				cmd.Parameters.Add(prm);
-			}
-			return cmd;
+			return dmlService.J_ParamCommand(dmlService.J_pCommand.Connection.CreateCommand(), values);
 		}
 
 		/// <summary>
@@ -69,11 +61,6 @@ namespace BelveDor.FormTrn
 				rdr.Close();
 			}
 			return dt;
-		}
-
-		private string DateValue(MaskedTextBox msk)
-		{
-			return cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(msk) + cmnService.J_DateOperator();
 		}
 
 		private double Amount(Control ctl)
@@ -523,16 +510,16 @@ namespace BelveDor.FormTrn
 						lngBasicInfoID = TdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand, ItemData(cmbFinancialYear), cmbQuarter.Text, ItemData(cmbCompany), strFormNo);
 						InsertCompanyBasicInfo(ItemData(cmbCompany), lngBasicInfoID);
 					}
-					object[] values = { ItemData(cmbSection), txtBSRCode.Text.Trim(), txtChallanNo.Text.Trim(), txtTransferVoucherNo.Text.Trim(), txtChequeNo.Text.Trim(),
+					object[] values = { ItemData(cmbSection), dtService.J_ConvertStoredDate(mskDateOfPayment), txtBSRCode.Text.Trim(), txtChallanNo.Text.Trim(), txtTransferVoucherNo.Text.Trim(), txtChequeNo.Text.Trim(),
 						Amount(txtTDS), Amount(txtSurcharge), Amount(txtEducationCess), Amount(txtInterests), Amount(txtOthers), Amount(txtTotalTax),
 						Amount(txtInterestAllocated), Amount(txtOthersAllocated), txtRemarks.Text.Trim(), chkBookEntry.Checked ? 1 : 0,
 						blnEdit ? lngChallanID : lngBasicInfoID, cmnService.J_ReturnInt32Value(txtChallanSrlNo.Text) };
-					if (!(blnEdit ? Exec("UPDATE TRN_CHALLAN SET SECTION_ID = ?, DEPOSIT_DATE = " + DateValue(mskDateOfPayment) + ", BSR_CODE = ?, CHALLAN_NO = ?, TRANSFER_VOUCHER_NO = ?, CHEQUE_NO = ?, "
+					if (!(blnEdit ? Exec("UPDATE TRN_CHALLAN SET SECTION_ID = ?, DEPOSIT_DATE = ?, BSR_CODE = ?, CHALLAN_NO = ?, TRANSFER_VOUCHER_NO = ?, CHEQUE_NO = ?, "
 							+ "TDS = ?, SURCHARGE = ?, EDUCATION_CESS = ?, INTEREST = ?, OTHERS = ?, TOT_TAX = ?, INTEREST_ALLOCATED = ?, OTHERS_ALLOCATED = ?, REMARKS = ?, BOOK_ENTRY = ? "
-							+ "WHERE CHALLAN_ID = ?", values.Take(16).ToArray())
+							+ "WHERE CHALLAN_ID = ?", values.Take(17).ToArray())
 						: Exec("INSERT INTO TRN_CHALLAN (SECTION_ID, DEPOSIT_DATE, BSR_CODE, CHALLAN_NO, TRANSFER_VOUCHER_NO, CHEQUE_NO, TDS, SURCHARGE, EDUCATION_CESS, INTEREST, OTHERS, "
 							+ "TOT_TAX, INTEREST_ALLOCATED, OTHERS_ALLOCATED, REMARKS, BOOK_ENTRY, BASIC_INFO_ID, SL_NO, CTRL_TDS, CTRL_SURCHARGE, CTRL_EDU_CESS, CTRL_TOT, CTRL_TOT_TAX) "
-							+ "VALUES (?, " + DateValue(mskDateOfPayment) + ", ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0, 0, 0, 0)", values)))
+							+ "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0, 0, 0, 0)", values)))
 					{
 						cmbSection.Select();
 						return;
@@ -564,7 +551,7 @@ namespace BelveDor.FormTrn
 					RadioButton[] rbnRemarks = RemarkButtons();
 					for (int i = 0; i < rbnRemarks.Length; i++) if (rbnRemarks[i].Checked) strFlag = strRemarkFlags.Substring(i, 1);
 					// Nothing deducted means no date of deduction.
-					string strDeductedDate = Amount(txtDeducteeTotal) == 0 ? "NULL" : DateValue(mskDeducteeDate);
+					string strDeductedDate = Amount(txtDeducteeTotal) == 0 ? null : dtService.J_ConvertStoredDate(mskDeducteeDate);
 
 					dmlService.J_BeginTransaction();
 					lngDeducteeID = cmnService.J_NullToZero(Scalar("SELECT DEDUCTEE_ID FROM MST_DEDUCTEE WHERE DEDUCTEE_NAME = ? AND DEDUCTEE_PAN = ? AND DEDUCTEE_CODE = ?",
@@ -581,13 +568,13 @@ namespace BelveDor.FormTrn
 							cmbDeducteeCode.Text, txtDeducteeName.Text.Trim(), txtDeducteePAN.Text.Trim(), BelveDor.Classes.BelveDor.T_pGroupId)) return;
 						lngDeducteeID = dmlService.J_ReturnMaxValue("MST_DEDUCTEE", "DEDUCTEE_ID");
 					}
-					object[] values = { lngDeducteeID, Amount(txtDeducteeAmountOfPayment), Amount(txtDeducteeRate), Amount(txtDeducteeIncometax), Amount(txtDeducteeSurcharge),
+					object[] values = { lngDeducteeID, dtService.J_ConvertStoredDate(mskDeducteeDate), strDeductedDate, Amount(txtDeducteeAmountOfPayment), Amount(txtDeducteeRate), Amount(txtDeducteeIncometax), Amount(txtDeducteeSurcharge),
 						Amount(txtDeducteeCess), Amount(txtDeducteeTotal), Amount(txtDeducteeTaxDeposited), strFlag,
 						blnEdit ? lngDeducteeDetailID : lngChallanID, lngBasicInfoID, cmnService.J_ReturnInt32Value(txtDeducteeSrlNo.Text) };
-					if (!(blnEdit ? Exec("UPDATE TRN_DEDUCTEE_DETAILS SET PARTY_ID = ?, PAYMENT_DATE = " + DateValue(mskDeducteeDate) + ", DEDUCTED_DATE = " + strDeductedDate + ", PAYMENT_AMOUNT = ?, RATE = ?, "
-							+ "TAX_AMOUNT = ?, SURCHARGE_AMOUNT = ?, CESS_AMOUNT = ?, TOTAL_AMOUNT = ?, TAX_DEPOSITED_AMOUNT = ?, NON_DEDUCTION_FLAG = ? WHERE DEDUCTEE_DETAIL_ID = ?", values.Take(10).ToArray())
+					if (!(blnEdit ? Exec("UPDATE TRN_DEDUCTEE_DETAILS SET PARTY_ID = ?, PAYMENT_DATE = ?, DEDUCTED_DATE = ?, PAYMENT_AMOUNT = ?, RATE = ?, "
+							+ "TAX_AMOUNT = ?, SURCHARGE_AMOUNT = ?, CESS_AMOUNT = ?, TOTAL_AMOUNT = ?, TAX_DEPOSITED_AMOUNT = ?, NON_DEDUCTION_FLAG = ? WHERE DEDUCTEE_DETAIL_ID = ?", values.Take(12).ToArray())
 						: Exec("INSERT INTO TRN_DEDUCTEE_DETAILS (PARTY_ID, PAYMENT_DATE, DEDUCTED_DATE, PAYMENT_AMOUNT, RATE, TAX_AMOUNT, SURCHARGE_AMOUNT, CESS_AMOUNT, TOTAL_AMOUNT, "
-							+ "TAX_DEPOSITED_AMOUNT, NON_DEDUCTION_FLAG, CHALLAN_ID, BASIC_INFO_ID, SL_NO) VALUES (?, " + DateValue(mskDeducteeDate) + ", " + strDeductedDate + ", ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values))) return;
+							+ "TAX_DEPOSITED_AMOUNT, NON_DEDUCTION_FLAG, CHALLAN_ID, BASIC_INFO_ID, SL_NO) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values))) return;
 					// The challan's control totals move by new less old amounts; the old ones are 0.00
 					// for a new row.
 					if (!UpdateControlTotals(Amount(txtDeducteeIncometax) - Amount(txtOldDeducteeIncometax), Amount(txtDeducteeSurcharge) - Amount(txtOldDeducteeSurcharge),
@@ -850,14 +837,14 @@ namespace BelveDor.FormTrn
 				lngBasicInfoID = TdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand, ItemData(cmbFinancialYear), cmbQuarter.Text, ItemData(cmbCompany), strFormNo);
 				InsertCompanyBasicInfo(ItemData(cmbCompany), lngBasicInfoID);
 			}
-			// The quarter's last day comes as dd/MM/yyyy; date literals are MM/dd/yyyy.
-			string strQuarterEnd = DateTime.ParseExact(TdsMan.T_ReturnQuarterEndDate(cmbQuarter.Text, cmbFinancialYear.Text), "dd/MM/yyyy", null).ToString("MM'/'dd'/'yyyy");
+			// The quarter's last day comes as dd/MM/yyyy.
+			DateTime dtQuarterEnd = DateTime.ParseExact(TdsMan.T_ReturnQuarterEndDate(cmbQuarter.Text, cmbFinancialYear.Text), "dd/MM/yyyy", null);
 			if (!(Exec("UPDATE TRN_BASIC_INFO SET NIL_RETURN = ? WHERE BASIC_INFO_ID = ?", blnNil ? 1 : 0, lngBasicInfoID)
 				&& Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = ?", lngBasicInfoID)
 				&& Exec("DELETE FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?", lngBasicInfoID)
 				&& (!blnNil || Exec("INSERT INTO TRN_CHALLAN (BASIC_INFO_ID, SL_NO, SECTION_ID, DEPOSIT_DATE, TOT_TAX, CTRL_TDS, CTRL_SURCHARGE, CTRL_EDU_CESS, CTRL_TOT, CTRL_TOT_TAX) "
-					+ "SELECT ?, 1, MIN(SECTION_ID), " + cmnService.J_DateOperator() + strQuarterEnd + cmnService.J_DateOperator() + ", 0, 0, 0, 0, 0, 0 FROM MST_SECTION WHERE FORM_NAME = ?",
-					lngBasicInfoID, strFormNo))))
+					+ "SELECT ?, 1, MIN(SECTION_ID), ?, 0, 0, 0, 0, 0, 0 FROM MST_SECTION WHERE FORM_NAME = ?",
+					lngBasicInfoID, dtQuarterEnd, strFormNo))))
 			{
 				chkNILReturn.Checked = !blnNil;
 				return;
@@ -1080,12 +1067,7 @@ namespace BelveDor.FormTrn
 				string strOutputFile = Path.Combine(txtOutputFolder.Text, Path.ChangeExtension(newOutputFileName, ".fvu"));
 				string strLine = "start javaw -jar";
 				foreach (string strArgument in new string[] { txtFVUPath.Text, txtTextFilePath.Text, strValidationFile, strOutputFile, "0", FVU_Version, "1", strCSIDownloadFilePath })
-				{
-					// Quoted, with % doubled so cmd does not expand it; a quote or line break would
-					// end the argument, so such a path is refused.
-					if (strArgument.IndexOfAny(new char[] { '"', '\r', '\n' }) >= 0) throw new ArgumentException("Invalid character in path: " + strArgument);
-					strLine += " \"" + strArgument.Replace("%", "%%") + "\"";
-				}
+					strLine += " " + TrnForm24Q.QuoteBatchArgument(strArgument);
 				File.WriteAllText(strBatFile, strLine + Environment.NewLine);
 
 				Process processValidate = new Process();
