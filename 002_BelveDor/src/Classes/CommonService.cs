@@ -265,9 +265,8 @@ namespace BelveDor.Classes
         }
 
         /// <summary>
-        /// The ids (first column that is not a check box) of the ticked rows, or of the selected
-        /// rows when the grid has no check box column, as a comma list for SQL "IN (...)". Empty
-        /// when nothing is chosen.
+        /// The ids (first column that is not a check box) of the ticked rows, as a comma list for
+        /// SQL "IN (...)". Empty when nothing is ticked.
         /// </summary>
         public string J_GenerateDataGridViewSelectedId(DataGridView grid)
         {
@@ -282,7 +281,7 @@ namespace BelveDor.Classes
                 else if (colId == null)
                     colId = col;
             }
-            if (colId == null)
+            if (colId == null || colCheck == null)
                 return "";
 
             StringBuilder sbIds = new StringBuilder();
@@ -290,8 +289,7 @@ namespace BelveDor.Classes
             {
                 if (row.IsNewRow)
                     continue;
-                bool blnChosen = (colCheck != null) ? Convert.ToBoolean(row.Cells[colCheck.Index].Value ?? false) : row.Selected;
-                if (!blnChosen)
+                if (!Convert.ToBoolean(row.Cells[colCheck.Index].Value ?? false))
                     continue;
                 if (sbIds.Length > 0)
                     sbIds.Append(",");

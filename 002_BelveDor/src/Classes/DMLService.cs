@@ -61,23 +61,12 @@ namespace BelveDor.Classes
 
             if (blnNewFile)
             {
-                // A data file the schema could not be run into is removed again, so the next start
-                // makes it afresh.
-                try
+                using (SqliteTransaction tran = conn.BeginTransaction())
+                using (SqliteCommand cmd = conn.CreateCommand())
                 {
-                    using (SqliteTransaction tran = conn.BeginTransaction())
-                    using (SqliteCommand cmd = conn.CreateCommand())
-                    {
-                        cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.Combine("Data", "Schema.sql")));
-                        cmd.ExecuteNonQuery();
-                        tran.Commit();
-                    }
-                }
-                catch (Exception)
-                {
-                    conn.Close();
-                    File.Delete(strDataFile);
-                    throw;
+                    cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.Combine("Data", "Schema.sql")));
+                    cmd.ExecuteNonQuery();
+                    tran.Commit();
                 }
             }
 

@@ -14,9 +14,9 @@ namespace BelveDor.FormSys
 		private CommonService cmnService = new CommonService();
 
 		private Label lblFolder;
-		public TextBox txtBackupFolder;
+		private TextBox txtBackupFolder;
 		private Button btnBrowse;
-		public Button btnBackup;
+		private Button btnBackup;
 		private Button btnClose;
 
 		public SysBackup()
