@@ -9,8 +9,15 @@ using Xunit;
 
 namespace BelveDor.Tests
 {
-    public class MainWindowTests
+    public class MainWindowTests : IDisposable
     {
+        string folder;
+
+        public void Dispose()
+        {
+            if (folder != null) Directory.Delete(folder, true);
+        }
+
         static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
@@ -34,9 +41,9 @@ namespace BelveDor.Tests
             frm.Dispose();
             J_Var.frmMain = null;
         }
-        static string NewDataFile()
+        string NewDataFile()
         {
-            J_Var.J_pDatabaseName = Path.Combine(Path.GetTempPath(), "belvedor-" + Guid.NewGuid().ToString("N"));
+            J_Var.J_pDatabaseName = folder = Path.Combine(Path.GetTempPath(), "belvedor-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(J_Var.J_pDatabaseName);
             J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
             return J_Var.J_pDatabaseName;
@@ -49,9 +56,9 @@ namespace BelveDor.Tests
             new DMLService().J_ExecSql("INSERT INTO MST_GROUP (GROUP_ID, GROUP_NAME) VALUES (7, 'BACKED UP')");
             SysBackup frm = new SysBackup();
             frm.Show();
-            frm.txtBackupFolder.Text = Directory.CreateDirectory(Path.Combine(folder, "backup")).FullName;
+            Field<TextBox>(frm, "txtBackupFolder").Text = Directory.CreateDirectory(Path.Combine(folder, "backup")).FullName;
             CommonService.J_pAutoAnswer = DialogResult.OK;
-            frm.btnBackup.PerformClick();
+            Field<Button>(frm, "btnBackup").PerformClick();
             string copy = Path.Combine(folder, "backup/BelveDor_" + DateTime.Now.ToString("yyyyMMdd") + ".db");
             Assert.Equal("Backup taken in " + copy, CommonService.J_pLastMessage);
             frm.Close();

@@ -37,6 +37,7 @@ namespace BelveDor.Tests
         {
             CloseForms();
             CommonService.J_pAutoAnswer = null;
+            Directory.Delete(J_Var.J_pDatabaseName, true);
         }
 
         private static void CloseForms()

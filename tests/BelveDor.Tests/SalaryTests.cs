@@ -51,6 +51,7 @@ namespace BelveDor.Tests
                 f.Dispose();
             dml.Dispose();
             CommonService.J_pAutoAnswer = null;
+            Directory.Delete(J_Var.J_pDatabaseName, true);
         }
 
         static T Ctl<T>(Form form, string name)
