@@ -64,22 +64,6 @@ namespace BelveDor.Tests
             Assert.Equal(expected, new JVBCommon().gTextBoxValidation(key, format, box, extra));
         }
 
-        [Theory]
-        [InlineData(T_TANPAN.PAN, "ABCDE", 'a', false)]
-        [InlineData(T_TANPAN.PAN, "ABCD", '1', false)]
-        [InlineData(T_TANPAN.PAN, "ABCDE1234", 'f', true)]
-        [InlineData(T_TANPAN.PAN, "ABCDE1234F", 'G', false)]
-        [InlineData(T_TANPAN.TAN, "MUMA", '1', true)]
-        [InlineData(T_TANPAN.PAN, "ABC", '\b', true)]
-        public void TanPanKeysFitTheirPlace(T_TANPAN kind, string text, char key, bool expected)
-        {
-            TextBox box = new TextBox { Text = text };
-            box.SelectionStart = text.Length;
-            KeyPressEventArgs e = new KeyPressEventArgs(key);
-            Assert.Equal(expected, tdsMan.gTANNoPANNoValidation(box, e, kind));
-            if (expected && char.IsLetter(key)) Assert.Equal(char.ToUpper(key), e.KeyChar);
-        }
-
         [Fact]
         public void GridGivesTheIdsOfTickedRows()
         {

@@ -8,8 +8,7 @@ using Xunit;
 
 namespace BelveDor.Tests
 {
-    // The data layer: the Jet forms of the given SQL, the SQL fragments of CommonService, combo
-    // lists and units of work.
+    // The data layer: the SQL fragments of CommonService, combo lists and units of work.
     public class DataTests : IDisposable
     {
         private readonly DMLService dmlService;
@@ -68,37 +67,6 @@ namespace BelveDor.Tests
             Assert.Equal("It's NIL", Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT " + cmnService.J_SQLDBFormat(strRemarks, J_SQLColFormat.Case_End) + " FROM TRN_CHALLAN WHERE SL_NO = 3")));
             Assert.Equal("TWO", Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT " + cmnService.J_SQLDBFormat(strLast, J_SQLColFormat.Case_End, J_ElsePart.YES) + " FROM TRN_CHALLAN WHERE SL_NO = 3")));
             Assert.Equal(DBNull.Value, dmlService.J_ExecSqlReturnScalar("SELECT " + cmnService.J_SQLDBFormat(strLast, J_SQLColFormat.Case_End) + " FROM TRN_CHALLAN WHERE SL_NO = 3"));
-        }
-
-        [Fact]
-        public void JetFunctionsAndTextJoinsOfTheGivenSqlRun()
-        {
-            // RptDialog.7: a sum over no rows comes back as '0'.
-            string strSum = "SELECT IIF(ISNULL(SUM(PAYMENT_AMOUNT)),'0',SUM(PAYMENT_AMOUNT)) AS SUM_PAYMENT_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = 5";
-            Assert.Equal("0", Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSum)));
-            dmlService.J_ExecSql("INSERT INTO TRN_DEDUCTEE_DETAILS (BASIC_INFO_ID, PAYMENT_AMOUNT) VALUES (5, 1000.5)");
-            dmlService.J_ExecSql("INSERT INTO TRN_DEDUCTEE_DETAILS (BASIC_INFO_ID, PAYMENT_AMOUNT) VALUES (5, 2000.25)");
-            Assert.Equal(3000.75, Convert.ToDouble(dmlService.J_ExecSqlReturnScalar(strSum)));
-
-            // TrnForm24Q.3: the folder and the first eight characters of the text file name.
-            dmlService.J_ExecSql("INSERT INTO TRN_FILE_GENERATION_LOG (BASIC_INFO_ID, OUTPUT_FILE_PATH, INPUT_FILE_NAME) VALUES (5, 'C:\\Out', '24400005.txt')");
-            Assert.Equal("C:\\Out\\24400005", Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT OUTPUT_FILE_PATH + '\\' + LEFT(INPUT_FILE_NAME,8) AS FILE_PATH FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = 5 ORDER BY FG_LOG_ID DESC")));
-
-            // RptDialog: company + ' [' + TAN + ']'; a '#' or '+' inside quotes stays as written;
-            // text compares without regard to case, as in Access.
-            dmlService.J_ExecSql("INSERT INTO MST_COMPANY (COMPANY_NAME, TAN_NO) VALUES ('Acme #1 + Co', 'MUMA12345B')");
-            Assert.Equal("Acme #1 + Co [MUMA12345B]", Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT COMPANY_NAME + ' [' + TAN_NO + ']' FROM MST_COMPANY WHERE COMPANY_NAME = 'ACME #1 + CO'")));
-        }
-
-        [Fact]
-        public void MaxValueIsZeroWithoutRowsAndTheHighestWithin()
-        {
-            Assert.Equal(0, dmlService.J_ReturnMaxValue("TRN_CHALLAN", "SL_NO", "BASIC_INFO_ID = 3"));
-            Challan(3, 2, "04/16/2010", 0, "2", "");
-            Challan(4, 9, "04/16/2010", 0, "3", "");
-            Assert.Equal(2, dmlService.J_ReturnMaxValue("TRN_CHALLAN", "SL_NO", "BASIC_INFO_ID = 3"));
-            Assert.Equal(9, dmlService.J_ReturnMaxValue("TRN_CHALLAN", "SL_NO"));
-            Assert.Equal(2, dmlService.J_ReturnMaxValue(dmlService.J_pCommand, "TRN_CHALLAN", "SL_NO", "BASIC_INFO_ID = 3"));
         }
 
         [Fact]

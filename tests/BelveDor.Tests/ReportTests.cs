@@ -188,14 +188,14 @@ namespace BelveDor.Tests
                 }
             }
 
-            // The certificates, of the quarter chosen (Form 16 always of Q4), for every party ticked.
-            J_Reports[] enmCertificates = { J_Reports.CertForm1624Q, J_Reports.CertForm16A26Q, J_Reports.CertForm16A27Q, J_Reports.CertForm27D27EQ };
+            // The other certificates, of the quarter chosen (Form 16 always of Q4), for every party ticked.
+            J_Reports[] enmCertificates = { J_Reports.CertForm1624Q, J_Reports.CertForm16A27Q, J_Reports.CertForm27D27EQ };
             foreach (J_Reports enmReport in enmCertificates)
             {
                 dlg = Open(enmReport, enmReport.ToString());
                 if (enmReport != J_Reports.CertForm1624Q) Ctl<ComboBox>(dlg, "cmbCombo3").Text = "Q1";
                 Ctl<CheckBox>(dlg, "chkSelectDeselect").Checked = true;
-                Assert.Equal(enmReport == J_Reports.CertForm16A26Q ? 2 : 1, Ok(dlg).Rows.Count);
+                Assert.Single(Ok(dlg).Rows);
             }
 
             // The deductee detail report: deductees of a 26Q, employees of a 24Q, within the year.

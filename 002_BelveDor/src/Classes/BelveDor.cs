@@ -146,15 +146,40 @@ namespace BelveDor.Classes
         {
             try
             {
-                T_Execute(dmlService.J_pCommand, "INSERT INTO TRN_FILE_GENERATION_LOG (BASIC_INFO_ID, INPUT_FILE_NAME, INPUT_FILE_PATH, DATE_TIME_OF_CREATION, NO_OF_CHALLAN, NO_OF_DEDUCTEES, VALIDATION_STATUS, AUTO_CSI_FILE_DOWNLOAD) " +
-                          "VALUES (?, ?, ?, ?, ?, ?, 0, 0)", false,
-                          basicInfoId, Path.GetFileName(textFilePath), textFilePath, Convert.ToDateTime(generatedOn, CultureInfo.CurrentCulture), challanCount, deducteeCount);
-                return true;
+                return dmlService.J_ExecSql(dmlService.J_ParamCommand(basicInfoId, Path.GetFileName(textFilePath), textFilePath, Convert.ToDateTime(generatedOn, CultureInfo.CurrentCulture), challanCount, deducteeCount),
+                          "INSERT INTO TRN_FILE_GENERATION_LOG (BASIC_INFO_ID, INPUT_FILE_NAME, INPUT_FILE_PATH, DATE_TIME_OF_CREATION, NO_OF_CHALLAN, NO_OF_DEDUCTEES, VALIDATION_STATUS, AUTO_CSI_FILE_DOWNLOAD) " +
+                          "VALUES (?, ?, ?, ?, ?, ?, 0, 0)");
             }
             catch (Exception excep)
             {
                 cmnService.J_UserMessage(excep.Message);
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// Removes the reports of a return's previous validation from the output folder, so the
+        /// status read after the new run cannot come from an old one. The validator names them
+        /// after the first 8 characters of the input file: .err, .fvu and the .html reports.
+        /// </summary>
+        public void T_CleanOutputFolder(long basicInfoId, string outputFolder)
+        {
+            try
+            {
+                string strFileName = Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(basicInfoId), "SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC"));
+                if (strFileName == "" || Directory.Exists(outputFolder) == false)
+                    return;
+
+                foreach (string strFile in Directory.GetFiles(outputFolder, cmnService.J_Left(strFileName, 8) + "*"))
+                {
+                    string strExtension = Path.GetExtension(strFile).ToUpper();
+                    if (strExtension == ".ERR" || strExtension == ".FVU" || strExtension == ".HTML")
+                        File.Delete(strFile);
+                }
+            }
+            catch (Exception excep)
+            {
+                cmnService.J_UserMessage(excep.Message);
             }
         }
 
@@ -166,24 +191,15 @@ namespace BelveDor.Classes
         // to the caller's transaction.
         public bool T_GenerateBasicInfoId(IDbCommand command, int financialYearId, string quarter, int companyId, string formNo)
         {
-            try
-            {
-                T_Execute(command, "INSERT INTO TRN_BASIC_INFO (ASST_ID, QTR, COMPANY_ID, FORM_NO) VALUES (?, ?, ?, ?)", false,
-                          financialYearId, quarter, companyId, formNo);
-                return true;
-            }
-            catch (Exception excep)
-            {
-                cmnService.J_UserMessage(excep.Message);
-                return false;
-            }
+            return dmlService.J_ExecSql(dmlService.J_ParamCommand(command, financialYearId, quarter, companyId, formNo),
+                                        "INSERT INTO TRN_BASIC_INFO (ASST_ID, QTR, COMPANY_ID, FORM_NO) VALUES (?, ?, ?, ?)");
         }
 
         // The BASIC_INFO_ID of a return, 0 when it has none yet.
         public long T_ReturnBasicInfoId(IDbCommand command, int financialYearId, string quarter, int companyId, string formNo)
         {
-            return cmnService.J_NullToZero(T_Execute(command, "SELECT BASIC_INFO_ID FROM TRN_BASIC_INFO WHERE ASST_ID = ? AND QTR = ? AND COMPANY_ID = ? AND FORM_NO = ?", true,
-                                                     financialYearId, quarter, companyId, formNo));
+            return cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(command, financialYearId, quarter, companyId, formNo),
+                                                                            "SELECT BASIC_INFO_ID FROM TRN_BASIC_INFO WHERE ASST_ID = ? AND QTR = ? AND COMPANY_ID = ? AND FORM_NO = ?"));
         }
 
         // The next serial number of a return's challans.
@@ -198,48 +214,16 @@ namespace BelveDor.Classes
         /// </summary>
         public bool T_UpdateSrlNo(int deletedSrlNo, long parentId, Updt_SrlNo srlNoType)
         {
-            try
-            {
-                if (srlNoType == Updt_SrlNo.ChlnSrlNo)
-                    T_Execute(dmlService.J_pCommand, "UPDATE TRN_CHALLAN SET SL_NO = SL_NO - 1 WHERE BASIC_INFO_ID = ? AND SL_NO > ?", false, parentId, deletedSrlNo);
-                else
-                    T_Execute(dmlService.J_pCommand, "UPDATE TRN_DEDUCTEE_DETAILS SET SL_NO = SL_NO - 1 WHERE CHALLAN_ID = ? AND SL_NO > ?", false, parentId, deletedSrlNo);
-                return true;
-            }
-            catch (Exception excep)
-            {
-                cmnService.J_UserMessage(excep.Message);
-                return false;
-            }
+            if (srlNoType == Updt_SrlNo.ChlnSrlNo)
+                return dmlService.J_ExecSql(dmlService.J_ParamCommand(parentId, deletedSrlNo), "UPDATE TRN_CHALLAN SET SL_NO = SL_NO - 1 WHERE BASIC_INFO_ID = ? AND SL_NO > ?");
+            return dmlService.J_ExecSql(dmlService.J_ParamCommand(parentId, deletedSrlNo), "UPDATE TRN_DEDUCTEE_DETAILS SET SL_NO = SL_NO - 1 WHERE CHALLAN_ID = ? AND SL_NO > ?");
         }
 
         // TRN_LAST_WORKED keeps one row: the return worked on last, which the reports start from.
         public void T_UpdateLastWorked(int financialYearId, string quarter, string formNo, int companyId)
         {
-            try
-            {
-                T_Execute(dmlService.J_pCommand, "DELETE FROM TRN_LAST_WORKED", false);
-                T_Execute(dmlService.J_pCommand, "INSERT INTO TRN_LAST_WORKED (ASST_ID, QTR, FORM_NO, COMPANY_ID) VALUES (?, ?, ?, ?)", false,
-                          financialYearId, quarter, formNo, companyId);
-            }
-            catch (Exception excep)
-            {
-                cmnService.J_UserMessage(excep.Message);
-            }
-        }
-
-        // Runs sqlText on the command with the values as its ? parameters, in order.
-        private object T_Execute(IDbCommand command, string sqlText, bool scalar, params object[] values)
-        {
-            dmlService.J_ParamCommand(command, values).CommandText = sqlText;
-            try
-            {
-                return scalar ? command.ExecuteScalar() : command.ExecuteNonQuery();
-            }
-            finally
-            {
-                command.Parameters.Clear();
-            }
+            if (dmlService.J_ExecSql("DELETE FROM TRN_LAST_WORKED"))
+                dmlService.J_ExecSql(dmlService.J_ParamCommand(financialYearId, quarter, formNo, companyId), "INSERT INTO TRN_LAST_WORKED (ASST_ID, QTR, FORM_NO, COMPANY_ID) VALUES (?, ?, ?, ?)");
         }
 
         /// <summary>

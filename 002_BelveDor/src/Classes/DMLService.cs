@@ -75,12 +75,11 @@ namespace BelveDor.Classes
             return J_sConnection;
         }
 
-        // A command on the data file carrying the given SQL, made ready for SQLite by the Jet stand-in.
-        private SqliteCommand J_NewCommand(string sqlText)
+        // A new command on the data file's connection (so in the open unit of work).
+        private SqliteCommand J_NewCommand()
         {
             SqliteCommand cmd = J_Connection().CreateCommand();
             cmd.CommandTimeout = J_Var.J_pCommandTimeout;
-            cmd.CommandText = JetEngine.J_Translate(sqlText);
             return cmd;
         }
 
@@ -160,16 +159,28 @@ namespace BelveDor.Classes
             return command;
         }
 
+        // A new command (not J_pCommand, whose readers may still be open) with the values as its parameters.
+        public IDbCommand J_ParamCommand(params object[] values)
+        {
+            return J_ParamCommand(J_NewCommand(), values);
+        }
+
         /// <summary>
         /// Runs an INSERT, UPDATE or DELETE. On failure the message is shown, the open unit of work
         /// is rolled back and false is returned.
         /// </summary>
         public bool J_ExecSql(string sqlText)
         {
+            using (SqliteCommand cmd = J_NewCommand())
+                return J_ExecSql(cmd, sqlText);
+        }
+
+        public bool J_ExecSql(IDbCommand command, string sqlText)
+        {
             try
             {
-                using (SqliteCommand cmd = J_NewCommand(sqlText))
-                    cmd.ExecuteNonQuery();
+                command.CommandText = JetEngine.J_Translate(sqlText);
+                command.ExecuteNonQuery();
                 return true;
             }
             catch (Exception excep)
@@ -183,15 +194,7 @@ namespace BelveDor.Classes
         // The rows of a query; null (after a message) when it fails. The caller closes the reader.
         public IDataReader J_ExecSqlReturnReader(string sqlText)
         {
-            try
-            {
-                return J_NewCommand(sqlText).ExecuteReader();
-            }
-            catch (Exception excep)
-            {
-                cmnService.J_UserMessage(excep.Message);
-                return null;
-            }
+            return J_ExecSqlReturnReader(J_NewCommand(), sqlText);
         }
 
         public IDataReader J_ExecSqlReturnReader(IDbCommand command, string sqlText)
@@ -211,16 +214,8 @@ namespace BelveDor.Classes
         // The first column of the first row; null when there is none or the query fails (with a message).
         public object J_ExecSqlReturnScalar(string sqlText)
         {
-            try
-            {
-                using (SqliteCommand cmd = J_NewCommand(sqlText))
-                    return cmd.ExecuteScalar();
-            }
-            catch (Exception excep)
-            {
-                cmnService.J_UserMessage(excep.Message);
-                return null;
-            }
+            using (SqliteCommand cmd = J_NewCommand())
+                return J_ExecSqlReturnScalar(cmd, sqlText);
         }
 
         public object J_ExecSqlReturnScalar(IDbCommand command, string sqlText)
@@ -239,7 +234,7 @@ namespace BelveDor.Classes
 
         public DataSet J_ExecSqlReturnDataSet(string sqlText)
         {
-            using (SqliteCommand cmd = J_Connection().CreateCommand())
+            using (SqliteCommand cmd = J_NewCommand())
                 return J_ExecSqlReturnDataSet(cmd, sqlText);
         }
 
@@ -302,8 +297,11 @@ namespace BelveDor.Classes
         {
             try
             {
-                using (SqliteCommand cmd = J_NewCommand(sqlText))
+                using (SqliteCommand cmd = J_NewCommand())
+                {
+                    cmd.CommandText = JetEngine.J_Translate(sqlText);
                     return Convert.ToString(cmd.ExecuteScalar());
+                }
             }
             catch (Exception)
             {
@@ -369,7 +367,8 @@ namespace BelveDor.Classes
             {
                 if (sqlText != null)
                 {
-                    cmd = J_NewCommand(sqlText);
+                    cmd = J_NewCommand();
+                    cmd.CommandText = JetEngine.J_Translate(sqlText);
                     reader = cmd.ExecuteReader();
                 }
 

@@ -95,7 +95,7 @@ namespace BelveDor.FormMst
         {
             if (txtEmployeePAN.Text.Trim() == "")
                 txtEmployeePAN.Text = "PANNOTAVBL";
-            object objGroupId = J_ReturnScalar("SELECT GROUP_ID FROM MST_COMPANY WHERE COMPANY_ID = ?", J_ItemData(cmbCompany));
+            object objGroupId = dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(J_ItemData(cmbCompany)), "SELECT GROUP_ID FROM MST_COMPANY WHERE COMPANY_ID = ?");
             return J_SaveRow(new string[] { "CATEGORY", "GROUP_ID" },
                              new object[] { cmnService.J_Left(cmbEmployeeCategory.Text, 1), objGroupId });
         }

@@ -222,7 +222,7 @@ namespace BelveDor.FormMst
                     return;
                 }
 
-                if (!J_ExecSql(strDeleteSQL, lngSearchId))
+                if (!dmlService.J_ExecSql(dmlService.J_ParamCommand(lngSearchId), strDeleteSQL))
                 {
                     SetMode("View Mode");
                     return;
@@ -273,9 +273,9 @@ namespace BelveDor.FormMst
         /// </summary>
         protected void LoadGrid(long Id)
         {
-            DataTable dtbGrid = J_ExecTable(strQuery + " ORDER BY " + strOrderBy, new object[] { txtSearch.Text.Trim() + "%" });
-            if (dtbGrid == null) return;
-            ViewGrid.DataSource = dtbGrid;
+            DataSet dsGrid = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(txtSearch.Text.Trim() + "%"), strQuery + " ORDER BY " + strOrderBy);
+            if (dsGrid == null) return;
+            ViewGrid.DataSource = dsGrid.Tables[0];
 
             for (int intRow = 0; intRow < strMatrix.GetLength(0); intRow++)
             {
@@ -299,54 +299,6 @@ namespace BelveDor.FormMst
         #endregion
 
         #region Data
-        /// <summary>
-        /// Runs the statement through the data service on its command, with the values as the
-        /// parameters of the ?s in order; the rows it returns are loaded into a table. Null when
-        /// the statement fails (the data service has shown why).
-        /// </summary>
-        private DataTable J_ExecTable(string SQL, object[] Values)
-        {
-            IDbCommand cmd = dmlService.J_ParamCommand(dmlService.J_pCommand, Values);
-            try
-            {
-                IDataReader drd = dmlService.J_ExecSqlReturnReader(cmd, SQL);
-                if (drd == null) return null;
-                DataTable dtbRows = new DataTable();
-                using (drd)
-                    dtbRows.Load(drd);
-                return dtbRows;
-            }
-            finally
-            {
-                cmd.Parameters.Clear();
-            }
-        }
-
-        protected bool J_ExecSql(string SQL, params object[] Values)
-        {
-            return J_ExecTable(SQL, Values) != null;
-        }
-
-        protected object J_ReturnScalar(string SQL, params object[] Values)
-        {
-            DataTable dtbRows = J_ExecTable(SQL, Values);
-            if (dtbRows == null || dtbRows.Rows.Count == 0) return null;
-            return dtbRows.Rows[0][0];
-        }
-
-        /// <summary>The first row the statement returns, or null when there is none.</summary>
-        protected DataRow J_ReturnRow(string SQL, params object[] Values)
-        {
-            DataTable dtbRows = J_ExecTable(SQL, Values);
-            if (dtbRows == null) return null;
-            if (dtbRows.Rows.Count == 0)
-            {
-                cmnService.J_UserMessage("Data does not exist");
-                return null;
-            }
-            return dtbRows.Rows[0];
-        }
-
         /// <summary>The fields added with a column name, in the order they were added.</summary>
         private System.Collections.Generic.List<Control> J_BoundFields()
         {
@@ -366,8 +318,14 @@ namespace BelveDor.FormMst
             foreach (Control ctl in J_BoundFields()) strColumns += ", " + ctl.Tag;
             foreach (string strColumn in ExtraColumns) strColumns += ", " + strColumn;
 
-            DataRow dr = J_ReturnRow("SELECT " + strColumns + " FROM " + strTable + " WHERE " + strIdColumn + " = ?", Id);
-            if (dr == null) return null;
+            DataSet dsRow = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(Id), "SELECT " + strColumns + " FROM " + strTable + " WHERE " + strIdColumn + " = ?");
+            if (dsRow == null) return null;
+            if (dsRow.Tables[0].Rows.Count == 0)
+            {
+                cmnService.J_UserMessage("Data does not exist");
+                return null;
+            }
+            DataRow dr = dsRow.Tables[0].Rows[0];
             lngSearchId = Id;
             foreach (Control ctl in J_BoundFields())
             {
@@ -401,15 +359,15 @@ namespace BelveDor.FormMst
 
             if (lngSearchId == 0)
             {
-                if (!J_ExecSql("INSERT INTO " + strTable + " (" + string.Join(", ", lstColumns.ToArray()) + ") VALUES (" +
-                          string.Join(", ", lstColumns.ConvertAll(delegate (string s) { return "?"; }).ToArray()) + ")", lstValues.ToArray()))
+                if (!dmlService.J_ExecSql(dmlService.J_ParamCommand(lstValues.ToArray()), "INSERT INTO " + strTable + " (" + string.Join(", ", lstColumns.ToArray()) + ") VALUES (" +
+                          string.Join(", ", lstColumns.ConvertAll(delegate (string s) { return "?"; }).ToArray()) + ")"))
                     return false;
                 lngSearchId = dmlService.J_ReturnMaxValue(strTable, strIdColumn);
             }
             else
             {
                 lstValues.Add(lngSearchId);
-                return J_ExecSql("UPDATE " + strTable + " SET " + string.Join(" = ?, ", lstColumns.ToArray()) + " = ? WHERE " + strIdColumn + " = ?", lstValues.ToArray());
+                return dmlService.J_ExecSql(dmlService.J_ParamCommand(lstValues.ToArray()), "UPDATE " + strTable + " SET " + string.Join(" = ?, ", lstColumns.ToArray()) + " = ? WHERE " + strIdColumn + " = ?");
             }
             return true;
         }

@@ -125,8 +125,8 @@ namespace BelveDor.FormMst
             if (!dtService.J_IsBlankDateCheck(ref mskDateOfFiling, J_ShowMessage.NO))
                 strDateOfFiling = dtService.J_ConvertStoredDate(mskDateOfFiling);
 
-            return J_ExecSql("UPDATE TRN_BASIC_INFO SET RECEIPT_NO = ?, DATE_OF_FILING = ? WHERE BASIC_INFO_ID = ?",
-                             txtReceiptNo.Text.Trim(), strDateOfFiling, lngSearchId);
+            return dmlService.J_ExecSql(dmlService.J_ParamCommand(txtReceiptNo.Text.Trim(), strDateOfFiling, lngSearchId),
+                                        "UPDATE TRN_BASIC_INFO SET RECEIPT_NO = ?, DATE_OF_FILING = ? WHERE BASIC_INFO_ID = ?");
         }
     }
 }

@@ -541,8 +541,7 @@ namespace BelveDor.FormRpt
                 case (int)J_Reports.QuarterWiseReportF27EQ:
                 case (int)J_Reports.PartyEmployeeWiseDetail:
                     if (cmbCombo1.SelectedIndex < 0) return;
-                    IDbCommand cmdCompany = dmlService.J_ParamCommand(dmlService.J_pCommand, Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex));
-                    IDataReader rdrCompany = dmlService.J_ExecSqlReturnReader(cmdCompany, "SELECT COMPANY_ID, COMPANY_NAME FROM MST_COMPANY WHERE GROUP_ID = ? ORDER BY COMPANY_NAME");
+                    IDataReader rdrCompany = dmlService.J_ExecSqlReturnReader(dmlService.J_ParamCommand(Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex)), "SELECT COMPANY_ID, COMPANY_NAME FROM MST_COMPANY WHERE GROUP_ID = ? ORDER BY COMPANY_NAME");
                     if (rdrCompany == null) return;
                     // A blank first item, as in the lists filled by J_PopulateComboBox.
                     cmbCombo2.Items.Clear();
@@ -550,7 +549,6 @@ namespace BelveDor.FormRpt
                     while (rdrCompany.Read())
                         cmbCombo2.Items.Add(new ListBoxItem(Convert.ToString(rdrCompany["COMPANY_NAME"]), Convert.ToInt32(rdrCompany["COMPANY_ID"])));
                     rdrCompany.Close();
-                    cmdCompany.Parameters.Clear();
                     break;
             }
         }

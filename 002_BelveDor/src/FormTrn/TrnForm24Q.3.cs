@@ -275,7 +275,7 @@ namespace BelveDor.FormTrn
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-            CleanOutputFolder(lngBasicInfoID);
+            TdsMan.T_CleanOutputFolder(lngBasicInfoID, txtOutputFolder.Text);
             
             // The output folder goes onto the log row with the highest FG_LOG_ID in the whole
             // table. btnViewStatus later joins this folder to the input file name to find the

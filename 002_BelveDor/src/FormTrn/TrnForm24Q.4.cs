@@ -290,7 +290,7 @@ namespace BelveDor.FormTrn
                 // The previous dataset is cleared before the grid's new one replaces it.
                 if (dsetChallanGridClone != null)
                     dsetChallanGridClone.Clear();
-                dsetChallanGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
+                dsetChallanGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, dmlService.J_ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
                 return false;
             }
             catch (Exception Ex)
@@ -404,7 +404,7 @@ namespace BelveDor.FormTrn
                 // The old dataset is cleared before the reloaded one replaces it.
                 if (dsetChallanDetailsGridClone != null)
                     dsetChallanDetailsGridClone.Clear();
-                dsetChallanDetailsGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
+                dsetChallanDetailsGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, dmlService.J_ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
                 return false;
             }
             catch (Exception Ex)

@@ -273,7 +273,7 @@ namespace BelveDor.FormTrn
                          "WHERE  TRN_DEDUCTEE_DETAILS.PARTY_ID           = MST_EMPLOYEE.EMPLOYEE_ID " +
                          "AND    TRN_DEDUCTEE_DETAILS.DEDUCTEE_DETAIL_ID = ?";
 
-                dr = dmlService.J_ExecSqlReturnReader(ParamCommand(Id), strSQL);
+                dr = dmlService.J_ExecSqlReturnReader(dmlService.J_ParamCommand(Id), strSQL);
                 if (dr == null)
                 {
                     return false;
@@ -331,7 +331,7 @@ namespace BelveDor.FormTrn
                 strSQL = strQuery + strCheckFields + "order by " + strOrderBy;
                 if (dsetGridClone != null)
                     dsetGridClone.Clear();
-                dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewDeductee, ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
+                dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewDeductee, dmlService.J_ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
                 return false;
             }
             catch (Exception err)
@@ -432,7 +432,7 @@ namespace BelveDor.FormTrn
                     strSQL = strQuery + strCheckFields + "order by " + strOrderBy;
                     if (dsetGridClone != null)
                         dsetGridClone.Clear();
-                    dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
+                    dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, dmlService.J_ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
                     grpSearch.Visible = false;
                     if (dsetGridClone != null && dsetGridClone.Tables[0].Rows.Count == 0)
                         cmnService.J_UserMessage("Record not found");
@@ -460,7 +460,7 @@ namespace BelveDor.FormTrn
                     strSQL = strQuery + strCheckFields + "order by " + strOrderBy;
                     if (dsetGridClone != null)
                         dsetGridClone.Clear();
-                    dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewDeductee, ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
+                    dsetGridClone = dmlService.J_ShowDataInGrid(ref dgcViewDeductee, dmlService.J_ParamCommand(lstCheckValues.ToArray()), strSQL, strMatrix);
                     grpSearchDeductee.Visible = false;
                     if (dsetGridClone != null && dsetGridClone.Tables[0].Rows.Count == 0)
                         cmnService.J_UserMessage("Record not found");
@@ -545,7 +545,7 @@ namespace BelveDor.FormTrn
 
                 // BH carries the assessment year of the selected financial year.
                 strSQL = "SELECT ASST_YEAR FROM MST_ASSESSMENT WHERE ASST_ID = ?";
-                txtAssessmentYear.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalar(ParamCommand(Convert.ToInt32(Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex))), strSQL));
+                txtAssessmentYear.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(Convert.ToInt32(Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex))), strSQL));
 
                 txtTextFilePath.Text = "";
                 txtInputFileName.Text = "";
@@ -580,7 +580,7 @@ namespace BelveDor.FormTrn
                 return;
             }
             strSQL = "SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?";
-            lblSectionDisplay.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalar(ParamCommand(Convert.ToInt32(Support.GetItemData(cmbSection, cmbSection.SelectedIndex))), strSQL));
+            lblSectionDisplay.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(Convert.ToInt32(Support.GetItemData(cmbSection, cmbSection.SelectedIndex))), strSQL));
             lblSectionDisplay.Visible = true;
         }
 
@@ -756,44 +756,6 @@ namespace BelveDor.FormTrn
                 }
             }
             return true;
-        }
-
-        /// <summary>
-        /// Removes the reports of this return's previous validation from the output folder, so the
-        /// status read after the new run cannot come from an old one. The validator names them
-        /// after the first 8 characters of the input file: .err, .fvu and the .html reports.
-        /// </summary>
-        private void CleanOutputFolder(long BasicInfoId)
-        {
-            try
-            {
-                strSQL = "SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC";
-                string strFileName = Convert.ToString(dmlService.J_ExecSqlReturnScalar(ParamCommand(BasicInfoId), strSQL));
-
-                if (strFileName == "" || Directory.Exists(txtOutputFolder.Text) == false)
-                    return;
-
-                foreach (string strFile in Directory.GetFiles(txtOutputFolder.Text, cmnService.J_Left(strFileName, 8) + "*"))
-                {
-                    string strExtension = Path.GetExtension(strFile).ToUpper();
-                    if (strExtension == ".ERR" || strExtension == ".FVU" || strExtension == ".HTML")
-                        File.Delete(strFile);
-                }
-            }
-            catch (Exception err)
-            {
-                cmnService.J_UserMessage(err.Message);
-            }
-        }
-
-        /// <summary>
-        /// A new command on the data file's connection carrying the values, in order, as the
-        /// parameters (?) of the statement it is given to run. It is not the service's own command,
-        /// which the field handlers may use while a reader of this one is still open.
-        /// </summary>
-        private IDbCommand ParamCommand(params object[] Values)
-        {
-            return dmlService.J_ParamCommand(dmlService.J_pCommand.Connection.CreateCommand(), Values);
         }
 
         // The search conditions with the values of their parameters, kept for the grid's reloads.

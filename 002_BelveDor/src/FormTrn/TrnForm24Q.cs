@@ -408,7 +408,7 @@ namespace BelveDor.FormTrn
             {
                 ClearControls();
                 // The company's group goes with its company info and the deductees created here.
-                BelveDor.Classes.BelveDor.T_pGroupId = Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(ParamCommand(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex)), "SELECT GROUP_ID FROM MST_COMPANY WHERE COMPANY_ID = ?"));
+                BelveDor.Classes.BelveDor.T_pGroupId = Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex)), "SELECT GROUP_ID FROM MST_COMPANY WHERE COMPANY_ID = ?"));
                 // The basic-info id is looked up from four parts: the year id, the quarter text,
                 // the company id and strFormNo. Changing any of them points the form at a
                 // different return record.

@@ -264,11 +264,10 @@ namespace BelveDor.FormTrn
                     return;
 
                 dmlService.J_BeginTransaction();
-                IDbCommand cmd = dmlService.J_pCommand;
                 List<object> lstValues = new List<object>();
                 if (lngSalaryDetailID == 0)
                 {
-                    long lngSlNo = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(cmd, lngBasicInfoID), "SELECT MAX(SL_NO) FROM TRN_SALARY_DETAILS WHERE BASIC_INFO_ID = ?")) + 1;
+                    long lngSlNo = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(lngBasicInfoID), "SELECT MAX(SL_NO) FROM TRN_SALARY_DETAILS WHERE BASIC_INFO_ID = ?")) + 1;
                     lstValues.AddRange(new object[] { lngBasicInfoID, lngEmployeeID, lngSlNo });
                     strSQL = "INSERT INTO TRN_SALARY_DETAILS (BASIC_INFO_ID, EMPLOYEE_ID, SL_NO, " +
                              "       FROM_DATE, TO_DATE, TS_BALANCE, US_16_EA, US_16_TE, AIS_TOTAL, CVIA_SEC80CCE_TOTAL_DED_AMOUNT, CVIA_SEC80CCF_DED_AMOUNT, " +
@@ -292,9 +291,8 @@ namespace BelveDor.FormTrn
                     lstValues.Add(cmnService.J_ReturnDoubleValue(lbl.Text));
                 if (lngSalaryDetailID != 0)
                     lstValues.Add(lngSalaryDetailID);
-                dmlService.J_ParamCommand(cmd, lstValues.ToArray()).CommandText = strSQL;
-                cmd.ExecuteNonQuery();
-                cmd.Parameters.Clear();
+                if (!dmlService.J_ExecSql(dmlService.J_ParamCommand(lstValues.ToArray()), strSQL))
+                    return;
 
                 TdsMan.T_UpdateLastWorked(BelveDor.Classes.BelveDor.T_pFinancialYearId, BelveDor.Classes.BelveDor.T_pQuarter, BelveDor.Classes.BelveDor.T_pFormNo, BelveDor.Classes.BelveDor.T_pCompanyId);
                 dmlService.J_Commit();

@@ -181,7 +181,7 @@ namespace BelveDor.FormTrn
 
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 // Called before the validation run and before the log update.
-                CleanOutputFolder(lngBasicInfoID);
+                TdsMan.T_CleanOutputFolder(lngBasicInfoID, txtOutputFolder.Text);
 
                 // Writes the output folder into the log row with the highest FG_LOG_ID in the
                 // whole table. The newest row is normally the one btnGenerateTextFile_Click just

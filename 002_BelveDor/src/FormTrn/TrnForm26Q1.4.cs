@@ -320,7 +320,7 @@ namespace BelveDor.FormTrn
 				// data.
 				if (dsetChallanGridClone != null)
 					dsetChallanGridClone.Clear();
-				dsetChallanGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, ParamCommand(objCheckValues), strSQL, strMatrix);
+				dsetChallanGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, dmlService.J_ParamCommand(objCheckValues), strSQL, strMatrix);
 				
 				return false;
 			}
@@ -466,7 +466,7 @@ namespace BelveDor.FormTrn
 				
 				if (dsetChallanDetailsGridClone != null)
 					dsetChallanDetailsGridClone.Clear();
-				dsetChallanDetailsGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, ParamCommand(objCheckValues), strSQL, strMatrix);
+				dsetChallanDetailsGridClone = dmlService.J_ShowDataInGrid(ref dgcViewChallan, dmlService.J_ParamCommand(objCheckValues), strSQL, strMatrix);
 				
 				return false;
 			}

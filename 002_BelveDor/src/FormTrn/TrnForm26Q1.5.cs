@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Diagnostics;
@@ -14,54 +13,6 @@ namespace BelveDor.FormTrn
 	public partial class TrnForm26Q1 : BelveDor.FormGen.GenForm
 	{
 		#region Data access of this form's own statements
-
-		/// <summary>
-		/// A new command on the data file's connection (so in the open unit of work) carrying the
-		/// values, in order, as the parameters (?) of the statement it is given. It is not the
-		/// service's own command, which the field handlers use for their readers.
-		/// </summary>
-		private IDbCommand ParamCommand(params object[] values)
-		{
-			return dmlService.J_ParamCommand(dmlService.J_pCommand.Connection.CreateCommand(), values);
-		}
-
-		/// <summary>
-		/// Runs an INSERT, UPDATE or DELETE with parameters. It goes through the reader call, which
-		/// has the statement translated like every other; a failure has been shown and rolls back
-		/// the open unit of work.
-		/// </summary>
-		private bool Exec(string sql, params object[] values)
-		{
-			IDataReader rdr = dmlService.J_ExecSqlReturnReader(ParamCommand(values), sql);
-			if (rdr == null)
-			{
-				dmlService.J_Rollback();
-				return false;
-			}
-			rdr.Close();
-			return true;
-		}
-
-		private object Scalar(string sql, params object[] values)
-		{
-			return dmlService.J_ExecSqlReturnScalar(ParamCommand(values), sql);
-		}
-
-		/// <summary>
-		/// The rows of a query, read whole so that its reader is closed at once; empty when the query
-		/// failed (its message has been shown).
-		/// </summary>
-		private DataTable Table(string sql, params object[] values)
-		{
-			DataTable dt = new DataTable();
-			IDataReader rdr = dmlService.J_ExecSqlReturnReader(ParamCommand(values), sql);
-			if (rdr != null)
-			{
-				dt.Load(rdr);
-				rdr.Close();
-			}
-			return dt;
-		}
 
 		private double Amount(Control ctl)
 		{
@@ -194,7 +145,7 @@ namespace BelveDor.FormTrn
 		private void cmbSection_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (!blnSectionDisplay || cmbSection.SelectedIndex < 0) return;
-			lblSectionDisplay.Text = Convert.ToString(Scalar("SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?", ItemData(cmbSection)));
+			lblSectionDisplay.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(ItemData(cmbSection)), "SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?"));
 			lblSectionDisplay.Visible = true;
 		}
 
@@ -269,7 +220,7 @@ namespace BelveDor.FormTrn
 			strCheckFields = checkFields;
 			objCheckValues = values;
 			if (dsetGridClone != null) dsetGridClone.Clear();
-			dsetGridClone = dmlService.J_ShowDataInGrid(ref dgc, ParamCommand(objCheckValues), strQuery + strCheckFields + "order by " + strOrderBy, strMatrix);
+			dsetGridClone = dmlService.J_ShowDataInGrid(ref dgc, dmlService.J_ParamCommand(objCheckValues), strQuery + strCheckFields + "order by " + strOrderBy, strMatrix);
 		}
 
 		private object[] objCheckValues = new object[0];
@@ -422,12 +373,12 @@ namespace BelveDor.FormTrn
 		{
 			try
 			{
-				DataTable dt = Table("SELECT MST_DEDUCTEE.DEDUCTEE_NAME AS DEDUCTEE_NAME, MST_DEDUCTEE.DEDUCTEE_PAN AS DEDUCTEE_PAN, MST_DEDUCTEE.DEDUCTEE_CODE AS DEDUCTEE_CODE, "
+				DataTable dt = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(deducteeDetailId), "SELECT MST_DEDUCTEE.DEDUCTEE_NAME AS DEDUCTEE_NAME, MST_DEDUCTEE.DEDUCTEE_PAN AS DEDUCTEE_PAN, MST_DEDUCTEE.DEDUCTEE_CODE AS DEDUCTEE_CODE, "
 					+ "TRN_DEDUCTEE_DETAILS.SL_NO AS SL_NO, " + cmnService.J_SQLDBFormat("TRN_DEDUCTEE_DETAILS.PAYMENT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS PAYMENT_DATE, "
 					+ "TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT AS PAYMENT_AMOUNT, TRN_DEDUCTEE_DETAILS.RATE AS RATE, TRN_DEDUCTEE_DETAILS.TAX_AMOUNT AS TAX_AMOUNT, "
 					+ "TRN_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT AS SURCHARGE_AMOUNT, TRN_DEDUCTEE_DETAILS.CESS_AMOUNT AS CESS_AMOUNT, TRN_DEDUCTEE_DETAILS.TOTAL_AMOUNT AS TOTAL_AMOUNT, "
 					+ "TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT AS TAX_DEPOSITED_AMOUNT, TRN_DEDUCTEE_DETAILS.NON_DEDUCTION_FLAG AS NON_DEDUCTION_FLAG "
-					+ "FROM TRN_DEDUCTEE_DETAILS, MST_DEDUCTEE WHERE TRN_DEDUCTEE_DETAILS.PARTY_ID = MST_DEDUCTEE.DEDUCTEE_ID AND TRN_DEDUCTEE_DETAILS.DEDUCTEE_DETAIL_ID = ?", deducteeDetailId);
+					+ "FROM TRN_DEDUCTEE_DETAILS, MST_DEDUCTEE WHERE TRN_DEDUCTEE_DETAILS.PARTY_ID = MST_DEDUCTEE.DEDUCTEE_ID AND TRN_DEDUCTEE_DETAILS.DEDUCTEE_DETAIL_ID = ?").Tables[0];
 				if (dt.Rows.Count == 0)
 				{
 					cmnService.J_UserMessage("Data does not exist");
@@ -492,8 +443,7 @@ namespace BelveDor.FormTrn
 				if (lblSearchMode.Text == "Challan Details")
 				{
 					dmlService.J_BeginTransaction();
-					if (blnEdit && Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TRN_CHALLAN WHERE CTRL_TOT_TAX > ? AND CHALLAN_ID = ?",
-						Amount(txtTotalTax) - Amount(txtInterestAllocated) - Amount(txtOthersAllocated), lngChallanID)) > 0)
+					if (blnEdit && Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(Amount(txtTotalTax) - Amount(txtInterestAllocated) - Amount(txtOthersAllocated), lngChallanID), "SELECT COUNT(*) FROM TRN_CHALLAN WHERE CTRL_TOT_TAX > ? AND CHALLAN_ID = ?")) > 0)
 					{
 						dmlService.J_Rollback();
 						Invalid(txtTotalTax, "Challan total can not be less than Deductee total");
@@ -510,16 +460,19 @@ namespace BelveDor.FormTrn
 						lngBasicInfoID = TdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand, ItemData(cmbFinancialYear), cmbQuarter.Text, ItemData(cmbCompany), strFormNo);
 						InsertCompanyBasicInfo(ItemData(cmbCompany), lngBasicInfoID);
 					}
-					object[] values = { ItemData(cmbSection), dtService.J_ConvertStoredDate(mskDateOfPayment), txtBSRCode.Text.Trim(), txtChallanNo.Text.Trim(), txtTransferVoucherNo.Text.Trim(), txtChequeNo.Text.Trim(),
+					object[] objValues = { ItemData(cmbSection), dtService.J_ConvertStoredDate(mskDateOfPayment), txtBSRCode.Text.Trim(), txtChallanNo.Text.Trim(), txtTransferVoucherNo.Text.Trim(), txtChequeNo.Text.Trim(),
 						Amount(txtTDS), Amount(txtSurcharge), Amount(txtEducationCess), Amount(txtInterests), Amount(txtOthers), Amount(txtTotalTax),
 						Amount(txtInterestAllocated), Amount(txtOthersAllocated), txtRemarks.Text.Trim(), chkBookEntry.Checked ? 1 : 0,
 						blnEdit ? lngChallanID : lngBasicInfoID, cmnService.J_ReturnInt32Value(txtChallanSrlNo.Text) };
-					if (!(blnEdit ? Exec("UPDATE TRN_CHALLAN SET SECTION_ID = ?, DEPOSIT_DATE = ?, BSR_CODE = ?, CHALLAN_NO = ?, TRANSFER_VOUCHER_NO = ?, CHEQUE_NO = ?, "
+					// An update binds the values up to the challan's id; the serial number is the insert's only.
+					if (blnEdit)
+						Array.Resize(ref objValues, 17);
+					if (!(blnEdit ? dmlService.J_ExecSql(dmlService.J_ParamCommand(objValues), "UPDATE TRN_CHALLAN SET SECTION_ID = ?, DEPOSIT_DATE = ?, BSR_CODE = ?, CHALLAN_NO = ?, TRANSFER_VOUCHER_NO = ?, CHEQUE_NO = ?, "
 							+ "TDS = ?, SURCHARGE = ?, EDUCATION_CESS = ?, INTEREST = ?, OTHERS = ?, TOT_TAX = ?, INTEREST_ALLOCATED = ?, OTHERS_ALLOCATED = ?, REMARKS = ?, BOOK_ENTRY = ? "
-							+ "WHERE CHALLAN_ID = ?", values.Take(17).ToArray())
-						: Exec("INSERT INTO TRN_CHALLAN (SECTION_ID, DEPOSIT_DATE, BSR_CODE, CHALLAN_NO, TRANSFER_VOUCHER_NO, CHEQUE_NO, TDS, SURCHARGE, EDUCATION_CESS, INTEREST, OTHERS, "
+							+ "WHERE CHALLAN_ID = ?")
+						: dmlService.J_ExecSql(dmlService.J_ParamCommand(objValues), "INSERT INTO TRN_CHALLAN (SECTION_ID, DEPOSIT_DATE, BSR_CODE, CHALLAN_NO, TRANSFER_VOUCHER_NO, CHEQUE_NO, TDS, SURCHARGE, EDUCATION_CESS, INTEREST, OTHERS, "
 							+ "TOT_TAX, INTEREST_ALLOCATED, OTHERS_ALLOCATED, REMARKS, BOOK_ENTRY, BASIC_INFO_ID, SL_NO, CTRL_TDS, CTRL_SURCHARGE, CTRL_EDU_CESS, CTRL_TOT, CTRL_TOT_TAX) "
-							+ "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0, 0, 0, 0)", values)))
+							+ "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0, 0, 0, 0)")))
 					{
 						cmbSection.Select();
 						return;
@@ -554,8 +507,7 @@ namespace BelveDor.FormTrn
 					string strDeductedDate = Amount(txtDeducteeTotal) == 0 ? null : dtService.J_ConvertStoredDate(mskDeducteeDate);
 
 					dmlService.J_BeginTransaction();
-					lngDeducteeID = cmnService.J_NullToZero(Scalar("SELECT DEDUCTEE_ID FROM MST_DEDUCTEE WHERE DEDUCTEE_NAME = ? AND DEDUCTEE_PAN = ? AND DEDUCTEE_CODE = ?",
-						txtDeducteeName.Text.Trim(), txtDeducteePAN.Text.Trim(), cmbDeducteeCode.Text));
+					lngDeducteeID = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(txtDeducteeName.Text.Trim(), txtDeducteePAN.Text.Trim(), cmbDeducteeCode.Text), "SELECT DEDUCTEE_ID FROM MST_DEDUCTEE WHERE DEDUCTEE_NAME = ? AND DEDUCTEE_PAN = ? AND DEDUCTEE_CODE = ?"));
 					if (lngDeducteeID == 0)
 					{
 						if (blnEdit && cmnService.J_UserMessage("New Deductee will be created - Proceed?", MessageBoxButtons.YesNo) == DialogResult.No)
@@ -564,17 +516,21 @@ namespace BelveDor.FormTrn
 							txtDeducteeName.Select();
 							return;
 						}
-						if (!Exec("INSERT INTO MST_DEDUCTEE (DEDUCTEE_CODE, DEDUCTEE_NAME, DEDUCTEE_PAN, GROUP_ID) VALUES (?, ?, ?, ?)",
-							cmbDeducteeCode.Text, txtDeducteeName.Text.Trim(), txtDeducteePAN.Text.Trim(), BelveDor.Classes.BelveDor.T_pGroupId)) return;
+						if (!dmlService.J_ExecSql(dmlService.J_ParamCommand(cmbDeducteeCode.Text, txtDeducteeName.Text.Trim(), txtDeducteePAN.Text.Trim(), BelveDor.Classes.BelveDor.T_pGroupId), "INSERT INTO MST_DEDUCTEE (DEDUCTEE_CODE, DEDUCTEE_NAME, DEDUCTEE_PAN, GROUP_ID) VALUES (?, ?, ?, ?)"))
+							return;
 						lngDeducteeID = dmlService.J_ReturnMaxValue("MST_DEDUCTEE", "DEDUCTEE_ID");
 					}
-					object[] values = { lngDeducteeID, dtService.J_ConvertStoredDate(mskDeducteeDate), strDeductedDate, Amount(txtDeducteeAmountOfPayment), Amount(txtDeducteeRate), Amount(txtDeducteeIncometax), Amount(txtDeducteeSurcharge),
+					object[] objValues = { lngDeducteeID, dtService.J_ConvertStoredDate(mskDeducteeDate), strDeductedDate, Amount(txtDeducteeAmountOfPayment), Amount(txtDeducteeRate), Amount(txtDeducteeIncometax), Amount(txtDeducteeSurcharge),
 						Amount(txtDeducteeCess), Amount(txtDeducteeTotal), Amount(txtDeducteeTaxDeposited), strFlag,
 						blnEdit ? lngDeducteeDetailID : lngChallanID, lngBasicInfoID, cmnService.J_ReturnInt32Value(txtDeducteeSrlNo.Text) };
-					if (!(blnEdit ? Exec("UPDATE TRN_DEDUCTEE_DETAILS SET PARTY_ID = ?, PAYMENT_DATE = ?, DEDUCTED_DATE = ?, PAYMENT_AMOUNT = ?, RATE = ?, "
-							+ "TAX_AMOUNT = ?, SURCHARGE_AMOUNT = ?, CESS_AMOUNT = ?, TOTAL_AMOUNT = ?, TAX_DEPOSITED_AMOUNT = ?, NON_DEDUCTION_FLAG = ? WHERE DEDUCTEE_DETAIL_ID = ?", values.Take(12).ToArray())
-						: Exec("INSERT INTO TRN_DEDUCTEE_DETAILS (PARTY_ID, PAYMENT_DATE, DEDUCTED_DATE, PAYMENT_AMOUNT, RATE, TAX_AMOUNT, SURCHARGE_AMOUNT, CESS_AMOUNT, TOTAL_AMOUNT, "
-							+ "TAX_DEPOSITED_AMOUNT, NON_DEDUCTION_FLAG, CHALLAN_ID, BASIC_INFO_ID, SL_NO) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values))) return;
+					// An update binds the values up to the row's id; the return and serial number are the insert's only.
+					if (blnEdit)
+						Array.Resize(ref objValues, 12);
+					if (!(blnEdit ? dmlService.J_ExecSql(dmlService.J_ParamCommand(objValues), "UPDATE TRN_DEDUCTEE_DETAILS SET PARTY_ID = ?, PAYMENT_DATE = ?, DEDUCTED_DATE = ?, PAYMENT_AMOUNT = ?, RATE = ?, "
+							+ "TAX_AMOUNT = ?, SURCHARGE_AMOUNT = ?, CESS_AMOUNT = ?, TOTAL_AMOUNT = ?, TAX_DEPOSITED_AMOUNT = ?, NON_DEDUCTION_FLAG = ? WHERE DEDUCTEE_DETAIL_ID = ?")
+						: dmlService.J_ExecSql(dmlService.J_ParamCommand(objValues), "INSERT INTO TRN_DEDUCTEE_DETAILS (PARTY_ID, PAYMENT_DATE, DEDUCTED_DATE, PAYMENT_AMOUNT, RATE, TAX_AMOUNT, SURCHARGE_AMOUNT, CESS_AMOUNT, TOTAL_AMOUNT, "
+							+ "TAX_DEPOSITED_AMOUNT, NON_DEDUCTION_FLAG, CHALLAN_ID, BASIC_INFO_ID, SL_NO) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)")))
+						return;
 					// The challan's control totals move by new less old amounts; the old ones are 0.00
 					// for a new row.
 					if (!UpdateControlTotals(Amount(txtDeducteeIncometax) - Amount(txtOldDeducteeIncometax), Amount(txtDeducteeSurcharge) - Amount(txtOldDeducteeSurcharge),
@@ -605,8 +561,8 @@ namespace BelveDor.FormTrn
 
 		private bool UpdateControlTotals(double tds, double surcharge, double cess, double total, double deposited)
 		{
-			return Exec("UPDATE TRN_CHALLAN SET CTRL_TDS = CTRL_TDS + ?, CTRL_SURCHARGE = CTRL_SURCHARGE + ?, CTRL_EDU_CESS = CTRL_EDU_CESS + ?, CTRL_TOT = CTRL_TOT + ?, "
-				+ "CTRL_TOT_TAX = CTRL_TOT_TAX + ? WHERE CHALLAN_ID = ?", tds, surcharge, cess, total, deposited, lngChallanID);
+			return dmlService.J_ExecSql(dmlService.J_ParamCommand(tds, surcharge, cess, total, deposited, lngChallanID), "UPDATE TRN_CHALLAN SET CTRL_TDS = CTRL_TDS + ?, CTRL_SURCHARGE = CTRL_SURCHARGE + ?, CTRL_EDU_CESS = CTRL_EDU_CESS + ?, CTRL_TOT = CTRL_TOT + ?, "
+				+ "CTRL_TOT_TAX = CTRL_TOT_TAX + ? WHERE CHALLAN_ID = ?");
 		}
 
 		/// <summary>
@@ -616,7 +572,7 @@ namespace BelveDor.FormTrn
 		private void ShowDeducteeTotals(long deducteeDetailId)
 		{
 			txtDeducteeSrlNo.Text = Convert.ToString(dmlService.J_ReturnMaxValue("TRN_DEDUCTEE_DETAILS", "SL_NO", "CHALLAN_ID = " + lngChallanID) + 1);
-			txtViewDeducteeTotalTaxDeposited.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(Scalar("SELECT CTRL_TOT_TAX FROM TRN_CHALLAN WHERE CHALLAN_ID = ?", lngChallanID))));
+			txtViewDeducteeTotalTaxDeposited.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(lngChallanID), "SELECT CTRL_TOT_TAX FROM TRN_CHALLAN WHERE CHALLAN_ID = ?"))));
 			LoadDeducteeGrid(lngChallanID, this, EventArgs.Empty);
 			dmlService.J_setGridPosition(ref dgcViewDeductee, dsetGridClone, "DEDUCTEE_DETAIL_ID", deducteeDetailId);
 			txtDeducteeName.Select();
@@ -636,7 +592,7 @@ namespace BelveDor.FormTrn
 					lblMode.Text = "Add Mode";
 					return;
 				}
-				int intRecords = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TRN_DEDUCTEE_DETAILS WHERE CHALLAN_ID = ?", lngChallanID));
+				int intRecords = Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(lngChallanID), "SELECT COUNT(*) FROM TRN_DEDUCTEE_DETAILS WHERE CHALLAN_ID = ?"));
 				string strConfirm = intRecords > 0 ? "The Challan selected contains [" + intRecords + "]  nos. Deductee Detail records.Please note that if this Challan is deleted all the corresponding Deductee Detail records will also be deleted.Proceed Deletion?" : "Proceed Deletion?";
 				if (cmnService.J_UserMessage(strConfirm, MessageBoxButtons.YesNo) == DialogResult.No)
 				{
@@ -644,14 +600,16 @@ namespace BelveDor.FormTrn
 					return;
 				}
 				dmlService.J_BeginTransaction();
-				if (!Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE CHALLAN_ID = ?", lngChallanID)) return;
-				if (!TdsMan.T_UpdateSrlNo(Convert.ToInt32(Scalar("SELECT SL_NO FROM TRN_CHALLAN WHERE CHALLAN_ID = ?", lngChallanID)), lngBasicInfoID, Updt_SrlNo.ChlnSrlNo))
+				if (!dmlService.J_ExecSql(dmlService.J_ParamCommand(lngChallanID), "DELETE FROM TRN_DEDUCTEE_DETAILS WHERE CHALLAN_ID = ?"))
+					return;
+				if (!TdsMan.T_UpdateSrlNo(Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(lngChallanID), "SELECT SL_NO FROM TRN_CHALLAN WHERE CHALLAN_ID = ?")), lngBasicInfoID, Updt_SrlNo.ChlnSrlNo))
 				{
 					dmlService.J_Rollback();
 					lblMode.Text = "Add Mode";
 					return;
 				}
-				if (!Exec("DELETE FROM TRN_CHALLAN WHERE CHALLAN_ID = ?", lngChallanID)) return;
+				if (!dmlService.J_ExecSql(dmlService.J_ParamCommand(lngChallanID), "DELETE FROM TRN_CHALLAN WHERE CHALLAN_ID = ?"))
+					return;
 				dmlService.J_Commit();
 				cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "  Data deleted");
 
@@ -668,7 +626,7 @@ namespace BelveDor.FormTrn
 					lblMode.Text = "Add Mode";
 					return;
 				}
-				DataTable dt = Table("SELECT SL_NO, TAX_AMOUNT, SURCHARGE_AMOUNT, CESS_AMOUNT, TOTAL_AMOUNT, TAX_DEPOSITED_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = ?", lngDeducteeID);
+				DataTable dt = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(lngDeducteeID), "SELECT SL_NO, TAX_AMOUNT, SURCHARGE_AMOUNT, CESS_AMOUNT, TOTAL_AMOUNT, TAX_DEPOSITED_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = ?").Tables[0];
 				if (dt.Rows.Count == 0)
 				{
 					lblMode.Text = "Add Mode";
@@ -685,7 +643,8 @@ namespace BelveDor.FormTrn
 					lblMode.Text = "Add Mode";
 					return;
 				}
-				if (!Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = ?", lngDeducteeID)) return;
+				if (!dmlService.J_ExecSql(dmlService.J_ParamCommand(lngDeducteeID), "DELETE FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = ?"))
+					return;
 				dmlService.J_Commit();
 				cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "  Data deleted");
 
@@ -731,8 +690,8 @@ namespace BelveDor.FormTrn
 				return;
 			}
 			ControlSummaryVisible(true, true, true, true, true, true, false);
-			DataRow row = Table("SELECT (SELECT COUNT(*) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?) AS CHALLANS, (SELECT SUM(TOT_TAX) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?) AS CHALLAN_AMOUNT, "
-				+ "COUNT(*) AS DEDUCTEES, SUM(TOTAL_AMOUNT) AS TDS, SUM(PAYMENT_AMOUNT) AS PAID FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = ?", BasicInfoID, BasicInfoID, BasicInfoID).Rows[0];
+			DataRow row = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(BasicInfoID, BasicInfoID, BasicInfoID), "SELECT (SELECT COUNT(*) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?) AS CHALLANS, (SELECT SUM(TOT_TAX) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?) AS CHALLAN_AMOUNT, "
+				+ "COUNT(*) AS DEDUCTEES, SUM(TOTAL_AMOUNT) AS TDS, SUM(PAYMENT_AMOUNT) AS PAID FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = ?").Tables[0].Rows[0];
 			txtTotalChallanRecords.Text = Convert.ToString(cmnService.J_ReturnInt32Value(Convert.ToString(row["CHALLANS"])));
 			txtTotalDeducteeRecords.Text = Convert.ToString(cmnService.J_ReturnInt32Value(Convert.ToString(row["DEDUCTEES"])));
 			txtTotalChallanAmount.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(row["CHALLAN_AMOUNT"])));
@@ -743,7 +702,7 @@ namespace BelveDor.FormTrn
 
 		private string BasicInfoValue(string column, long BasicInfoId)
 		{
-			return Convert.ToString(Scalar("SELECT " + column + " FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoId));
+			return Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(BasicInfoId), "SELECT " + column + " FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?"));
 		}
 
 		/// <summary>
@@ -757,7 +716,7 @@ namespace BelveDor.FormTrn
 				chkNILReturn.Checked = cmnService.J_ReturnDoubleValue(BasicInfoValue("NIL_RETURN", BasicInfoId)) > 0;
 				Enable(btnChallanDeducteeEntry, !chkNILReturn.Checked);
 				if (!chkNILReturn.Checked && lblMode.Text == "Add Mode") Enable(BtnEdit, true);
-				grpNILReturn.Enabled = chkNILReturn.Checked || Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?", BasicInfoId)) == 0;
+				grpNILReturn.Enabled = chkNILReturn.Checked || Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(BasicInfoId), "SELECT COUNT(*) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?")) == 0;
 			}
 			catch (Exception ex)
 			{
@@ -772,7 +731,7 @@ namespace BelveDor.FormTrn
 		{
 			try
 			{
-				grpAddressChange.Enabled = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?", BasicInfoId)) > 0;
+				grpAddressChange.Enabled = Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(BasicInfoId), "SELECT COUNT(*) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?")) > 0;
 				chkAddressChange.Checked = cmnService.J_ReturnDoubleValue(BasicInfoValue("ADDRESS_CHANGE", BasicInfoId)) > 0;
 				chkRPAddressChange.Checked = cmnService.J_ReturnDoubleValue(BasicInfoValue("P_ADDRESS_CHANGE", BasicInfoId)) > 0;
 			}
@@ -792,8 +751,8 @@ namespace BelveDor.FormTrn
 			{
 				ReturnFilingStatusVisible(false, false, false, false, false, false);
 				if (BasicInfoId == 0) return;
-				DataTable dt = Table("SELECT RECEIPT_NO, " + cmnService.J_SQLDBFormat("DATE_OF_FILING", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DATE_OF_FILING, PRN_NO "
-					+ "FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoId);
+				DataTable dt = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(BasicInfoId), "SELECT RECEIPT_NO, " + cmnService.J_SQLDBFormat("DATE_OF_FILING", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DATE_OF_FILING, PRN_NO "
+					+ "FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?").Tables[0];
 				if (dt.Rows.Count == 0) return;
 				txtReceiptNo.Text = Convert.ToString(dt.Rows[0]["RECEIPT_NO"]);
 				txtDateofFiling.Text = Convert.ToString(dt.Rows[0]["DATE_OF_FILING"]);
@@ -839,12 +798,11 @@ namespace BelveDor.FormTrn
 			}
 			// The quarter's last day comes as dd/MM/yyyy.
 			DateTime dtQuarterEnd = DateTime.ParseExact(TdsMan.T_ReturnQuarterEndDate(cmbQuarter.Text, cmbFinancialYear.Text), "dd/MM/yyyy", null);
-			if (!(Exec("UPDATE TRN_BASIC_INFO SET NIL_RETURN = ? WHERE BASIC_INFO_ID = ?", blnNil ? 1 : 0, lngBasicInfoID)
-				&& Exec("DELETE FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = ?", lngBasicInfoID)
-				&& Exec("DELETE FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?", lngBasicInfoID)
-				&& (!blnNil || Exec("INSERT INTO TRN_CHALLAN (BASIC_INFO_ID, SL_NO, SECTION_ID, DEPOSIT_DATE, TOT_TAX, CTRL_TDS, CTRL_SURCHARGE, CTRL_EDU_CESS, CTRL_TOT, CTRL_TOT_TAX) "
-					+ "SELECT ?, 1, MIN(SECTION_ID), ?, 0, 0, 0, 0, 0, 0 FROM MST_SECTION WHERE FORM_NAME = ?",
-					lngBasicInfoID, dtQuarterEnd, strFormNo))))
+			if (!(dmlService.J_ExecSql(dmlService.J_ParamCommand(blnNil ? 1 : 0, lngBasicInfoID), "UPDATE TRN_BASIC_INFO SET NIL_RETURN = ? WHERE BASIC_INFO_ID = ?")
+				&& dmlService.J_ExecSql(dmlService.J_ParamCommand(lngBasicInfoID), "DELETE FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = ?")
+				&& dmlService.J_ExecSql(dmlService.J_ParamCommand(lngBasicInfoID), "DELETE FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?")
+				&& (!blnNil || dmlService.J_ExecSql(dmlService.J_ParamCommand(lngBasicInfoID, dtQuarterEnd, strFormNo), "INSERT INTO TRN_CHALLAN (BASIC_INFO_ID, SL_NO, SECTION_ID, DEPOSIT_DATE, TOT_TAX, CTRL_TDS, CTRL_SURCHARGE, CTRL_EDU_CESS, CTRL_TOT, CTRL_TOT_TAX) "
+					+ "SELECT ?, 1, MIN(SECTION_ID), ?, 0, 0, 0, 0, 0, 0 FROM MST_SECTION WHERE FORM_NAME = ?"))))
 			{
 				chkNILReturn.Checked = !blnNil;
 				return;
@@ -865,7 +823,7 @@ namespace BelveDor.FormTrn
 		{
 			try
 			{
-				txtAssessmentYear.Text = Convert.ToString(Scalar("SELECT ASST_YEAR FROM MST_ASSESSMENT WHERE ASST_ID = ?", ItemData(cmbFinancialYear)));
+				txtAssessmentYear.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(ItemData(cmbFinancialYear)), "SELECT ASST_YEAR FROM MST_ASSESSMENT WHERE ASST_ID = ?"));
 				if (txtOutputFolder.Text == "") txtOutputFolder.Text = Path.Combine(Application.StartupPath, "eReturns");
 				lblGenerateTDSMessage.Text = "Form " + strFormNo + "  " + cmbQuarter.Text + "  " + cmbFinancialYear.Text;
 				lblGenerateTDSMessage1.Text = txtTotalChallanRecords.Text + " Challan(s), " + txtTotalDeducteeRecords.Text + " Deductee record(s)";
@@ -897,7 +855,7 @@ namespace BelveDor.FormTrn
 				string strFolder = Path.Combine(Application.StartupPath, "eReturns");
 				Directory.CreateDirectory(strFolder);
 				newOutputFileName = TdsMan.T_GenerateOutputFile(CompanyName, FinancialYear, Qtr, FormNo, BasicInfoId, GenerateOutputFile.Regular);
-				string strPrevInputFileName = Convert.ToString(Scalar("SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC", BasicInfoId));
+				string strPrevInputFileName = Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(BasicInfoId), "SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC"));
 				if (strPrevInputFileName != "")
 				{
 					File.Delete(Path.Combine(strFolder, Path.ChangeExtension(strPrevInputFileName, ".txt")));
@@ -926,7 +884,7 @@ namespace BelveDor.FormTrn
 			{
 				if (!ValidateFields()) return false;
 				// From FVU 3.0 on the mobile number is filled and a deductee without PAN is marked C.
-				bool blnFVU3 = cmnService.J_ReturnDoubleValue(Convert.ToString(Scalar("SELECT FVU_VERSION FROM MST_ASSESSMENT WHERE ASST_ID = ?", ItemData(cmbFinancialYear)))) >= 3.0;
+				bool blnFVU3 = cmnService.J_ReturnDoubleValue(Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(ItemData(cmbFinancialYear)), "SELECT FVU_VERSION FROM MST_ASSESSMENT WHERE ASST_ID = ?"))) >= 3.0;
 				int recCount = 1;
 				SWriter = cmnService.J_ReturnStreamWriter(strInputFilePath);
 				cmnService.J_WriteLine(ref SWriter, TdsMan.T_WriteField("1") + TdsMan.T_WriteField("FH") + TdsMan.T_WriteField("SL1") + TdsMan.T_WriteField("R")
@@ -952,14 +910,14 @@ namespace BelveDor.FormTrn
 					+ TdsMan.T_WriteField(strMinistryCode) + TdsMan.T_WriteField(txtOtherMinistry.Text) + TdsMan.T_WriteBlankField(1, "^") + TdsMan.T_WriteField(txtPAORegNo.Text)
 					+ TdsMan.T_WriteField(txtDDORegNo.Text));
 
-				DataTable dtChallan = Table("SELECT TRN_CHALLAN.CHALLAN_ID AS CHALLAN_ID, TRN_CHALLAN.SL_NO AS SL_NO, MST_SECTION.SECTION_NAME AS SECTION_NAME, "
+				DataTable dtChallan = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(lngBasicInfoID), "SELECT TRN_CHALLAN.CHALLAN_ID AS CHALLAN_ID, TRN_CHALLAN.SL_NO AS SL_NO, MST_SECTION.SECTION_NAME AS SECTION_NAME, "
 					+ cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DEPOSIT_DATE, TRN_CHALLAN.BSR_CODE AS BSR_CODE, "
 					+ "TRN_CHALLAN.CHALLAN_NO AS CHALLAN_NO, TRN_CHALLAN.TRANSFER_VOUCHER_NO AS TRANSFER_VOUCHER_NO, TRN_CHALLAN.CHEQUE_NO AS CHEQUE_NO, TRN_CHALLAN.TDS AS TDS, "
 					+ "TRN_CHALLAN.SURCHARGE AS SURCHARGE, TRN_CHALLAN.EDUCATION_CESS AS EDUCATION_CESS, TRN_CHALLAN.INTEREST AS INTEREST, TRN_CHALLAN.OTHERS AS OTHERS, "
 					+ "TRN_CHALLAN.TOT_TAX AS TOT_TAX, TRN_CHALLAN.CTRL_TDS AS CTRL_TDS, TRN_CHALLAN.CTRL_SURCHARGE AS CTRL_SURCHARGE, TRN_CHALLAN.CTRL_EDU_CESS AS CTRL_EDU_CESS, "
 					+ "TRN_CHALLAN.CTRL_TOT_TAX AS CTRL_TOT_TAX, TRN_CHALLAN.CTRL_TOT AS CTRL_TOT, TRN_CHALLAN.INTEREST_ALLOCATED AS INTEREST_ALLOCATED, "
 					+ "TRN_CHALLAN.OTHERS_ALLOCATED AS OTHERS_ALLOCATED, TRN_CHALLAN.REMARKS AS REMARKS "
-					+ "FROM TRN_CHALLAN, MST_SECTION WHERE TRN_CHALLAN.SECTION_ID = MST_SECTION.SECTION_ID AND TRN_CHALLAN.BASIC_INFO_ID = ? ORDER BY TRN_CHALLAN.SL_NO", lngBasicInfoID);
+					+ "FROM TRN_CHALLAN, MST_SECTION WHERE TRN_CHALLAN.SECTION_ID = MST_SECTION.SECTION_ID AND TRN_CHALLAN.BASIC_INFO_ID = ? ORDER BY TRN_CHALLAN.SL_NO").Tables[0];
 				string strDeductorType = txtDeductorType.Text.Substring(0, 1);
 				foreach (DataRow chl in dtChallan.Rows)
 				{
@@ -975,13 +933,13 @@ namespace BelveDor.FormTrn
 						&& Convert.ToString(chl["BSR_CODE"]).Trim() == "" && Convert.ToString(chl["CHALLAN_NO"]).Trim() == "") ? "Y" : "N";
 					string stramort = dblTotal == 0 || strNilChlnCategory == "Y" ? "" : Convert.ToString(chl["CHEQUE_NO"]) == "" ? "0" : Convert.ToString(chl["CHEQUE_NO"]);
 
-					DataTable dtDeductee = Table("SELECT TRN_DEDUCTEE_DETAILS.SL_NO AS SL_NO, MST_DEDUCTEE.DEDUCTEE_NAME AS DEDUCTEE_NAME, MST_DEDUCTEE.DEDUCTEE_PAN AS DEDUCTEE_PAN, "
+					DataTable dtDeductee = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(chl["CHALLAN_ID"]), "SELECT TRN_DEDUCTEE_DETAILS.SL_NO AS SL_NO, MST_DEDUCTEE.DEDUCTEE_NAME AS DEDUCTEE_NAME, MST_DEDUCTEE.DEDUCTEE_PAN AS DEDUCTEE_PAN, "
 						+ "MST_DEDUCTEE.DEDUCTEE_CODE AS DEDUCTEE_CODE, " + cmnService.J_SQLDBFormat("TRN_DEDUCTEE_DETAILS.PAYMENT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS PAYMENT_DATE, "
 						+ cmnService.J_SQLDBFormat("TRN_DEDUCTEE_DETAILS.DEDUCTED_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DEDUCTED_DATE, TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT AS PAYMENT_AMOUNT, "
 						+ "TRN_DEDUCTEE_DETAILS.RATE AS RATE, TRN_DEDUCTEE_DETAILS.TAX_AMOUNT AS TAX_AMOUNT, TRN_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT AS SURCHARGE_AMOUNT, "
 						+ "TRN_DEDUCTEE_DETAILS.CESS_AMOUNT AS CESS_AMOUNT, TRN_DEDUCTEE_DETAILS.TOTAL_AMOUNT AS TOTAL_AMOUNT, TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT AS TAX_DEPOSITED_AMOUNT, "
 						+ "TRN_DEDUCTEE_DETAILS.NON_DEDUCTION_FLAG AS NON_DEDUCTION_FLAG FROM TRN_DEDUCTEE_DETAILS, MST_DEDUCTEE "
-						+ "WHERE TRN_DEDUCTEE_DETAILS.PARTY_ID = MST_DEDUCTEE.DEDUCTEE_ID AND TRN_DEDUCTEE_DETAILS.CHALLAN_ID = ? ORDER BY TRN_DEDUCTEE_DETAILS.SL_NO", chl["CHALLAN_ID"]);
+						+ "WHERE TRN_DEDUCTEE_DETAILS.PARTY_ID = MST_DEDUCTEE.DEDUCTEE_ID AND TRN_DEDUCTEE_DETAILS.CHALLAN_ID = ? ORDER BY TRN_DEDUCTEE_DETAILS.SL_NO").Tables[0];
 
 					recCount++;
 					cmnService.J_WriteLine(ref SWriter, TdsMan.T_WriteField(recCount.ToString()) + TdsMan.T_WriteField("CD") + TdsMan.T_WriteField("1") + TdsMan.T_WriteField(strSlNo)
@@ -1026,19 +984,6 @@ namespace BelveDor.FormTrn
 			string strFields = "";
 			foreach (string column in columns) strFields += TdsMan.T_WriteField(Convert.ToString(row[column]), "0.00");
 			return strFields;
-		}
-
-		/// <summary>
-		/// Removes the reports an earlier validation of this return left in the output folder, so
-		/// the status read after this run comes from this run only.
-		/// </summary>
-		private void CleanOutputFolder(long basicInfoId)
-		{
-			string strName = cmnService.J_Left(Convert.ToString(Scalar("SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC", basicInfoId)), 8);
-			if (strName == "" || txtOutputFolder.Text == "") return;
-			string strBase = Path.Combine(txtOutputFolder.Text, strName);
-			foreach (string strFile in new string[] { strBase + "_Electronic_Statement_Warning_File.html", strBase + "err.html", strBase + ".err", strBase + ".fvu" })
-				if (File.Exists(strFile)) File.Delete(strFile);
 		}
 
 		/// <summary>
@@ -1096,8 +1041,8 @@ namespace BelveDor.FormTrn
 				strCSIDownloadFilePath = Path.Combine(Path.GetDirectoryName(txtTextFilePath.Text), txtTAN.Text + DateTime.Now.ToString("ddMMyy") + ".csi");
 				if (File.Exists(strCSIDownloadFilePath)) File.Delete(strCSIDownloadFilePath);
 				if (!chkCSIFileDownload.Checked) return;
-				DataRow row = Table("SELECT " + cmnService.J_SQLDBFormat("MIN(DEPOSIT_DATE)", J_SQLColFormat.DateFormatDDMMYYYY) + " AS FROM_DATE, "
-					+ cmnService.J_SQLDBFormat("MAX(DEPOSIT_DATE)", J_SQLColFormat.DateFormatDDMMYYYY) + " AS TO_DATE FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?", lngBasicInfoID).Rows[0];
+				DataRow row = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(lngBasicInfoID), "SELECT " + cmnService.J_SQLDBFormat("MIN(DEPOSIT_DATE)", J_SQLColFormat.DateFormatDDMMYYYY) + " AS FROM_DATE, "
+					+ cmnService.J_SQLDBFormat("MAX(DEPOSIT_DATE)", J_SQLColFormat.DateFormatDDMMYYYY) + " AS TO_DATE FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?").Tables[0].Rows[0];
 				DateTime dtFrom = DateTime.ParseExact(Convert.ToString(row["FROM_DATE"]), "dd/MM/yyyy", null).AddDays(-1);
 				DateTime dtTo = DateTime.ParseExact(Convert.ToString(row["TO_DATE"]), "dd/MM/yyyy", null).AddDays(1);
 				mskViewCSIFileDownloadFrom.Text = dtFrom.ToString("dd/MM/yyyy");
@@ -1123,7 +1068,7 @@ namespace BelveDor.FormTrn
 			{
 				grpLastGenerationStatus.Visible = false;
 				if (BasicInfoId == 0) return;
-				DataTable dt = Table("SELECT FG_LOG_ID, OUTPUT_FILE_PATH, INPUT_FILE_NAME, DATE_TIME_OF_CREATION FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC", BasicInfoId);
+				DataTable dt = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(BasicInfoId), "SELECT FG_LOG_ID, OUTPUT_FILE_PATH, INPUT_FILE_NAME, DATE_TIME_OF_CREATION FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC").Tables[0];
 				if (dt.Rows.Count == 0 || Convert.ToString(dt.Rows[0]["OUTPUT_FILE_PATH"]) == "") return;
 				DataRow row = dt.Rows[0];
 				string strBase = Path.Combine(Convert.ToString(row["OUTPUT_FILE_PATH"]), cmnService.J_Left(Convert.ToString(row["INPUT_FILE_NAME"]), 8));
@@ -1143,7 +1088,7 @@ namespace BelveDor.FormTrn
 					btnViewStatus.Visible = i < 2;
 					tmrShowValidationStatus.Enabled = false;
 					if (UpdtStatus)
-						Exec("UPDATE TRN_FILE_GENERATION_LOG SET VALIDATION_STATUS = ?" + (chkCSIFileDownload.Checked ? ", AUTO_CSI_FILE_DOWNLOAD = 1" : "") + " WHERE FG_LOG_ID = ?", intStatus[i], row["FG_LOG_ID"]);
+						dmlService.J_ExecSql(dmlService.J_ParamCommand(intStatus[i], row["FG_LOG_ID"]), "UPDATE TRN_FILE_GENERATION_LOG SET VALIDATION_STATUS = ?" + (chkCSIFileDownload.Checked ? ", AUTO_CSI_FILE_DOWNLOAD = 1" : "") + " WHERE FG_LOG_ID = ?");
 					return;
 				}
 			}

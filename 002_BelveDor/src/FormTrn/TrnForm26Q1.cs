@@ -711,7 +711,7 @@ namespace BelveDor.FormTrn
 			{
 				ClearControls();
 				// The company's group goes with its company info and the deductees created here.
-				BelveDor.Classes.BelveDor.T_pGroupId = Convert.ToInt32(Scalar("SELECT GROUP_ID FROM MST_COMPANY WHERE COMPANY_ID = ?", ItemData(cmbCompany)));
+				BelveDor.Classes.BelveDor.T_pGroupId = Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(ItemData(cmbCompany)), "SELECT GROUP_ID FROM MST_COMPANY WHERE COMPANY_ID = ?"));
 
 				lngBasicInfoID = TdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand,
 					System.Convert.ToInt32(Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(
