@@ -477,17 +477,11 @@ namespace BelveDor.FormTrn
 						cmbSection.Select();
 						return;
 					}
-					TdsMan.T_UpdateLastWorked(ItemData(cmbFinancialYear), cmbQuarter.Text, strFormNo, ItemData(cmbCompany));
 					if (!blnEdit) lngChallanID = dmlService.J_ReturnMaxValue("TRN_CHALLAN", "CHALLAN_ID", "BASIC_INFO_ID = " + lngBasicInfoID);
-					dmlService.J_Commit();
-					cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "  Data Saved");
-
-					ClearControls();
+					CommitSave(blnEdit);
 					if (blnEdit)
 					{
-						lblMode.Text = "Add Mode";
-						lblMode.ForeColor = Color.GreenYellow;
-						foreach (Button btn in new Button[] { btnChallanDeducteeEntry, BtnEdit, BtnDelete, BtnSearch, BtnRefresh }) Enable(btn, true);
+						Enable(btnChallanDeducteeEntry, true);
 						lblInterestAllocated.Visible = txtInterestAllocated.Visible = false;
 						lblOthersAllocated.Visible = txtOthersAllocated.Visible = false;
 						lblRemarks.Location = new Point(14, 334);
@@ -536,19 +530,10 @@ namespace BelveDor.FormTrn
 					if (!UpdateControlTotals(Amount(txtDeducteeIncometax) - Amount(txtOldDeducteeIncometax), Amount(txtDeducteeSurcharge) - Amount(txtOldDeducteeSurcharge),
 						Amount(txtDeducteeCess) - Amount(txtOldDeducteeCess), Amount(txtDeducteeTotal) - Amount(txtOldDeducteeTotal),
 						Amount(txtDeducteeTaxDeposited) - Amount(txtOldDeducteeTaxDeposited))) return;
-					TdsMan.T_UpdateLastWorked(ItemData(cmbFinancialYear), cmbQuarter.Text, strFormNo, ItemData(cmbCompany));
 					if (!blnEdit) lngDeducteeDetailID = dmlService.J_ReturnMaxValue("TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID", "BASIC_INFO_ID = " + lngBasicInfoID);
-					dmlService.J_Commit();
-					cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "  Data Saved");
-
-					ClearControls();
+					CommitSave(blnEdit);
 					if (blnEdit)
-					{
-						lblMode.Text = "Add Mode";
-						lblMode.ForeColor = Color.GreenYellow;
-						foreach (Button btn in new Button[] { BtnEdit, BtnDelete, BtnSearch, BtnRefresh }) Enable(btn, true);
 						BackgroundColorChangeDeductee(lblMode.Text);
-					}
 					ShowDeducteeTotals(lngDeducteeDetailID);
 				}
 			}
@@ -556,6 +541,25 @@ namespace BelveDor.FormTrn
 			{
 				dmlService.J_Rollback();
 				cmnService.J_UserMessage(ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// Ends a saved challan or deductee row's unit of work with the last-worked return, clears
+		/// the entry and, after an edit, returns to Add Mode.
+		/// </summary>
+		private void CommitSave(bool blnEdit)
+		{
+			TdsMan.T_UpdateLastWorked(ItemData(cmbFinancialYear), cmbQuarter.Text, strFormNo, ItemData(cmbCompany));
+			dmlService.J_Commit();
+			cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "  Data Saved");
+			ClearControls();
+			if (blnEdit)
+			{
+				lblMode.Text = "Add Mode";
+				lblMode.ForeColor = Color.GreenYellow;
+				foreach (Button btn in new Button[] { BtnEdit, BtnDelete, BtnSearch, BtnRefresh })
+					Enable(btn, true);
 			}
 		}
 
