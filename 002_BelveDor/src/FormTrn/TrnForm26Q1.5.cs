@@ -96,17 +96,25 @@ namespace BelveDor.FormTrn
 			if (lblSearchMode.Text == "Challan Details")
 			{
 				// Index 0 is the list's blank item.
-				if (cmbSection.SelectedIndex <= 0) return Invalid(cmbSection, "Select the Section");
-				if (!dtService.J_IsDateValid(mskDateOfPayment)) return Invalid(mskDateOfPayment, "Enter a valid Date of Payment");
-				if (txtBSRCode.Text.Trim() != "" && txtBSRCode.Text.Trim().Length != 7) return Invalid(txtBSRCode, "BSR Code must be of 7 digits");
+				if (cmbSection.SelectedIndex <= 0)
+					return Invalid(cmbSection, "Select the Section");
+				if (!dtService.J_IsDateValid(mskDateOfPayment))
+					return Invalid(mskDateOfPayment, "Enter a valid Date of Payment");
+				if (txtBSRCode.Text.Trim() != "" && txtBSRCode.Text.Trim().Length != 7)
+					return Invalid(txtBSRCode, "BSR Code must be of 7 digits");
 			}
 			else if (lblSearchMode.Text == "Deductee Details")
 			{
-				if (txtDeducteeName.Text.Trim() == "") return Invalid(txtDeducteeName, "Enter the Deductee Name");
-				if (txtDeducteePAN.Text.Trim().Length != 10) return Invalid(txtDeducteePAN, "Enter the 10 character PAN, or PANNOTAVBL");
-				if (cmbDeducteeCode.Text == "") return Invalid(cmbDeducteeCode, "Select the Deductee Code");
-				if (!dtService.J_IsDateValid(mskDeducteeDate)) return Invalid(mskDeducteeDate, "Enter a valid Date of Payment/Credit");
-				if (Amount(txtDeducteeAmountOfPayment) <= 0) return Invalid(txtDeducteeAmountOfPayment, "Enter the Amount of Payment");
+				if (txtDeducteeName.Text.Trim() == "")
+					return Invalid(txtDeducteeName, "Enter the Deductee Name");
+				if (txtDeducteePAN.Text.Trim().Length != 10)
+					return Invalid(txtDeducteePAN, "Enter the 10 character PAN, or PANNOTAVBL");
+				if (cmbDeducteeCode.Text == "")
+					return Invalid(cmbDeducteeCode, "Select the Deductee Code");
+				if (!dtService.J_IsDateValid(mskDeducteeDate))
+					return Invalid(mskDeducteeDate, "Enter a valid Date of Payment/Credit");
+				if (Amount(txtDeducteeAmountOfPayment) <= 0)
+					return Invalid(txtDeducteeAmountOfPayment, "Enter the Amount of Payment");
 				// The deposits of all rows may not pass the challan amount left for them.
 				if (Amount(txtViewDeducteeTotalTaxDeposited) + Amount(txtDeducteeTaxDeposited) - Amount(txtOldDeducteeTaxDeposited) > Amount(txtViewChallanDetailsTotalTax))
 					return Invalid(txtDeducteeTaxDeposited, "Deductee total can not be more than Challan total");
@@ -114,7 +122,8 @@ namespace BelveDor.FormTrn
 			else if (lblSearchMode.Text == "Basic Information")
 			{
 				// FH and BH need these; they are kept in the Company master.
-				if (txtTAN.Text.Trim().Length != 10) return Invalid(cmbCompany, "TAN of the Company is not valid - correct it in the Company Master");
+				if (txtTAN.Text.Trim().Length != 10)
+					return Invalid(cmbCompany, "TAN of the Company is not valid - correct it in the Company Master");
 				if (txtDedEmpColName.Text.Trim() == "" || txtAddress1.Text.Trim() == "" || txtPIN.Text.Trim() == "")
 					return Invalid(cmbCompany, "Name, Address or PIN of the Company is missing - enter it in the Company Master");
 				if (txtRPName.Text.Trim() == "" || txtRPAddress1.Text.Trim() == "" || txtRPPIN.Text.Trim() == "")
@@ -144,7 +153,8 @@ namespace BelveDor.FormTrn
 		/// </summary>
 		private void cmbSection_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (!blnSectionDisplay || cmbSection.SelectedIndex < 0) return;
+			if (!blnSectionDisplay || cmbSection.SelectedIndex < 0)
+				return;
 			lblSectionDisplay.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(ItemData(cmbSection)), "SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?"));
 			lblSectionDisplay.Visible = true;
 		}
@@ -232,7 +242,8 @@ namespace BelveDor.FormTrn
 		/// </summary>
 		private void dgcViewChallan_Click(object sender, EventArgs e)
 		{
-			if (lblMode.Text != "Add Mode" || GridId(dgcViewChallan) <= 0) return;
+			if (lblMode.Text != "Add Mode" || GridId(dgcViewChallan) <= 0)
+				return;
 			lngChallanID = GridId(dgcViewChallan);
 			Enable(BtnEdit, true);
 			Enable(BtnDelete, true);
@@ -246,7 +257,8 @@ namespace BelveDor.FormTrn
 		private static long GridId(DGControl.DGControl dgc)
 		{
 			CurrencyManager cm = dgc.DataSource == null || dgc.BindingContext == null ? null : dgc.BindingContext[dgc.DataSource, dgc.DataMember] as CurrencyManager;
-			if (cm == null || dgc.CurrentRowIndex < 0 || dgc.CurrentRowIndex >= cm.Count) return 0;
+			if (cm == null || dgc.CurrentRowIndex < 0 || dgc.CurrentRowIndex >= cm.Count)
+				return 0;
 			return Convert.ToInt64(Convert.ToString(dgc[dgc.CurrentRowIndex, 0]));
 		}
 
@@ -261,7 +273,8 @@ namespace BelveDor.FormTrn
 					return;
 				}
 				ClearControls();
-				if (!ShowChallanRecord(lngId)) return;
+				if (!ShowChallanRecord(lngId))
+					return;
 				lblMode.Text = "Edit Mode";
 				cmnService.J_StatusButton(this, lblMode.Text);
 				BackgroundColorChangeChallan(lblMode.Text);
@@ -283,7 +296,8 @@ namespace BelveDor.FormTrn
 
 		private void dgcViewChallan_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (dgcViewChallan.CurrentRowIndex < 0) return;
+			if (dgcViewChallan.CurrentRowIndex < 0)
+				return;
 			if (e.KeyCode == Keys.Return) dgcViewChallan_DoubleClick(sender, e);
 			if (e.KeyCode == Keys.Delete) BtnDelete_Click(sender, e);
 		}
@@ -373,42 +387,42 @@ namespace BelveDor.FormTrn
 		{
 			try
 			{
-				DataTable dt = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(deducteeDetailId), "SELECT MST_DEDUCTEE.DEDUCTEE_NAME AS DEDUCTEE_NAME, MST_DEDUCTEE.DEDUCTEE_PAN AS DEDUCTEE_PAN, MST_DEDUCTEE.DEDUCTEE_CODE AS DEDUCTEE_CODE, "
+				DataTable dtbRows = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(deducteeDetailId), "SELECT MST_DEDUCTEE.DEDUCTEE_NAME AS DEDUCTEE_NAME, MST_DEDUCTEE.DEDUCTEE_PAN AS DEDUCTEE_PAN, MST_DEDUCTEE.DEDUCTEE_CODE AS DEDUCTEE_CODE, "
 					+ "TRN_DEDUCTEE_DETAILS.SL_NO AS SL_NO, " + cmnService.J_SQLDBFormat("TRN_DEDUCTEE_DETAILS.PAYMENT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS PAYMENT_DATE, "
 					+ "TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT AS PAYMENT_AMOUNT, TRN_DEDUCTEE_DETAILS.RATE AS RATE, TRN_DEDUCTEE_DETAILS.TAX_AMOUNT AS TAX_AMOUNT, "
 					+ "TRN_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT AS SURCHARGE_AMOUNT, TRN_DEDUCTEE_DETAILS.CESS_AMOUNT AS CESS_AMOUNT, TRN_DEDUCTEE_DETAILS.TOTAL_AMOUNT AS TOTAL_AMOUNT, "
 					+ "TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT AS TAX_DEPOSITED_AMOUNT, TRN_DEDUCTEE_DETAILS.NON_DEDUCTION_FLAG AS NON_DEDUCTION_FLAG "
 					+ "FROM TRN_DEDUCTEE_DETAILS, MST_DEDUCTEE WHERE TRN_DEDUCTEE_DETAILS.PARTY_ID = MST_DEDUCTEE.DEDUCTEE_ID AND TRN_DEDUCTEE_DETAILS.DEDUCTEE_DETAIL_ID = ?").Tables[0];
-				if (dt.Rows.Count == 0)
+				if (dtbRows.Rows.Count == 0)
 				{
 					cmnService.J_UserMessage("Data does not exist");
 					return false;
 				}
-				DataRow row = dt.Rows[0];
+				DataRow drwRow = dtbRows.Rows[0];
 				lngDeducteeDetailID = deducteeDetailId;
 				// No name or PAN help pops up for a record being loaded.
 				blnShowHelp = blnShowPANHelp = false;
-				txtDeducteeSrlNo.Text = Convert.ToString(row["SL_NO"]);
-				txtDeducteeName.Text = txtOldDeducteeName.Text = Convert.ToString(row["DEDUCTEE_NAME"]);
-				txtDeducteePAN.Text = Convert.ToString(row["DEDUCTEE_PAN"]);
-				cmbDeducteeCode.Text = Convert.ToString(row["DEDUCTEE_CODE"]);
+				txtDeducteeSrlNo.Text = Convert.ToString(drwRow["SL_NO"]);
+				txtDeducteeName.Text = txtOldDeducteeName.Text = Convert.ToString(drwRow["DEDUCTEE_NAME"]);
+				txtDeducteePAN.Text = Convert.ToString(drwRow["DEDUCTEE_PAN"]);
+				cmbDeducteeCode.Text = Convert.ToString(drwRow["DEDUCTEE_CODE"]);
 				blnShowHelp = blnShowPANHelp = true;
 				lstPANHelp.Visible = false;
-				mskDeducteeDate.Text = Convert.ToString(row["PAYMENT_DATE"]);
+				mskDeducteeDate.Text = Convert.ToString(drwRow["PAYMENT_DATE"]);
 				// Amount and rate recalculate the tax, so the stored amounts are set after them.
-				txtDeducteeAmountOfPayment.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(row["PAYMENT_AMOUNT"])));
-				txtDeducteeRate.Text = string.Format("{0:0.0000}", cmnService.J_ReturnDoubleValue(Convert.ToString(row["RATE"])));
+				txtDeducteeAmountOfPayment.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["PAYMENT_AMOUNT"])));
+				txtDeducteeRate.Text = string.Format("{0:0.0000}", cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["RATE"])));
 				string[] strColumns = { "TAX_AMOUNT", "SURCHARGE_AMOUNT", "CESS_AMOUNT", "TOTAL_AMOUNT", "TAX_DEPOSITED_AMOUNT" };
 				TextBox[] txtNew = { txtDeducteeIncometax, txtDeducteeSurcharge, txtDeducteeCess, null, txtDeducteeTaxDeposited };
 				TextBox[] txtOld = { txtOldDeducteeIncometax, txtOldDeducteeSurcharge, txtOldDeducteeCess, txtOldDeducteeTotal, txtOldDeducteeTaxDeposited };
 				for (int i = 0; i < strColumns.Length; i++)
 				{
-					txtOld[i].Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(row[strColumns[i]])));
+					txtOld[i].Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow[strColumns[i]])));
 					if (txtNew[i] != null) txtNew[i].Text = txtOld[i].Text;
 				}
 				// The PAN set above has already chosen Normal or Higher Rate; a stored remark wins.
-				int intFlag = strRemarkFlags.IndexOf(Convert.ToString(row["NON_DEDUCTION_FLAG"]).Trim());
-				if (Convert.ToString(row["NON_DEDUCTION_FLAG"]).Trim().Length == 1 && intFlag >= 0) RemarkButtons()[intFlag].Checked = true;
+				int intFlag = strRemarkFlags.IndexOf(Convert.ToString(drwRow["NON_DEDUCTION_FLAG"]).Trim());
+				if (Convert.ToString(drwRow["NON_DEDUCTION_FLAG"]).Trim().Length == 1 && intFlag >= 0) RemarkButtons()[intFlag].Checked = true;
 				return true;
 			}
 			catch (Exception ex)
@@ -437,8 +451,10 @@ namespace BelveDor.FormTrn
 					DeleteData();
 					return;
 				}
-				if (!ValidateFields()) return;
-				if (cmnService.J_SaveConfirmationMessage(ref cmbCompany)) return;
+				if (!ValidateFields())
+					return;
+				if (cmnService.J_SaveConfirmationMessage(ref cmbCompany))
+					return;
 
 				if (lblSearchMode.Text == "Challan Details")
 				{
@@ -630,18 +646,18 @@ namespace BelveDor.FormTrn
 					lblMode.Text = "Add Mode";
 					return;
 				}
-				DataTable dt = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(lngDeducteeID), "SELECT SL_NO, TAX_AMOUNT, SURCHARGE_AMOUNT, CESS_AMOUNT, TOTAL_AMOUNT, TAX_DEPOSITED_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = ?").Tables[0];
-				if (dt.Rows.Count == 0)
+				DataTable dtbRows = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(lngDeducteeID), "SELECT SL_NO, TAX_AMOUNT, SURCHARGE_AMOUNT, CESS_AMOUNT, TOTAL_AMOUNT, TAX_DEPOSITED_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = ?").Tables[0];
+				if (dtbRows.Rows.Count == 0)
 				{
 					lblMode.Text = "Add Mode";
 					return;
 				}
-				DataRow row = dt.Rows[0];
+				DataRow drwRow = dtbRows.Rows[0];
 				dmlService.J_BeginTransaction();
-				if (!UpdateControlTotals(-cmnService.J_ReturnDoubleValue(Convert.ToString(row["TAX_AMOUNT"])), -cmnService.J_ReturnDoubleValue(Convert.ToString(row["SURCHARGE_AMOUNT"])),
-					-cmnService.J_ReturnDoubleValue(Convert.ToString(row["CESS_AMOUNT"])), -cmnService.J_ReturnDoubleValue(Convert.ToString(row["TOTAL_AMOUNT"])),
-					-cmnService.J_ReturnDoubleValue(Convert.ToString(row["TAX_DEPOSITED_AMOUNT"])))) return;
-				if (!TdsMan.T_UpdateSrlNo(Convert.ToInt32(row["SL_NO"]), lngChallanID, Updt_SrlNo.DeducteeSrlNo))
+				if (!UpdateControlTotals(-cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["TAX_AMOUNT"])), -cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["SURCHARGE_AMOUNT"])),
+					-cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["CESS_AMOUNT"])), -cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["TOTAL_AMOUNT"])),
+					-cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["TAX_DEPOSITED_AMOUNT"])))) return;
+				if (!TdsMan.T_UpdateSrlNo(Convert.ToInt32(drwRow["SL_NO"]), lngChallanID, Updt_SrlNo.DeducteeSrlNo))
 				{
 					dmlService.J_Rollback();
 					lblMode.Text = "Add Mode";
@@ -694,13 +710,13 @@ namespace BelveDor.FormTrn
 				return;
 			}
 			ControlSummaryVisible(true, true, true, true, true, true, false);
-			DataRow row = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(BasicInfoID, BasicInfoID, BasicInfoID), "SELECT (SELECT COUNT(*) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?) AS CHALLANS, (SELECT SUM(TOT_TAX) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?) AS CHALLAN_AMOUNT, "
+			DataRow drwRow = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(BasicInfoID, BasicInfoID, BasicInfoID), "SELECT (SELECT COUNT(*) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?) AS CHALLANS, (SELECT SUM(TOT_TAX) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?) AS CHALLAN_AMOUNT, "
 				+ "COUNT(*) AS DEDUCTEES, SUM(TOTAL_AMOUNT) AS TDS, SUM(PAYMENT_AMOUNT) AS PAID FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = ?").Tables[0].Rows[0];
-			txtTotalChallanRecords.Text = Convert.ToString(cmnService.J_ReturnInt32Value(Convert.ToString(row["CHALLANS"])));
-			txtTotalDeducteeRecords.Text = Convert.ToString(cmnService.J_ReturnInt32Value(Convert.ToString(row["DEDUCTEES"])));
-			txtTotalChallanAmount.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(row["CHALLAN_AMOUNT"])));
-			txtTotalDeducteeTDS.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(row["TDS"])));
-			txtAmountPaid.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(row["PAID"])));
+			txtTotalChallanRecords.Text = Convert.ToString(cmnService.J_ReturnInt32Value(Convert.ToString(drwRow["CHALLANS"])));
+			txtTotalDeducteeRecords.Text = Convert.ToString(cmnService.J_ReturnInt32Value(Convert.ToString(drwRow["DEDUCTEES"])));
+			txtTotalChallanAmount.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["CHALLAN_AMOUNT"])));
+			txtTotalDeducteeTDS.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["TDS"])));
+			txtAmountPaid.Text = string.Format("{0:0.00}", cmnService.J_ReturnDoubleValue(Convert.ToString(drwRow["PAID"])));
 			Enable(BtnCancel, Convert.ToInt32(txtTotalChallanRecords.Text) > 0);
 		}
 
@@ -754,13 +770,15 @@ namespace BelveDor.FormTrn
 			try
 			{
 				ReturnFilingStatusVisible(false, false, false, false, false, false);
-				if (BasicInfoId == 0) return;
-				DataTable dt = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(BasicInfoId), "SELECT RECEIPT_NO, " + cmnService.J_SQLDBFormat("DATE_OF_FILING", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DATE_OF_FILING, PRN_NO "
+				if (BasicInfoId == 0)
+					return;
+				DataTable dtbRows = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(BasicInfoId), "SELECT RECEIPT_NO, " + cmnService.J_SQLDBFormat("DATE_OF_FILING", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DATE_OF_FILING, PRN_NO "
 					+ "FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?").Tables[0];
-				if (dt.Rows.Count == 0) return;
-				txtReceiptNo.Text = Convert.ToString(dt.Rows[0]["RECEIPT_NO"]);
-				txtDateofFiling.Text = Convert.ToString(dt.Rows[0]["DATE_OF_FILING"]);
-				txtTokenNo.Text = Convert.ToString(dt.Rows[0]["PRN_NO"]);
+				if (dtbRows.Rows.Count == 0)
+					return;
+				txtReceiptNo.Text = Convert.ToString(dtbRows.Rows[0]["RECEIPT_NO"]);
+				txtDateofFiling.Text = Convert.ToString(dtbRows.Rows[0]["DATE_OF_FILING"]);
+				txtTokenNo.Text = Convert.ToString(dtbRows.Rows[0]["PRN_NO"]);
 				bool blnFiled = txtReceiptNo.Text.Trim() != "";
 				ReturnFilingStatusVisible(blnFiled, blnFiled, blnFiled, blnFiled, blnFiled, blnFiled);
 				Enable(BtnCancel, !blnFiled);
@@ -886,7 +904,8 @@ namespace BelveDor.FormTrn
 			StreamWriter SWriter = null;
 			try
 			{
-				if (!ValidateFields()) return false;
+				if (!ValidateFields())
+					return false;
 				// From FVU 3.0 on the mobile number is filled and a deductee without PAN is marked C.
 				bool blnFVU3 = cmnService.J_ReturnDoubleValue(Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(ItemData(cmbFinancialYear)), "SELECT FVU_VERSION FROM MST_ASSESSMENT WHERE ASST_ID = ?"))) >= 3.0;
 				int recCount = 1;
@@ -983,10 +1002,10 @@ namespace BelveDor.FormTrn
 		/// <summary>
 		/// The named amounts of a row as fields of the return file, each with two decimals.
 		/// </summary>
-		private string AmountFields(DataRow row, params string[] columns)
+		private string AmountFields(DataRow drwRow, params string[] columns)
 		{
 			string strFields = "";
-			foreach (string column in columns) strFields += TdsMan.T_WriteField(Convert.ToString(row[column]), "0.00");
+			foreach (string column in columns) strFields += TdsMan.T_WriteField(Convert.ToString(drwRow[column]), "0.00");
 			return strFields;
 		}
 
@@ -1044,11 +1063,12 @@ namespace BelveDor.FormTrn
 			{
 				strCSIDownloadFilePath = Path.Combine(Path.GetDirectoryName(txtTextFilePath.Text), txtTAN.Text + DateTime.Now.ToString("ddMMyy") + ".csi");
 				if (File.Exists(strCSIDownloadFilePath)) File.Delete(strCSIDownloadFilePath);
-				if (!chkCSIFileDownload.Checked) return;
-				DataRow row = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(lngBasicInfoID), "SELECT " + cmnService.J_SQLDBFormat("MIN(DEPOSIT_DATE)", J_SQLColFormat.DateFormatDDMMYYYY) + " AS FROM_DATE, "
+				if (!chkCSIFileDownload.Checked)
+					return;
+				DataRow drwRow = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(lngBasicInfoID), "SELECT " + cmnService.J_SQLDBFormat("MIN(DEPOSIT_DATE)", J_SQLColFormat.DateFormatDDMMYYYY) + " AS FROM_DATE, "
 					+ cmnService.J_SQLDBFormat("MAX(DEPOSIT_DATE)", J_SQLColFormat.DateFormatDDMMYYYY) + " AS TO_DATE FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?").Tables[0].Rows[0];
-				DateTime dtFrom = DateTime.ParseExact(Convert.ToString(row["FROM_DATE"]), "dd/MM/yyyy", null).AddDays(-1);
-				DateTime dtTo = DateTime.ParseExact(Convert.ToString(row["TO_DATE"]), "dd/MM/yyyy", null).AddDays(1);
+				DateTime dtFrom = DateTime.ParseExact(Convert.ToString(drwRow["FROM_DATE"]), "dd/MM/yyyy", null).AddDays(-1);
+				DateTime dtTo = DateTime.ParseExact(Convert.ToString(drwRow["TO_DATE"]), "dd/MM/yyyy", null).AddDays(1);
 				mskViewCSIFileDownloadFrom.Text = dtFrom.ToString("dd/MM/yyyy");
 				mskViewCSIFileDownloadTo.Text = dtTo.ToString("dd/MM/yyyy");
 				using (System.Net.WebClient client = new System.Net.WebClient())
@@ -1071,11 +1091,13 @@ namespace BelveDor.FormTrn
 			try
 			{
 				grpLastGenerationStatus.Visible = false;
-				if (BasicInfoId == 0) return;
-				DataTable dt = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(BasicInfoId), "SELECT FG_LOG_ID, OUTPUT_FILE_PATH, INPUT_FILE_NAME, DATE_TIME_OF_CREATION FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC").Tables[0];
-				if (dt.Rows.Count == 0 || Convert.ToString(dt.Rows[0]["OUTPUT_FILE_PATH"]) == "") return;
-				DataRow row = dt.Rows[0];
-				string strBase = Path.Combine(Convert.ToString(row["OUTPUT_FILE_PATH"]), cmnService.J_Left(Convert.ToString(row["INPUT_FILE_NAME"]), 8));
+				if (BasicInfoId == 0)
+					return;
+				DataTable dtbRows = dmlService.J_ExecSqlReturnDataSet(dmlService.J_ParamCommand(BasicInfoId), "SELECT FG_LOG_ID, OUTPUT_FILE_PATH, INPUT_FILE_NAME, DATE_TIME_OF_CREATION FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC").Tables[0];
+				if (dtbRows.Rows.Count == 0 || Convert.ToString(dtbRows.Rows[0]["OUTPUT_FILE_PATH"]) == "")
+					return;
+				DataRow drwRow = dtbRows.Rows[0];
+				string strBase = Path.Combine(Convert.ToString(drwRow["OUTPUT_FILE_PATH"]), cmnService.J_Left(Convert.ToString(drwRow["INPUT_FILE_NAME"]), 8));
 				grpLastGenerationStatus.Visible = true;
 				btnViewStatus.Visible = false;
 				string[] strSuffix = { "_Electronic_Statement_Warning_File.html", ".err", ".fvu" };
@@ -1087,12 +1109,12 @@ namespace BelveDor.FormTrn
 				for (int i = 0; i < strSuffix.Length; i++)
 				{
 					if (!File.Exists(strBase + strSuffix[i])) continue;
-					lblLastGenerationStatus.Text = strStatus[i] + " (" + Convert.ToString(row["DATE_TIME_OF_CREATION"]) + ")";
+					lblLastGenerationStatus.Text = strStatus[i] + " (" + Convert.ToString(drwRow["DATE_TIME_OF_CREATION"]) + ")";
 					lblLastGenerationStatus.ForeColor = i == 1 ? Color.Red : Color.Green;
 					btnViewStatus.Visible = i < 2;
 					tmrShowValidationStatus.Enabled = false;
 					if (UpdtStatus)
-						dmlService.J_ExecSql(dmlService.J_ParamCommand(intStatus[i], row["FG_LOG_ID"]), "UPDATE TRN_FILE_GENERATION_LOG SET VALIDATION_STATUS = ?" + (chkCSIFileDownload.Checked ? ", AUTO_CSI_FILE_DOWNLOAD = 1" : "") + " WHERE FG_LOG_ID = ?");
+						dmlService.J_ExecSql(dmlService.J_ParamCommand(intStatus[i], drwRow["FG_LOG_ID"]), "UPDATE TRN_FILE_GENERATION_LOG SET VALIDATION_STATUS = ?" + (chkCSIFileDownload.Checked ? ", AUTO_CSI_FILE_DOWNLOAD = 1" : "") + " WHERE FG_LOG_ID = ?");
 					return;
 				}
 			}
