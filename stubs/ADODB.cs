@@ -1,22 +1,18 @@
 // Stand-in for the ADODB primary interop assembly (adodb.dll, ActiveX Data Objects over OLE DB). Its only
-// caller, TrnImportMaster, opens an Access .mdb file through the Jet OLE DB provider; the Jet engine runs on
-// Windows only, so Open refuses the connection with an exception the caller's error path reports.
-using System;
-using System.Data.Common;
+// caller, TrnImportMaster, opens an older version's Access .mdb through the Jet OLE DB provider; Open opens
+// that file through the OLE DB stand-in (stubs/OleDb.cs), which reads it as SQLite.
+using System.Data.OleDb;
 
 namespace ADODB
 {
     public class Connection
     {
+        private OleDbConnection J_Conn;
+
         public void Open(string ConnectionString = "", string UserID = "", string Password = "", int Options = -1)
         {
-            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
-            builder.ConnectionString = ConnectionString;
-            object provider, dataSource;
-            builder.TryGetValue("Provider", out provider);
-            builder.TryGetValue("Data Source", out dataSource);
-            throw new InvalidOperationException("The Microsoft Jet database engine is not available on this system (provider '"
-                + provider + "'), so '" + dataSource + "' cannot be opened.");
+            J_Conn = new OleDbConnection(ConnectionString);
+            J_Conn.Open();
         }
     }
 

@@ -1,7 +1,8 @@
 // Stands in for the Microsoft Jet engine (the Access data file the product was written for).
-// The data file here is SQLite (Mono.Data.Sqlite); DMLService passes every statement of the given
-// Access-dialect SQL through J_Translate before it runs, and J_Register adds the Access built-ins
-// that this SQL calls and SQLite lacks. What the given SQL needs from Jet, and nothing more:
+// The data file here is SQLite (Mono.Data.Sqlite); DMLService (and stubs/OleDb.cs, for an older version's
+// .mdb) passes every statement of the given Access-dialect SQL through J_Translate before it runs, and
+// J_Register adds the Access built-ins that this SQL calls and SQLite lacks. What the given SQL needs
+// from Jet, and nothing more:
 //   - #MM/dd/yyyy# date literals (Jet reads #dd/MM/yyyy# when the first part cannot be a month)
 //     -> 'yyyy-MM-dd HH:mm:ss', the form in which dates are stored;
 //   - '+' joining text next to a quoted literal (COMPANY_NAME + ' [' + TAN_NO + ']') -> '||';

@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BelveDor.Classes;
 using BelveDor.FormSys;
 using BelveDor.FormTrn;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace BelveDor.Tests
@@ -82,7 +84,9 @@ namespace BelveDor.Tests
             TextBox path = Field<TextBox>(frm, "txtImportFilePath");
             Button import = Field<Button>(frm, "btnImportData");
             string mdb = Path.Combine(folder, "old.mdb");
-            string[,] cases = { { "", "No file selected" }, { Path.Combine(folder, "old.txt"), "Selected file should be a ACCESS file" }, { mdb, "Selected file not found" } };
+            SqliteFile(Path.Combine(folder, "new.mdb"), "CREATE TABLE MST_GROUP (GROUP_ID)");
+            string[,] cases = { { "", "No file selected" }, { Path.Combine(folder, "old.txt"), "Selected file should be a ACCESS file" },
+                { Path.Combine(folder, "new.mdb"), "Master Data can be imported only of FA Year 2010-11 & previous." }, { mdb, "Selected file not found" } };
             for (int i = 0; i < cases.GetLength(0); i++)
             {
                 path.Text = cases[i, 0];
@@ -95,6 +99,48 @@ namespace BelveDor.Tests
                 Assert.Equal("Selected file is open. Close it.", CommonService.J_pLastMessage);
             }
             frm.Close();
+        }
+
+        static void SqliteFile(string path, string sql)
+        {
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + path))
+            using (SqliteCommand cmd = conn.CreateCommand())
+            {
+                conn.Open();
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void MasterImportCopiesAnOlderVersionsFile()
+        {
+            // The older layout: mstCompany still lacks the columns from DStatus on, which the import adds.
+            string mdb = Path.Combine(NewDataFile(), "old.mdb");
+            SqliteFile(mdb, "CREATE TABLE mstGroup (GroupID, GroupName);" +
+                "CREATE TABLE mstCompany (AsstID, GroupID, TanNO, PanNo, CompName, Address1, Address2, Address3, Address4, Address5, StateID, StateCode, Pincode, PersonName, Designation," +
+                " PAddress1, PAddress2, PAddress3, PAddress4, PAddress5, PStateID, PStateCode, PPincode, AssessingOfficerCode, FilePrefix, Phone, STD, PPhone, PSTD, Status, BranchDiv, eMail, Pemail, TdsCircle);" +
+                "CREATE TABLE mstDeductee (CompID, GroupID, DeducteeCode, PAN, PanRef, DeducteeName, Address1, Address2, Address3, Address4, Address5, State, StateCode, PIN, InWords);" +
+                "CREATE TABLE mstEmployee (EmpID, CompID, GroupID, PAN, PanRef, EmpName, FromDate, ToDate, Designation, Category);" +
+                "INSERT INTO mstGroup VALUES (10, 'NORTH'), (20, 'SOUTH');" +
+                "INSERT INTO mstCompany (AsstID, GroupID, TanNO, PanNo, CompName, Address1) VALUES (1, 20, 'DELA12345B', 'AAACA1234A', 'ALPHA LTD', '1 MALL ROAD'), (1, 10, 'CHEB12345C', 'AAACB1234B', 'BETA LTD', '2 BEACH ROAD');" +
+                "INSERT INTO mstDeductee (GroupID, DeducteeCode, PAN, DeducteeName, Address1) VALUES (10, '01', 'ABCDE1234F', 'RAM', 'R ROAD'), (10, '02', 'BCDEF2345G', 'SHYAM', 'S ROAD'), (20, '01', 'CDEFG3456H', 'MOHAN', 'M ROAD');" +
+                "INSERT INTO mstEmployee (EmpID, GroupID, PAN, EmpName, Designation, Category) VALUES (1, 10, 'DEFGH4567J', 'ASHA', 'CLERK', '1'), (2, 20, 'EFGHI5678K', 'USHA', 'MANAGER', '2')");
+            CommonService.J_pAutoAnswer = DialogResult.Yes;
+            Field<ToolStripMenuItem>(new mdiBelveDor(), "mnuMasterDataImport").PerformClick();
+            TrnImportMaster frm = Application.OpenForms.OfType<TrnImportMaster>().Last();
+            Field<TextBox>(frm, "txtImportFilePath").Text = mdb;
+            Field<Button>(frm, "btnImportData").PerformClick();
+            Assert.Equal("Master Data Imported", CommonService.J_pLastMessage);
+            frm.Close();
+            DMLService dml = new DMLService();
+            Assert.Equal("NORTH;SOUTH", dml.J_ExecSqlReturnScalar("SELECT GROUP_CONCAT(GROUP_NAME, ';') FROM MST_GROUP"));
+            Assert.Equal("ALPHA LTD,DELA12345B,AAACA1234A,1 MALL ROAD,SOUTH;BETA LTD,CHEB12345C,AAACB1234B,2 BEACH ROAD,NORTH", dml.J_ExecSqlReturnScalar(
+                "SELECT GROUP_CONCAT(COMPANY_NAME || ',' || TAN_NO || ',' || PAN_NO || ',' || ADDRESS1 || ',' || GROUP_NAME, ';') FROM MST_COMPANY C, MST_GROUP G WHERE C.GROUP_ID = G.GROUP_ID"));
+            Assert.Equal("01,RAM,ABCDE1234F,R ROAD,NORTH;02,SHYAM,BCDEF2345G,S ROAD,NORTH;01,MOHAN,CDEFG3456H,M ROAD,SOUTH", dml.J_ExecSqlReturnScalar(
+                "SELECT GROUP_CONCAT(DEDUCTEE_CODE || ',' || DEDUCTEE_NAME || ',' || DEDUCTEE_PAN || ',' || ADDRESS1 || ',' || GROUP_NAME, ';') FROM MST_DEDUCTEE D, MST_GROUP G WHERE D.GROUP_ID = G.GROUP_ID"));
+            Assert.Equal("ASHA,DEFGH4567J,CLERK,S,BETA LTD;USHA,EFGHI5678K,MANAGER,G,ALPHA LTD", dml.J_ExecSqlReturnScalar(
+                "SELECT GROUP_CONCAT(EMPLOYEE_NAME || ',' || EMPLOYEE_PAN || ',' || E.DESIGNATION || ',' || CATEGORY || ',' || COMPANY_NAME, ';') FROM MST_EMPLOYEE E, MST_COMPANY C WHERE E.COMPANY_ID = C.COMPANY_ID AND E.GROUP_ID = C.GROUP_ID"));
         }
 
         [Fact]
