@@ -11,18 +11,10 @@ using Xunit;
 
 namespace BelveDor.Tests
 {
-    public class MainWindowTests : IDisposable
+    public class MainWindowTests : DataFileTest
     {
-        string folder;
-
-        public void Dispose()
+        public MainWindowTests() : base(DialogResult.Yes)
         {
-            if (folder != null) Directory.Delete(folder, true);
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
         [Fact]
@@ -38,24 +30,17 @@ namespace BelveDor.Tests
             Assert.Equal("Data", J_Var.J_pDatabaseName);
             Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data/" + J_Var.J_pMsAccessDatabaseName)));
             Assert.Equal("", frm.stbMessage.Items[(int)J_PanelIndex.e00_DisplayText].Text);
-            Assert.Equal(Convert.ToString(new DMLService().J_ExecSqlReturnScalar("SELECT MAX(FA_YEAR) FROM MST_ASSESSMENT WHERE VISIBILITY_FLAG = 0")), BelveDor.Classes.BelveDor.T_pFinancialYear);
+            Assert.Equal(Convert.ToString(dml.J_ExecSqlReturnScalar("SELECT MAX(FA_YEAR) FROM MST_ASSESSMENT WHERE VISIBILITY_FLAG = 0")), BelveDor.Classes.BelveDor.T_pFinancialYear);
             Assert.EndsWith("t20110601]", frm.Text);
             frm.Dispose();
             J_Var.frmMain = null;
-        }
-        string NewDataFile()
-        {
-            J_Var.J_pDatabaseName = folder = Path.Combine(Path.GetTempPath(), "belvedor-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(J_Var.J_pDatabaseName);
-            J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
-            return J_Var.J_pDatabaseName;
         }
 
         [Fact]
         public void BackupCopiesTheDataFileUnderADatedName()
         {
-            string folder = NewDataFile();
-            new DMLService().J_ExecSql("INSERT INTO MST_GROUP (GROUP_ID, GROUP_NAME) VALUES (7, 'BACKED UP')");
+            string folder = Directory.CreateDirectory(strFolder).FullName;
+            dml.J_ExecSql("INSERT INTO MST_GROUP (GROUP_ID, GROUP_NAME) VALUES (7, 'BACKED UP')");
             SysBackup frm = new SysBackup();
             frm.Show();
             Field<TextBox>(frm, "txtBackupFolder").Text = Directory.CreateDirectory(Path.Combine(folder, "backup")).FullName;
@@ -66,16 +51,15 @@ namespace BelveDor.Tests
             frm.Close();
             J_Var.J_pDatabaseName = Path.GetDirectoryName(copy);
             J_Var.J_pMsAccessDatabaseName = Path.GetFileName(copy);
-            Assert.Equal("BACKED UP", Convert.ToString(new DMLService().J_ExecSqlReturnScalar("SELECT GROUP_NAME FROM MST_GROUP WHERE GROUP_ID = 7")));
+            Assert.Equal("BACKED UP", Convert.ToString(dml.J_ExecSqlReturnScalar("SELECT GROUP_NAME FROM MST_GROUP WHERE GROUP_ID = 7")));
         }
 
         [Fact]
         public void MasterImportRefusesWhatItCannotImport()
         {
-            string folder = NewDataFile();
+            string folder = Directory.CreateDirectory(strFolder).FullName;
             mdiBelveDor main = new mdiBelveDor();
-            CommonService.J_pAutoAnswer = DialogResult.Yes;
-            new DMLService().J_ExecSql("INSERT INTO MST_GROUP (GROUP_ID, GROUP_NAME) VALUES (1, 'G1')");
+            dml.J_ExecSql("INSERT INTO MST_GROUP (GROUP_ID, GROUP_NAME) VALUES (1, 'G1')");
             Field<ToolStripMenuItem>(main, "mnuMasterDataImport").PerformClick();
             Assert.StartsWith("Master data cannot be imported", CommonService.J_pLastMessage);
 
@@ -116,7 +100,7 @@ namespace BelveDor.Tests
         public void MasterImportCopiesAnOlderVersionsFile()
         {
             // The older layout: mstCompany still lacks the columns from DStatus on, which the import adds.
-            string mdb = Path.Combine(NewDataFile(), "old.mdb");
+            string mdb = Path.Combine(Directory.CreateDirectory(strFolder).FullName, "old.mdb");
             SqliteFile(mdb, "CREATE TABLE mstGroup (GroupID, GroupName);" +
                 "CREATE TABLE mstCompany (AsstID, GroupID, TanNO, PanNo, CompName, Address1, Address2, Address3, Address4, Address5, StateID, StateCode, Pincode, PersonName, Designation," +
                 " PAddress1, PAddress2, PAddress3, PAddress4, PAddress5, PStateID, PStateCode, PPincode, AssessingOfficerCode, FilePrefix, Phone, STD, PPhone, PSTD, Status, BranchDiv, eMail, Pemail, TdsCircle);" +
@@ -126,14 +110,12 @@ namespace BelveDor.Tests
                 "INSERT INTO mstCompany (AsstID, GroupID, TanNO, PanNo, CompName, Address1) VALUES (1, 20, 'DELA12345B', 'AAACA1234A', 'ALPHA LTD', '1 MALL ROAD'), (1, 10, 'CHEB12345C', 'AAACB1234B', 'BETA LTD', '2 BEACH ROAD');" +
                 "INSERT INTO mstDeductee (GroupID, DeducteeCode, PAN, DeducteeName, Address1) VALUES (10, '01', 'ABCDE1234F', 'RAM', 'R ROAD'), (10, '02', 'BCDEF2345G', 'SHYAM', 'S ROAD'), (20, '01', 'CDEFG3456H', 'MOHAN', 'M ROAD');" +
                 "INSERT INTO mstEmployee (EmpID, GroupID, PAN, EmpName, Designation, Category) VALUES (1, 10, 'DEFGH4567J', 'ASHA', 'CLERK', '1'), (2, 20, 'EFGHI5678K', 'USHA', 'MANAGER', '2')");
-            CommonService.J_pAutoAnswer = DialogResult.Yes;
             Field<ToolStripMenuItem>(new mdiBelveDor(), "mnuMasterDataImport").PerformClick();
             TrnImportMaster frm = Application.OpenForms.OfType<TrnImportMaster>().Last();
             Field<TextBox>(frm, "txtImportFilePath").Text = mdb;
             Field<Button>(frm, "btnImportData").PerformClick();
             Assert.Equal("Master Data Imported", CommonService.J_pLastMessage);
             frm.Close();
-            DMLService dml = new DMLService();
             Assert.Equal("NORTH;SOUTH", dml.J_ExecSqlReturnScalar("SELECT GROUP_CONCAT(GROUP_NAME, ';') FROM MST_GROUP"));
             Assert.Equal("ALPHA LTD,DELA12345B,AAACA1234A,1 MALL ROAD,SOUTH;BETA LTD,CHEB12345C,AAACB1234B,2 BEACH ROAD,NORTH", dml.J_ExecSqlReturnScalar(
                 "SELECT GROUP_CONCAT(COMPANY_NAME || ',' || TAN_NO || ',' || PAN_NO || ',' || ADDRESS1 || ',' || GROUP_NAME, ';') FROM MST_COMPANY C, MST_GROUP G WHERE C.GROUP_ID = G.GROUP_ID"));

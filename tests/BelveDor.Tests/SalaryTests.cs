@@ -12,21 +12,12 @@ namespace BelveDor.Tests
 {
     // Form 24Q salary details: the Salary Details screen of a Q4 return and the additional
     // information (break-up) of one salary row, driven through their own controls.
-    public class SalaryTests : IDisposable
+    public class SalaryTests : DataFileTest
     {
-        readonly DMLService dml;
         readonly long lngAshaId, lngBasicInfoId;
 
-        public SalaryTests()
+        public SalaryTests() : base(DialogResult.Yes)
         {
-            string strFolder = Path.Combine(Path.GetTempPath(), "salary-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strFolder);
-            J_Var.J_pDatabaseName = strFolder;
-            J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
-            CommonService.J_pAutoAnswer = DialogResult.Yes;
-            CommonService.J_pLastMessage = null;
-
-            dml = new DMLService();
             dml.J_ExecSql("INSERT INTO MST_COMPANY (COMPANY_NAME) VALUES ('Acme Ltd')");
             int intCompanyId = (int)dml.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID");
             dml.J_ExecSql("INSERT INTO MST_EMPLOYEE (EMPLOYEE_NAME, EMPLOYEE_PAN, CATEGORY, DESIGNATION, COMPANY_ID) VALUES ('Asha Rao', 'ABCPR1234K', 'W', 'Manager', " + intCompanyId + ")");
@@ -45,23 +36,9 @@ namespace BelveDor.Tests
             lngBasicInfoId = tdsMan.T_ReturnBasicInfoId(dml.J_pCommand, BelveDor.Classes.BelveDor.T_pFinancialYearId, "Q4", intCompanyId, "24Q");
         }
 
-        public void Dispose()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                f.Dispose();
-            dml.Dispose();
-            CommonService.J_pAutoAnswer = null;
-            Directory.Delete(J_Var.J_pDatabaseName, true);
-        }
-
-        static T Ctl<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
-        }
-
         static void Type(Form form, string name, string text)
         {
-            Ctl<Control>(form, name).Text = text;
+            Field<Control>(form, name).Text = text;
         }
 
         DataRow SalaryRow(long employeeId)
@@ -81,7 +58,7 @@ namespace BelveDor.Tests
         {
             var form = new TrnForm24QSalaryDetails();
             form.Show();
-            Assert.Equal("Asha Rao", Ctl<TextBox>(form, "txtEmployeeName").Text);
+            Assert.Equal("Asha Rao", Field<TextBox>(form, "txtEmployeeName").Text);
             Type(form, "txtTotalSalary", "600000");
             Type(form, "txtTaxOnEmployment", "2500");
             Type(form, "txtOtherIncome", "10000");
@@ -90,7 +67,7 @@ namespace BelveDor.Tests
             Type(form, "txtTaxOnTotalIncome", "40000");
             Type(form, "txtEducationCess", "1200");
             Type(form, "txtTDS", "41000");
-            Ctl<Button>(form, "btnSave").PerformClick();
+            Field<Button>(form, "btnSave").PerformClick();
             return form;
         }
 
@@ -112,23 +89,23 @@ namespace BelveDor.Tests
             Assert.Equal(200, Amount(row, "SHORTFALL_TAX"));
 
             // Saving Asha's row again updates it; Vikram, picked in the grid, is added after her.
-            Assert.Equal("Edit Mode", Ctl<Label>(form, "lblMode").Text);
+            Assert.Equal("Edit Mode", Field<Label>(form, "lblMode").Text);
             Type(form, "txtTDS", "41200");
-            Ctl<Button>(form, "btnSave").PerformClick();
+            Field<Button>(form, "btnSave").PerformClick();
             Assert.Equal(0, Amount(SalaryRow(lngAshaId), "SHORTFALL_TAX"));
 
-            DataGridView grid = Ctl<DataGridView>(form, "dgvSalary");
+            DataGridView grid = Field<DataGridView>(form, "dgvSalary");
             grid.CurrentCell = grid.Rows[1].Cells["EMPLOYEE_NAME"];
-            Assert.Equal("Vikram Das", Ctl<TextBox>(form, "txtEmployeeName").Text);
-            Assert.Equal("Add Mode", Ctl<Label>(form, "lblMode").Text);
+            Assert.Equal("Vikram Das", Field<TextBox>(form, "txtEmployeeName").Text);
+            Assert.Equal("Add Mode", Field<Label>(form, "lblMode").Text);
             Type(form, "txtTotalSalary", "300000");
-            Ctl<Button>(form, "btnSave").PerformClick();
+            Field<Button>(form, "btnSave").PerformClick();
             Assert.Equal(2, Convert.ToInt32(dml.J_ExecSqlReturnScalar("SELECT MAX(SL_NO) FROM TRN_SALARY_DETAILS WHERE BASIC_INFO_ID = " + lngBasicInfoId)));
         }
 
         TrnAdditionalSalaryInformation OpenAdditionalInformation(TrnForm24QSalaryDetails form)
         {
-            Ctl<Button>(form, "btnAdditionalInfo").PerformClick();
+            Field<Button>(form, "btnAdditionalInfo").PerformClick();
             return Application.OpenForms.OfType<TrnAdditionalSalaryInformation>().Single(f => !f.IsDisposed);
         }
 
@@ -157,15 +134,15 @@ namespace BelveDor.Tests
             Assert.Equal("600000.00", info.lblTotalSalaryAmount.Text);
             Assert.Equal("Woman", info.txtDispEmpCategory.Text);
             EnterBreakUp(info);
-            Ctl<Button>(info, "btnSaveSD").PerformClick();
+            Field<Button>(info, "btnSaveSD").PerformClick();
             Assert.Equal("Data Saved", CommonService.J_pLastMessage);
 
             // Reopened, it shows the saved break-up; the PPF investment grows to 150000, the
             // deduction stays at 100000.
             info = OpenAdditionalInformation(form);
-            Assert.Equal("610000.00", Ctl<Label>(info, "lblGrossSalaryAmount").Text);
+            Assert.Equal("610000.00", Field<Label>(info, "lblGrossSalaryAmount").Text);
             Type(info, "txtSec80CVal1", "150000");
-            Ctl<Button>(info, "btnSaveSD").PerformClick();
+            Field<Button>(info, "btnSaveSD").PerformClick();
             Assert.Equal("Data Saved", CommonService.J_pLastMessage);
 
             DataRow row = SalaryRow(lngAshaId);
@@ -191,7 +168,7 @@ namespace BelveDor.Tests
             var info = OpenAdditionalInformation(SaveAshasSalary());
             EnterBreakUp(info);
             Type(info, box, amount);
-            Ctl<Button>(info, "btnSaveSD").PerformClick();
+            Field<Button>(info, "btnSaveSD").PerformClick();
             Assert.Equal(message, CommonService.J_pLastMessage);
             Assert.Equal(0, Amount(SalaryRow(lngAshaId), "TS_GS_TOTAL"));
         }
