@@ -154,6 +154,20 @@ namespace BelveDor.Tests
         }
 
         [Fact]
+        public void SearchGroupShowsItsButtonsAboveTheButtonBarAndNarrowsTheGrid()
+        {
+            CompanyId("SHAH & CO");
+            CompanyId("ZEN LTD");
+            MstCompany frm = Open<MstCompany>();
+            foreach (Form frmMaster in new Form[] { Open<MstGroup>(), frm, Open<MstDeductee>(), Open<MstEmployee>(), Open<MstReceiptNoMaster>(), Open<MstCITDetails>() })
+                Assert.True(Get<GroupBox>(frmMaster, "grpSearch").Bottom <= Get<GroupBox>(frmMaster, "grpButton").Top, frmMaster.Text);
+            Click(frm, "BtnSearch");
+            Type(frm, "txtSearch", "Sha");
+            Click(frm, "BtnSearchOK");
+            Assert.Equal(1, Get<DataGridView>(frm, "ViewGrid").Rows.Count);
+        }
+
+        [Fact]
         public void DeducteeIsAddedEditedAndDeleted()
         {
             GroupId("WEST");

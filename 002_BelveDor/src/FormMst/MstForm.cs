@@ -456,7 +456,7 @@ namespace BelveDor.FormMst
             lblTitle.Text = Title;
             pnlControls.Height = intNextTop + 5;
             ViewGrid.Top = pnlControls.Bottom + 6;
-            ViewGrid.Height = Math.Max(150, grpButton.Top - 6 - ViewGrid.Top);
+            ViewGrid.Height = Math.Max(grpSearch.Height, grpButton.Top - 6 - ViewGrid.Top);
             ViewGrid.ReadOnly = true;
             ViewGrid.AllowUserToAddRows = false;
             ViewGrid.AllowUserToDeleteRows = false;
