@@ -119,9 +119,16 @@ namespace BelveDor.Tests
         public void GroupIsAddedEditedAndDeleted()
         {
             MstGroup frm = Open<MstGroup>();
+            string strDeletedId = null;
             AddEditDelete(frm, () => Type(frm, "txtGroupName", "NORTH"), "txtGroupName", "NORTH ZONE",
-                          () => Assert.Equal("NORTH ZONE", Read("SELECT GROUP_NAME FROM MST_GROUP")));
+                          () => { Assert.Equal("NORTH ZONE", Read("SELECT GROUP_NAME FROM MST_GROUP")); strDeletedId = Read("SELECT GROUP_ID FROM MST_GROUP"); });
             Assert.Equal("0", Read("SELECT COUNT(*) FROM MST_GROUP"));
+
+            // The next new group does not take the deleted group's id.
+            Click(frm, "BtnAdd");
+            Type(frm, "txtGroupName", "SOUTH");
+            Click(frm, "BtnSave");
+            Assert.NotEqual(strDeletedId, Read("SELECT GROUP_ID FROM MST_GROUP WHERE GROUP_NAME = 'SOUTH'"));
         }
 
         [Fact]
