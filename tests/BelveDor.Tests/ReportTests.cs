@@ -151,6 +151,14 @@ namespace BelveDor.Tests
             Ctl<Button>(dlg, "BtnOK").PerformClick();
             Assert.Equal("Select at least one Deductee", CommonService.J_pLastMessage);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Controls.OfType<CrystalReportViewer>().Any());
+
+            // The company worked on last, of a group listed after the first, is not put in the first group's box.
+            Sql("INSERT INTO MST_GROUP (GROUP_ID, GROUP_NAME) VALUES (2, 'Aardvark Group')");
+            Sql("INSERT INTO TRN_LAST_WORKED (ASST_ID, QTR, FORM_NO, COMPANY_ID) VALUES (5, 'Q1', '26Q', 1)");
+            dlg = Open(J_Reports.QuarterWiseReportF26Q, "Form No. 26Q");
+            Assert.Equal("", Ctl<ComboBox>(dlg, "cmbCombo2").Text);
+            Ctl<Button>(dlg, "BtnOK").PerformClick();
+            Assert.Equal("Company - Cannot be Blank", CommonService.J_pLastMessage);
         }
 
         [Fact]

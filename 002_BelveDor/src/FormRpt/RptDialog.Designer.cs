@@ -94,7 +94,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
                         cmbCombo1.Select();
@@ -161,7 +161,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
 
@@ -227,7 +227,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
                         cmbCombo1.Select();
@@ -292,7 +292,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
                         cmbCombo1.Select();
@@ -352,7 +352,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
                         cmbCombo1.Select();
@@ -415,7 +415,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
                         cmbCombo1.Select();
@@ -476,7 +476,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
                         cmbCombo1.Select();
@@ -537,7 +537,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
                         cmbCombo1.Select();
@@ -598,7 +598,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
                         cmbCombo1.Select();
@@ -656,7 +656,7 @@ namespace BelveDor.FormRpt
                         if (cmbCombo1.Items.Count > 1)
                         {
                             cmbCombo1.SelectedIndex = 1;
-                            cmbCombo2.Text = strLastWorkedCompanyName;
+                            cmbCombo2.SelectedIndex = Math.Max(0, cmbCombo2.FindStringExact(strLastWorkedCompanyName));
                         }
 
                         lblComboTitle2.Text = "Company";
