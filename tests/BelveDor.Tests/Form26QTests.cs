@@ -106,6 +106,8 @@ namespace BelveDor.Tests
         {
             Open("26Q");
             Click("btnChallanDeducteeEntry");
+            // The date of payment starts at today, in the box's DD/MM/YYYY order.
+            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), Get<Control>("mskDateOfPayment").Text);
             Challan("194C", "07/05/2011", "0510308", "00012", "1500");
             Challan("194J", "07/06/2011", "0510308", "00034", "2000");
             Assert.Equal("Save the Record?", CommonService.J_pLastMessage);

@@ -230,7 +230,7 @@ namespace BelveDor.FormTrn
 				if(!dmlService.J_PopulateComboBox(strSQL,ref cmbSection))
 					return;
 				
-				mskDateOfPayment.Text=System.DateTime.Now.ToString();
+				mskDateOfPayment.Text=System.DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 				txtBSRCode.Text ="";				
 				txtChequeNo.Text="";
 				// The next serial number is the highest SL_NO for this basic-info record plus one.
@@ -347,7 +347,7 @@ namespace BelveDor.FormTrn
 				if(!dmlService.J_PopulateComboBox(strSQL,ref cmbSection))
 					return;
 				
-				mskDateOfPayment.Text=System.DateTime.Now.ToString();
+				mskDateOfPayment.Text=System.DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 				txtBSRCode.Text ="";				
 				txtChequeNo.Text="";
 				txtChallanSrlNo.Text=Convert.ToString(dmlService.J_ReturnMaxValue("TRN_CHALLAN", "SL_NO", "BASIC_INFO_ID = " + lngBasicInfoID + "")+1);
