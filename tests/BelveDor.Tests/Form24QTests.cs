@@ -190,6 +190,11 @@ namespace BelveDor.Tests
             Click("BtnSearchOK");
             DataTable shown = ((DataSet)Get<DGControl.DGControl>("dgcViewChallan").DataSource).Tables[0];
             Assert.Equal(new object[] { 2L, "00012" }, new[] { shown.Rows.Cast<DataRow>().Single()["SL_NO"], shown.Rows[0]["CHALLAN_NO"] });
+            // A search that finds nothing says so, and the form goes on.
+            Click("BtnSearch");
+            Get<TextBox>("txtChallanNoSearch").Text = "99999";
+            Click("BtnSearchOK");
+            Assert.Equal("Record not found", CommonService.J_pLastMessage);
 
             // Deleting challan 1 removes its employee row and makes 2 and 3 the new 1 and 2.
             Click("BtnRefresh");

@@ -237,6 +237,14 @@ namespace BelveDor.Tests
             Set("mskDateSearch", "21/04/2011");
             Click("btnSearchDeductee");
             Assert.Equal("RAVI O'BRIEN", ((DataSet)Get<DGControl.DGControl>("dgcViewDeductee").DataSource).Tables[0].Rows.Cast<DataRow>().Single()["DEDUCTEE_NAME"]);
+
+            // A search that finds nothing says so, and the form goes on.
+            Click("BtnSearch");
+            Set("txtDeducteeNameSearch", "NOBODY");
+            Click("btnSearchDeductee");
+            Assert.Equal("Record not found", CommonService.J_pLastMessage);
+            Click("BtnRefresh");
+            Assert.Single(((DataSet)Get<DGControl.DGControl>("dgcViewDeductee").DataSource).Tables[0].Rows);
         }
     }
 }

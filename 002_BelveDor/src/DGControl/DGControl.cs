@@ -18,5 +18,15 @@ namespace DGControl
             get { return (DataSource == null || BindingContext[DataSource, DataMember].Count == 0) ? -1 : base.CurrentRowIndex; }
             set { base.CurrentRowIndex = value; }
         }
+
+        /// <summary>
+        /// Mono's grid starts editing its current cell when it takes the focus, and throws when it
+        /// shows no row: an empty grid takes the focus without that.
+        /// </summary>
+        protected override void OnEnter(System.EventArgs e)
+        {
+            if (CurrentRowIndex >= 0)
+                base.OnEnter(e);
+        }
     }
 }

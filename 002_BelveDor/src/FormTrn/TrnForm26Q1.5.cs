@@ -385,6 +385,8 @@ namespace BelveDor.FormTrn
 				if (dtService.J_IsDateValid(mskDepositDateSearch)) { strWhere += "AND TRN_CHALLAN.DEPOSIT_DATE = ? "; values.Add(dtService.J_ConvertStoredDate(mskDepositDateSearch)); }
 				ShowGrid(dgcViewChallan, strWhere, values.ToArray());
 				grpSearch.Visible = false;
+				if (dgcViewChallan.CurrentRowIndex < 0)
+					cmnService.J_UserMessage("Record not found");
 				dgcViewChallan.Select();
 			}
 			else if (lblSearchMode.Text == "Deductee Details")
@@ -395,6 +397,8 @@ namespace BelveDor.FormTrn
 				if (dtService.J_IsDateValid(mskDateSearch)) { strWhere += "AND TRN_DEDUCTEE_DETAILS.PAYMENT_DATE = ? "; values.Add(dtService.J_ConvertStoredDate(mskDateSearch)); }
 				ShowGrid(dgcViewDeductee, strWhere, values.ToArray());
 				grpSearchDeductee.Visible = false;
+				if (dgcViewDeductee.CurrentRowIndex < 0)
+					cmnService.J_UserMessage("Record not found");
 				dgcViewDeductee.Select();
 			}
 		}
