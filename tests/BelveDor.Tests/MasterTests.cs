@@ -119,9 +119,16 @@ namespace BelveDor.Tests
         public void GroupIsAddedEditedAndDeleted()
         {
             MstGroup frm = Open<MstGroup>();
+            string strDeletedId = null;
             AddEditDelete(frm, () => Type(frm, "txtGroupName", "NORTH"), "txtGroupName", "NORTH ZONE",
-                          () => Assert.Equal("NORTH ZONE", Read("SELECT GROUP_NAME FROM MST_GROUP")));
+                          () => { Assert.Equal("NORTH ZONE", Read("SELECT GROUP_NAME FROM MST_GROUP")); strDeletedId = Read("SELECT GROUP_ID FROM MST_GROUP"); });
             Assert.Equal("0", Read("SELECT COUNT(*) FROM MST_GROUP"));
+
+            // The next new group does not take the deleted group's id.
+            Click(frm, "BtnAdd");
+            Type(frm, "txtGroupName", "SOUTH");
+            Click(frm, "BtnSave");
+            Assert.NotEqual(strDeletedId, Read("SELECT GROUP_ID FROM MST_GROUP WHERE GROUP_NAME = 'SOUTH'"));
         }
 
         [Fact]
@@ -151,6 +158,20 @@ namespace BelveDor.Tests
                                        "INNER JOIN MST_STATE AS RP_STATE ON MST_COMPANY.P_STATE_ID = RP_STATE.STATE_ID) WHERE MST_GROUP.GROUP_NAME = 'EAST'"));
             });
             Assert.Equal("0", Read("SELECT COUNT(*) FROM MST_COMPANY"));
+        }
+
+        [Fact]
+        public void SearchGroupShowsItsButtonsAboveTheButtonBarAndNarrowsTheGrid()
+        {
+            CompanyId("SHAH & CO");
+            CompanyId("ZEN LTD");
+            MstCompany frm = Open<MstCompany>();
+            foreach (Form frmMaster in new Form[] { Open<MstGroup>(), frm, Open<MstDeductee>(), Open<MstEmployee>(), Open<MstReceiptNoMaster>(), Open<MstCITDetails>() })
+                Assert.True(Get<GroupBox>(frmMaster, "grpSearch").Bottom <= Get<GroupBox>(frmMaster, "grpButton").Top, frmMaster.Text);
+            Click(frm, "BtnSearch");
+            Type(frm, "txtSearch", "Sha");
+            Click(frm, "BtnSearchOK");
+            Assert.Equal(1, Get<DataGridView>(frm, "ViewGrid").Rows.Count);
         }
 
         [Fact]
