@@ -14,20 +14,13 @@ namespace BelveDor.Tests
 {
     // Transaction > Form 24Q, driven through the form's own handlers on a fresh data file holding
     // one company with three employees.
-    public class Form24QTests : IDisposable
+    public class Form24QTests : DataFileTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "f24q-" + Guid.NewGuid().ToString("N"));
-        private readonly DMLService dml;
         private readonly TrnForm24Q form;
 
-        public Form24QTests()
+        // No main window: the form's status messages go nowhere.
+        public Form24QTests() : base(DialogResult.Yes)
         {
-            // No main window: the form's status messages go nowhere.
-            J_Var.frmMain = null;
-            J_Var.J_pDatabaseName = folder;
-            J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
-            CommonService.J_pAutoAnswer = DialogResult.Yes;
-            dml = new DMLService();
             Exec("INSERT INTO MST_COMPANY (COMPANY_NAME, TAN_NO, PAN_NO, D_CATEGORY_ID, STATE_ID, P_STATE_ID, ADDRESS1, PIN_CODE, PERSON_NAME, DESIGNATION, P_ADDRESS1, P_PIN_CODE) " +
                  "VALUES ('ACME STEEL LTD', 'MUMA12345B', 'AAACA1234F', 9, 19, 19, '1 MILL ROAD', '400001', 'R SHAH', 'DIRECTOR', '2 HILL ROAD', '400002')");
             foreach (string employee in new[] { "ANIL KUMAR|ABCPK1234A|G", "BINA RAO|BCDPR2345B|W", "CHAND DAS|CDEPD3456C|S" })
@@ -41,13 +34,6 @@ namespace BelveDor.Tests
             Application.DoEvents();
             // Year 2011-2012 (listed first) and Q1 are preselected; choosing the company loads the return.
             Get<ComboBox>("cmbCompany").SelectedIndex = 1;
-        }
-
-        public void Dispose()
-        {
-            form.Dispose();
-            CommonService.J_pAutoAnswer = null;
-            Directory.Delete(folder, true);
         }
 
         [Fact]
@@ -88,7 +74,7 @@ namespace BelveDor.Tests
             Assert.Equal(new[] { "Form 27A", "3", "4635.00" }, new[] { "txtReportTitle", "txtNoOfDeducteeRecords", "txtTaxDeposited" }.Select(n => ((TextObject)statement.ReportDefinition.ReportObjects[n]).Text));
 
             // Open Output Folder starts the file manager (the stand-in on PATH) on the output folder.
-            string report = Path.Combine(folder, "explorer.txt");
+            string report = Path.Combine(strFolder, "explorer.txt");
             string oldPath = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs")) + Path.PathSeparator + oldPath);
             Environment.SetEnvironmentVariable("EXPLORER_REPORT", report);
@@ -242,7 +228,7 @@ namespace BelveDor.Tests
 
         private T Get<T>(string name)
         {
-            return (T)typeof(TrnForm24Q).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return Field<T>(form, name);
         }
 
         private object Call(string name, params object[] args)

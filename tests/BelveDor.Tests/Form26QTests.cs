@@ -12,32 +12,19 @@ using Xunit;
 
 namespace BelveDor.Tests
 {
-    public class Form26QTests : IDisposable
+    public class Form26QTests : DataFileTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Form26Q" + Guid.NewGuid().ToString("N"));
-        private readonly DMLService dml = new DMLService();
         private TrnForm26Q1 form;
 
-        public Form26QTests()
+        public Form26QTests() : base(DialogResult.Yes)
         {
-            J_Var.J_pDatabaseName = folder;
-            J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
-            CommonService.J_pAutoAnswer = DialogResult.Yes;
-            CommonService.J_pLastMessage = null;
             Assert.True(dml.J_ExecSql("INSERT INTO MST_COMPANY (GROUP_ID, COMPANY_NAME, TAN_NO, PAN_NO, D_CATEGORY_ID, STATE_ID, P_STATE_ID, ADDRESS1, PIN_CODE, " +
                 "PERSON_NAME, P_ADDRESS1, P_PIN_CODE) VALUES (7, 'ABC LTD', 'DELA12345B', 'AAACA1234A', 9, 9, 9, '1 MAIN ROAD', '110001', 'R SHARMA', '2 PARK STREET', '110002')"));
         }
 
-        public void Dispose()
-        {
-            if (form != null) form.Dispose();
-            CommonService.J_pAutoAnswer = null;
-            Directory.Delete(folder, true);
-        }
-
         private T Get<T>(string name)
         {
-            return (T)typeof(TrnForm26Q1).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return Field<T>(form, name);
         }
 
         private void Call(string method, params object[] args)

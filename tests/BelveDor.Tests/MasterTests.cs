@@ -13,26 +13,10 @@ namespace BelveDor.Tests
     /// The six masters on a fresh data file: each row goes in through the form's own fields and
     /// buttons (Add, Save, Edit, Delete) and is read back from the data file.
     /// </summary>
-    public class MasterTests : IDisposable
+    public class MasterTests : DataFileTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "mst-" + Guid.NewGuid().ToString("N"));
-        private readonly DMLService dml;
-
-        public MasterTests()
+        public MasterTests() : base(DialogResult.Yes)
         {
-            Directory.CreateDirectory(strFolder);
-            J_Var.J_pDatabaseName = strFolder;
-            J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
-            CommonService.J_pAutoAnswer = DialogResult.Yes;
-            CommonService.J_pLastMessage = null;
-            dml = new DMLService();
-        }
-
-        public void Dispose()
-        {
-            dml.Dispose();
-            CommonService.J_pAutoAnswer = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
         }
 
         #region Helpers

@@ -14,41 +14,20 @@ namespace BelveDor.Tests
 {
     // The Reports menu: the report dialog (its options, checks and OK button) and the preview of its
     // reports, on returns entered in a fresh data file.
-    public class ReportTests : IDisposable
+    public class ReportTests : DataFileTest
     {
-        private readonly DMLService dmlService;
         private readonly CommonService cmnService = new CommonService();
 
-        public ReportTests()
+        public ReportTests() : base(DialogResult.OK)
         {
-            J_Var.J_pDatabaseName = Path.Combine(Path.GetTempPath(), "f-" + Guid.NewGuid().ToString("N"));
-            J_Var.J_pMsAccessDatabaseName = "BelveDor.db";
-            J_Var.frmMain = null;
-            CommonService.J_pAutoAnswer = DialogResult.OK;
-            CommonService.J_pLastMessage = null;
             Classes.BelveDor.T_pFinancialYearId = 5;
             Classes.BelveDor.T_pFinancialYear = "2011-2012";
-            dmlService = new DMLService();
-            CloseForms();
             Seed();
-        }
-
-        public void Dispose()
-        {
-            CloseForms();
-            CommonService.J_pAutoAnswer = null;
-            Directory.Delete(J_Var.J_pDatabaseName, true);
-        }
-
-        private static void CloseForms()
-        {
-            foreach (Form frm in Application.OpenForms.Cast<Form>().ToArray())
-                frm.Dispose();
         }
 
         private void Sql(string strSQL)
         {
-            Assert.True(dmlService.J_ExecSql(strSQL), CommonService.J_pLastMessage);
+            Assert.True(dml.J_ExecSql(strSQL), CommonService.J_pLastMessage);
         }
 
         // Group 1 with company 1 and its returns of 2011-2012: 26Q Q1 with one challan paying Ravi
