@@ -1,10 +1,8 @@
-// Stands in for the Jet OLE DB provider of System.Data.OleDb (OleDbConnection, OleDbCommand), which Mono
-// does not implement. Its callers, TrnImportMaster and BelveDor.T_IsDatabaseObjectExistConn, read an older
-// version's Access .mdb; as with the program's own data file (stubs/JetEngine.cs), that file is SQLite here.
-// The connection opens the "Data Source" file of the Jet connection string (a missing file is an error, as
-// with Jet), and every statement passes through JetEngine.J_Translate before it runs. Only the members the
-// callers use do work; the rest that IDbConnection and IDbCommand require throw NotSupportedException.
-// Declared in the program's source, these types are the ones the callers bind to (warning CS0436).
+// Stands in for the Jet OLE DB provider of System.Data.OleDb, which Mono does not implement. Master Data Import
+// (TrnImportMaster, BelveDor.T_IsDatabaseObjectExistConn) reads an older version's .mdb, SQLite here as is the
+// program's own data file: the connection opens the "Data Source" of the Jet connection string (a missing file
+// is an error) and every statement passes through JetEngine.J_Translate. Only the members the callers use do
+// work; the rest that IDbConnection and IDbCommand require throw. Declared in source, these types win (CS0436).
 using System.Data.Common;
 using Jet;
 using Mono.Data.Sqlite;

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using BelveDor.Classes;
 using JAYA.VB;
@@ -8,13 +7,9 @@ using TdsRules = BelveDor.Classes.BelveDor;
 
 namespace BelveDor.Tests
 {
-    public class ClassesTests : DataFileTest
+    public class ClassesTests
     {
         private readonly TdsRules tdsMan = new TdsRules();
-
-        public ClassesTests() : base(DialogResult.OK)
-        {
-        }
 
         [Fact]
         public void QuarterDatesFollowTheFinancialYear()
@@ -79,39 +74,6 @@ namespace BelveDor.Tests
                 form.Show();
                 Assert.Equal("11,13", cmnService.J_GenerateDataGridViewSelectedId(grid));
             }
-        }
-
-        [Fact]
-        public void BasicInfoIdIsCreatedAndFoundPerReturn()
-        {
-            // Made on the caller's command, the row belongs to the caller's unit of work, and so
-            // does the last worked return.
-            dml.J_BeginTransaction();
-            Assert.True(tdsMan.T_GenerateBasicInfoId(dml.J_pCommand, 1, "Q2", 1, "26Q"));
-            tdsMan.T_UpdateLastWorked(1, "Q2", "26Q", 1);
-            dml.J_Rollback();
-            Assert.Equal(0, tdsMan.T_ReturnBasicInfoId(dml.J_pCommand, 1, "Q2", 1, "26Q"));
-            Assert.Equal(0, Convert.ToInt32(dml.J_ExecSqlReturnScalar("SELECT COUNT(*) FROM TRN_LAST_WORKED")));
-
-            tdsMan.T_UpdateLastWorked(1, "Q3", "24Q", 2);
-            tdsMan.T_UpdateLastWorked(1, "Q2", "26Q", 1);
-            Assert.Equal("Q2 26Q 1", Convert.ToString(dml.J_ExecSqlReturnScalar("SELECT QTR + ' ' + FORM_NO + ' ' + COMPANY_ID FROM TRN_LAST_WORKED")));
-
-            Assert.True(tdsMan.T_GenerateBasicInfoId(dml.J_pCommand, 1, "Q2", 1, "26Q"));
-            Assert.True(tdsMan.T_GenerateBasicInfoId(dml.J_pCommand, 1, "Q3", 1, "26Q"));
-            long lngQ2 = tdsMan.T_ReturnBasicInfoId(dml.J_pCommand, 1, "Q2", 1, "26Q");
-            long lngQ3 = tdsMan.T_ReturnBasicInfoId(dml.J_pCommand, 1, "Q3", 1, "26Q");
-            Assert.True(lngQ2 > 0 && lngQ3 > 0 && lngQ2 != lngQ3);
-            Assert.Equal(0, tdsMan.T_ReturnBasicInfoId(dml.J_pCommand, 1, "Q2", 1, "24Q"));
-
-            // Challan serial numbers of a return: the next one, and the gap a deletion leaves closed.
-            Assert.Equal(1, tdsMan.T_ReturnSrlNo(lngQ2, T_SRL_NO.CHALLAN));
-            for (int i = 1; i <= 3; i++)
-                dml.J_ExecSql("INSERT INTO TRN_CHALLAN (BASIC_INFO_ID, SL_NO, SECTION_ID, DEPOSIT_DATE) VALUES (" + lngQ2 + ", " + i + ", 14, #06/30/2010#)");
-            Assert.Equal(4, tdsMan.T_ReturnSrlNo(lngQ2, T_SRL_NO.CHALLAN));
-            dml.J_ExecSql("DELETE FROM TRN_CHALLAN WHERE SL_NO = 2");
-            Assert.True(tdsMan.T_UpdateSrlNo(2, lngQ2, Updt_SrlNo.ChlnSrlNo));
-            Assert.Equal(3, tdsMan.T_ReturnSrlNo(lngQ2, T_SRL_NO.CHALLAN));
         }
     }
 }

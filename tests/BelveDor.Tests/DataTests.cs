@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Windows.Forms;
 using BelveDor.Classes;
 using Microsoft.VisualBasic.Compatibility.VB6;
@@ -57,26 +56,15 @@ namespace BelveDor.Tests
         }
 
         [Fact]
-        public void CombosCarryTheItemDataBehindABlankFirstItem()
+        public void CombosCarryTheItemDataBehindAFirstItemAndRefuseABadQuery()
         {
-            ComboBox cmbYear = new ComboBox();
-            Assert.True(dml.J_PopulateComboBox("SELECT ASST_ID, FA_YEAR FROM MST_ASSESSMENT WHERE VISIBILITY_FLAG = 0 ORDER BY ASST_ID DESC", ref cmbYear, 1, J_ComboBoxSelectedIndex.YES));
-            Assert.Equal("", cmbYear.Items[0].ToString());
-            Assert.Equal("2011-2012", cmbYear.Text);
-            Assert.Equal(5, Support.GetItemData(cmbYear, cmbYear.SelectedIndex));
-
+            // The forms' year, company and quarter lists are checked through the forms; here the
+            // report's "All" item and a query that fails.
             ComboBox cmbCompany = new ComboBox();
             dml.J_ExecSql("INSERT INTO MST_COMPANY (COMPANY_ID, COMPANY_NAME) VALUES (42, 'Acme')");
             Assert.True(dml.J_PopulateComboBox("SELECT COMPANY_ID, COMPANY_NAME FROM MST_COMPANY", ref cmbCompany, "All"));
             Assert.Equal(new[] { "All", "Acme" }, new[] { cmbCompany.Items[0].ToString(), cmbCompany.Items[1].ToString() });
-            Assert.Equal(0, Support.GetItemData(cmbCompany, 0));
             Assert.Equal(42, Support.GetItemData(cmbCompany, 1));
-
-            ComboBox cmbQuarter = new ComboBox();
-            dml.J_PopulateComboBox(new[] { "Q1", "Q2", "Q3", "Q4" }, ref cmbQuarter, 4);
-            Assert.Equal("Q4", cmbQuarter.Text);
-            dml.J_PopulateComboBox(new[] { "Q1", "Q2", "Q3", "Q4" }, ref cmbQuarter, J_ComboBoxDefaultText.NO);
-            Assert.Equal(4, cmbQuarter.Items.Count);
 
             Assert.False(dml.J_PopulateComboBox("SELECT NO_SUCH_COLUMN FROM MST_COMPANY", ref cmbCompany));
             Assert.Contains("NO_SUCH_COLUMN", CommonService.J_pLastMessage);

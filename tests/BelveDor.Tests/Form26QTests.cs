@@ -32,6 +32,18 @@ namespace BelveDor.Tests
             typeof(TrnForm26Q1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
+        // Back on the first screen, Generate Returns writes the text file; its lines are read and it is removed.
+        private string[] TextFile(out string file)
+        {
+            Click("BtnCancel");
+            Click("btnGenerateTextFile");
+            Assert.Equal("Text File is successfully generated", CommonService.J_pLastMessage);
+            file = Get<TextBox>("txtTextFilePath").Text;
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            return lines;
+        }
+
         private void Set(string name, string text)
         {
             Get<Control>(name).Text = text;
@@ -115,13 +127,8 @@ namespace BelveDor.Tests
             Click("BtnCancel");
             Assert.Equal("3", Get<Label>("txtTotalDeducteeRecords").Text);
             Assert.Equal("3500.00", Get<Label>("txtTotalChallanAmount").Text);
-            Click("BtnCancel");
-            Click("btnGenerateTextFile");
-            Assert.Equal("Text File is successfully generated", CommonService.J_pLastMessage);
-
-            string file = Get<TextBox>("txtTextFilePath").Text;
-            string[] lines = File.ReadAllLines(file);
-            File.Delete(file);
+            string file;
+            string[] lines = TextFile(out file);
             Assert.Equal(new[] { "FH", "BH", "CD", "DD", "DD", "CD", "DD" }, lines.Select(l => l.Split('^')[1]).ToArray());
             Assert.StartsWith("2^BH^1^2^26Q^", lines[1]);
             Assert.Contains("^DELA12345B^", lines[1]);
@@ -159,12 +166,8 @@ namespace BelveDor.Tests
             Assert.Equal(new DateTime(2011, 6, 30), dml.J_ExecSqlReturnScalar("SELECT DEPOSIT_DATE FROM TRN_CHALLAN"));
 
             // The text file holds the one challan, of no tax, dated the quarter's last day, and no deductee.
-            Click("BtnCancel");
-            Click("btnGenerateTextFile");
-            Assert.Equal("Text File is successfully generated", CommonService.J_pLastMessage);
-            string file = Get<TextBox>("txtTextFilePath").Text;
-            string[] lines = File.ReadAllLines(file);
-            File.Delete(file);
+            string file;
+            string[] lines = TextFile(out file);
             Assert.Equal(new[] { "FH", "BH", "CD" }, lines.Select(l => l.Split('^')[1]).ToArray());
             Assert.StartsWith("3^CD^1^1^0^Y^", lines[2]);
             Assert.Contains("^30062011^", lines[2]);
