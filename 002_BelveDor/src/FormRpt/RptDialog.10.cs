@@ -137,15 +137,14 @@ namespace BelveDor.FormRpt
                     #region[PAN For Salary]
                     // For PAN Updation Indication
                     lngSalaryCnt = 0;
-                    // Salary rows are filtered by the id taken from the selection in
-                    // grdvDescription, not by the batch id of the current loop pass.
+                    // Salary rows are filtered by the batch id of the current loop pass.
                     lngSalaryCnt = cmnService.J_ReturnInt32Value(Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT COUNT(TRN_SALARY_DETAILS_ID) " +
                                                     " FROM COR_TRN_SALARY_DETAILS" +
                                                     " WHERE " +
                                                     " PAN_UPDATION_INDICATOR =" +
                                                     1 +
                                                     " AND BATCH_HEADER_ID = " +
-                                                    cmnService.J_GenerateDataGridViewSelectedId(grdvDescription) + " ")));
+                                                    cmnService.J_ReturnInt32Value(gstrConsolidationId[lngCnt, 0]) + " ")));
                     #endregion
 
 
@@ -153,13 +152,13 @@ namespace BelveDor.FormRpt
                     // Token NO Indication
                     lngTokenNoCnt = 0;
                     // Counts salary rows whose MODE is not an empty string, filtered by the same
-                    // grid selection id.
+                    // batch id.
                     lngTokenNoCnt = cmnService.J_ReturnInt32Value(Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT COUNT(TRN_SALARY_DETAILS_ID) " +
                                                     " FROM COR_TRN_SALARY_DETAILS" +
                                                     " WHERE " +
                                                     " MODE <> '' " +
                                                     " AND BATCH_HEADER_ID = " +
-                                                    cmnService.J_GenerateDataGridViewSelectedId(grdvDescription) + " ")));
+                                                    cmnService.J_ReturnInt32Value(gstrConsolidationId[lngCnt, 0]) + " ")));
                     #endregion
 
 
