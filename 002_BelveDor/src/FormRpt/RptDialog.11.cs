@@ -7,11 +7,6 @@ namespace BelveDor.FormRpt
 	public partial class RptDialog : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Parameterless callback type.
-		/// </summary>
-		private delegate void MyDelegate();
-
-		/// <summary>
 		/// Values are positions in the status-bar panel order, so reordering panels means
 		/// reordering these.
 		/// </summary>

@@ -16,7 +16,10 @@ namespace BelveDor.FormRpt
                     return;
 
                 else
-                    ((ToolStripProgressBar)Classes.J_Var.frmMain.stbMessage.Items[6]).Value = i;
+                {
+                    int value = i;
+                    this.Invoke((MethodInvoker)delegate { ((ToolStripProgressBar)Classes.J_Var.frmMain.stbMessage.Items[6]).Value = value; });
+                }
 
                 System.Threading.Thread.Sleep(100);
             }
@@ -24,9 +27,9 @@ namespace BelveDor.FormRpt
 
         private void ThreadTask()
         {
-            // Invoke runs SetProgressBar on the dialog's UI thread and blocks this thread until
-            // all its sleeps finish.
-            this.Invoke(new MyDelegate(SetProgressBar));
+            // SetProgressBar sleeps on this worker thread and marshals only each value update
+            // to the dialog's UI thread.
+            SetProgressBar();
         }
         #endregion
     }
