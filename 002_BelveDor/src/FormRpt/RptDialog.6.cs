@@ -108,9 +108,9 @@ namespace BelveDor.FormRpt
                              "       TRN_COMPANY_INFO.PHONE, " +
                              "       TRN_COMPANY_INFO.STD, " +
                              "       TRN_COMPANY_INFO.EMAIL, " +
-                             "       TRN_COMPANY_INFO.CIT_TDS_ADDRESS, " +
-                             "       TRN_COMPANY_INFO.CIT_TDS_CITY, " +
-                             "       TRN_COMPANY_INFO.CIT_TDS_PINCODE, " +
+                             "       MST_COMPANY.CIT_TDS_ADDRESS, " +
+                             "       MST_COMPANY.CIT_TDS_CITY, " +
+                             "       MST_COMPANY.CIT_TDS_PINCODE, " +
                              "       TRN_COMPANY_INFO.PERSON_NAME, " +
                              "       TRN_COMPANY_INFO.FATHER_NAME, " +
                              "       TRN_COMPANY_INFO.DESIGNATION, " +
