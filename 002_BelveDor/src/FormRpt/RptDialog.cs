@@ -83,9 +83,9 @@ namespace BelveDor.FormRpt
                     }
                     break;
                 case (int)J_Reports.QuarterWiseChallanReport:     //Quarter Wise Challan Report
-                    // For this report the third combo holds the quarter, and the fourth sort
+                    // For this report the fourth combo holds the quarter, and the fourth sort
                     // option is enabled only for Q4.
-                    if (cmbCombo3.Text == "Q4") rbnSort4.Enabled = true;
+                    if (cmbCombo4.Text == "Q4") rbnSort4.Enabled = true;
                     else rbnSort4.Enabled = false;
                     break;
             }
@@ -96,6 +96,10 @@ namespace BelveDor.FormRpt
         {
             switch (J_Var.J_pReportEnumIndex)
             {
+                case (int)J_Reports.QuarterWiseChallanReport:     //Quarter Wise Challan Report
+                    if (cmbCombo4.Text == "Q4") rbnSort4.Enabled = true;
+                    else rbnSort4.Enabled = false;
+                    break;
                 case (int)J_Reports.QuarterWiseDeducteeReport:    //Quarter Wise Deductee Report
                     // This mirrors the form-combo handler, so a quarter change applies the same
                     // 24Q Q4 rule.
