@@ -492,8 +492,8 @@ namespace BelveDor.FormSys
                         {
                             this.dmlService.Dispose();
                             // The id is reset to 0 before Close() is called.
-                            // mdiBelveDor_FormClosing then sees no loaded year, but blnExit has not
-                            // been set here, so the FormClosing handler runs that check again.
+                            // mdiBelveDor_FormClosing then sees no loaded year and lets the window
+                            // close without asking.
                             BelveDor.Classes.BelveDor.T_pFinancialYearId = 0;
                             this.Close();
                             this.Dispose();
@@ -812,8 +812,8 @@ namespace BelveDor.FormSys
         #region mdiTDSMAN_FormClosingEvent
         /// <summary>
         /// Decides whether the application may exit. It asks the user only when a financial year
-        /// has been loaded (T_pFinancialYearId is non-zero). With an id of 0 it returns false
-        /// without a prompt, so the closing handler cancels the close.
+        /// has been loaded (T_pFinancialYearId is non-zero). With an id of 0 it returns true
+        /// without a prompt, so the closing handler lets the close proceed.
         /// </summary>
         private bool mdiBelveDor_FormClosing()
         {
@@ -833,7 +833,10 @@ namespace BelveDor.FormSys
                 }
             }
             else
-                return false;
+            {
+                blnExit = true;
+                return true;
+            }
         }
         #endregion
 
