@@ -561,6 +561,8 @@ namespace BelveDor.FormTrn
 								"        CVIA_SEC80CCC_DED_AMOUNT = "+cmnService.J_ReturnDoubleValue(txtSec80CCCDA.Text)+","+		
 								"        CVIA_SEC80CCD_GROSS_AMOUNT = "+cmnService.J_ReturnDoubleValue(txtSec80CCDGA.Text)+","+
 								"        CVIA_SEC80CCD_DED_AMOUNT = "+cmnService.J_ReturnDoubleValue(txtSec80CCDDA.Text)+","+		
+								"        CVIA_SEC80CCF_GROSS_AMOUNT = ?,"+
+								"        CVIA_SEC80CCF_DED_AMOUNT = ?,"+
 								"        CVIA_SEC80CCE_TOTAL_DED_AMOUNT = "+cmnService.J_ReturnDoubleValue(lblSec80Total.Text)+","+
 								"        CVIA_OTH_ITEM_1_DESC ='"+cmnService.J_ReplaceQuote(txtChViAOthersRem1.Text.Trim())+"',"+		
 								"        CVIA_OTH_ITEM_1_GROSS_AMOUNT = "+cmnService.J_ReturnDoubleValue(txtChViAOthersGA1.Text)+","+		
@@ -586,7 +588,7 @@ namespace BelveDor.FormTrn
 								"WHERE   SALARY_DETAILS_ID = "+cmnService.J_ReturnInt32Value(lblSalaryDetailID.Text)+"";
 							// A failed update returns before the last-worked update and the
 							// commit, so nothing is committed.
-							if(!dmlService.J_ExecSql(strSQL))
+							if(!dmlService.J_ExecSql(dmlService.J_ParamCommand(cmnService.J_ReturnDoubleValue(txtChViA80CCFGA.Text), cmnService.J_ReturnDoubleValue(txtChViA80CCFDA.Text)), strSQL))
 							{
 								return;
 							}

@@ -60,6 +60,8 @@ namespace BelveDor.FormTrn
 					"			CVIA_SEC80CCD_GROSS_AMOUNT			AS CVIA_SEC80CCD_GROSS_AMOUNT,	"+
 					"			CVIA_SEC80CCD_DED_AMOUNT			AS CVIA_SEC80CCD_DED_AMOUNT,	"+
 					"			CVIA_SEC80CCE_TOTAL_DED_AMOUNT		AS CVIA_SEC80CCE_TOTAL_DED_AMOUNT,	"+
+					"			CVIA_SEC80CCF_GROSS_AMOUNT			AS CVIA_SEC80CCF_GROSS_AMOUNT,	"+
+					"			CVIA_SEC80CCF_DED_AMOUNT			AS CVIA_SEC80CCF_DED_AMOUNT,	"+
 					"			CVIA_OTH_ITEM_1_DESC				AS CVIA_OTH_ITEM_1_DESC,	"+
 					"			CVIA_OTH_ITEM_1_GROSS_AMOUNT		AS CVIA_OTH_ITEM_1_GROSS_AMOUNT,	"+
 					"			CVIA_OTH_ITEM_1_QUAL_AMOUNT			AS CVIA_OTH_ITEM_1_QUAL_AMOUNT,	"+
@@ -145,6 +147,8 @@ namespace BelveDor.FormTrn
 					// CVIA_SEC80CCE_TOTAL_DED_AMOUNT column, not from adding the 80C, 80CCC and
 					// 80CCD fields on screen.
 					lblSec80Total.Text = string.Format("{0:0.00}",Convert.ToDouble((Convert.ToString(dr["CVIA_SEC80CCE_TOTAL_DED_AMOUNT"])== "")?"0":Convert.ToString(dr["CVIA_SEC80CCE_TOTAL_DED_AMOUNT"])));
+					txtChViA80CCFGA.Text = string.Format("{0:0.00}",Convert.ToDouble((Convert.ToString(dr["CVIA_SEC80CCF_GROSS_AMOUNT"])== "")?"0":Convert.ToString(dr["CVIA_SEC80CCF_GROSS_AMOUNT"])));
+					txtChViA80CCFDA.Text = string.Format("{0:0.00}",Convert.ToDouble((Convert.ToString(dr["CVIA_SEC80CCF_DED_AMOUNT"])== "")?"0":Convert.ToString(dr["CVIA_SEC80CCF_DED_AMOUNT"])));
 					txtChViAOthersRem1.Text = Convert.ToString(dr["CVIA_OTH_ITEM_1_DESC"]);
 					// Each of the five other Chapter VI-A lines carries three amounts (gross,
 					// qualifying, deductible), each formatted on its own, so one blank column
