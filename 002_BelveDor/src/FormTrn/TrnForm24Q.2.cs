@@ -557,6 +557,8 @@ namespace BelveDor.FormTrn
 		private void dgcViewDeductee_CurrentCellChanged(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			// This keeps lngDeducteeID in step with whichever row holds the current cell.
+			if (dgcViewDeductee.CurrentRowIndex == -1)
+				return;
 			lngDeducteeID = Convert.ToInt64(Convert.ToString(dgcViewDeductee[dgcViewDeductee.CurrentRowIndex, 0]));
 		}
 
