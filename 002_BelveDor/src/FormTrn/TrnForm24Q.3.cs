@@ -277,14 +277,14 @@ namespace BelveDor.FormTrn
 
             TdsMan.T_CleanOutputFolder(lngBasicInfoID, txtOutputFolder.Text);
             
-            // The output folder goes onto the log row with the highest FG_LOG_ID in the whole
-            // table. btnViewStatus later joins this folder to the input file name to find the
+            // The output folder goes onto this return's log row with the highest FG_LOG_ID.
+            // btnViewStatus later joins this folder to the input file name to find the
             // reports.
             strSQL = @"UPDATE TRN_FILE_GENERATION_LOG 
                    SET        OUTPUT_FILE_PATH = '" + cmnService.J_ReplaceQuote(txtOutputFolder.Text) + @"' 
-                   WHERE FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG)";
+                   WHERE FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ?)";
 
-            if(dmlService.J_ExecSql(strSQL) == false) {
+            if(dmlService.J_ExecSql(dmlService.J_ParamCommand(lngBasicInfoID), strSQL) == false) {
                 return;
             }
 
