@@ -133,9 +133,9 @@ namespace BelveDor.FormTrn
 				// 4, year = last four characters.
 				string strCSIDowload = ("https://tin.tin.nsdl.com/oltas/servlet/TanSearch/?appUser=T&TAN_NO=" + txtTAN.Text + "&TAN_FROM_DT_DD=" + this.cmnService.J_Left(this.mskViewCSIFileDownloadFrom.Text, 2) + "&TAN_FROM_DT_MM=" + this.cmnService.J_Mid(this.mskViewCSIFileDownloadFrom.Text, 3, 2) + "&TAN_FROM_DT_YY=" + this.cmnService.J_Right(this.mskViewCSIFileDownloadFrom.Text, 4) + "&TAN_TO_DT_DD=" + this.cmnService.J_Left(this.mskViewCSIFileDownloadTo.Text, 2) + "&TAN_TO_DT_MM=" + this.cmnService.J_Mid(this.mskViewCSIFileDownloadTo.Text, 3, 2) + "&TAN_TO_DT_YY=" + this.cmnService.J_Right(this.mskViewCSIFileDownloadTo.Text, 4) + "&submit=Download Challan file");
 				WebClient client = new WebClient();
-				// DownloadFileAsync returns before the download finishes, so the polling loop
-				// below is what waits for the file.
-				client.DownloadFileAsync(new System.Uri(strCSIDowload), "" + this.strCSIDownloadFilePath);
+				// DownloadFile returns only after the download finishes, so the polling loop
+				// below sees the complete file.
+				client.DownloadFile(new System.Uri(strCSIDowload), "" + this.strCSIDownloadFilePath);
 				client.Dispose();
 
 				long lngStart = 0;
@@ -493,10 +493,10 @@ namespace BelveDor.FormTrn
 							this.strSQL = "UPDATE TRN_FILE_GENERATION_LOG SET " +
 										"VALIDATION_STATUS = 2 ";
 							if (this.chkCSIFileDownload.Checked) this.strSQL += ", AUTO_CSI_FILE_DOWNLOAD = 1 ";
-							// This updates the row with the highest FG_LOG_ID in the whole table,
-							// whatever its BASIC_INFO_ID.
-							this.strSQL += " WHERE  FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG)";
-							if (this.dmlService.J_ExecSql(this.strSQL) == false)
+							// This updates the row with the highest FG_LOG_ID for this
+							// BASIC_INFO_ID.
+							this.strSQL += " WHERE  FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ?)";
+							if (this.dmlService.J_ExecSql(this.dmlService.J_ParamCommand(BasicInfoId), this.strSQL) == false)
 							{
 								// UPDATE FAILED...
 							}
@@ -517,8 +517,8 @@ namespace BelveDor.FormTrn
 							this.strSQL = "UPDATE TRN_FILE_GENERATION_LOG SET " +
 										"VALIDATION_STATUS = 3 ";
 							if (this.chkCSIFileDownload.Checked) this.strSQL += ", AUTO_CSI_FILE_DOWNLOAD = 1 ";
-							this.strSQL += " WHERE  FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG)";
-							if (this.dmlService.J_ExecSql(this.strSQL) == false)
+							this.strSQL += " WHERE  FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ?)";
+							if (this.dmlService.J_ExecSql(this.dmlService.J_ParamCommand(BasicInfoId), this.strSQL) == false)
 							{
 								// UPDATE FAILED...
 							}
@@ -540,8 +540,8 @@ namespace BelveDor.FormTrn
 							this.strSQL = "UPDATE TRN_FILE_GENERATION_LOG SET " +
 										"VALIDATION_STATUS = 1 ";
 							if (this.chkCSIFileDownload.Checked) this.strSQL += ", AUTO_CSI_FILE_DOWNLOAD = 1 ";
-							this.strSQL += " WHERE  FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG)";
-							if (this.dmlService.J_ExecSql(this.strSQL) == false)
+							this.strSQL += " WHERE  FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ?)";
+							if (this.dmlService.J_ExecSql(this.dmlService.J_ParamCommand(BasicInfoId), this.strSQL) == false)
 							{
 								// UPDATE FAILED...
 							}
