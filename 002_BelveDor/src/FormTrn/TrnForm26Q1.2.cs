@@ -454,6 +454,8 @@ namespace BelveDor.FormTrn
 
 		private void dgcViewDeductee_CurrentCellChanged(object sender, System.EventArgs e)
 		{			
+			if(dgcViewDeductee.CurrentRowIndex<0)
+				return;
 			lngDeducteeID=Convert.ToInt64(Convert.ToString(dgcViewDeductee[dgcViewDeductee.CurrentRowIndex,0]));		
 		}
 
