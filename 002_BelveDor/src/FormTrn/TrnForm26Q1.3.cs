@@ -183,12 +183,12 @@ namespace BelveDor.FormTrn
                 // Called before the validation run and before the log update.
                 TdsMan.T_CleanOutputFolder(lngBasicInfoID, txtOutputFolder.Text);
 
-                // Writes the output folder into the log row with the highest FG_LOG_ID in the
-                // whole table. The newest row is normally the one btnGenerateTextFile_Click just
+                // Writes the output folder into the log row with the highest FG_LOG_ID for this
+                // return. The newest row is normally the one btnGenerateTextFile_Click just
                 // inserted.
-                strSQL = "UPDATE TRN_FILE_GENERATION_LOG " + "SET        OUTPUT_FILE_PATH = '" + cmnService.J_ReplaceQuote(txtOutputFolder.Text) + "' " + " WHERE FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG)";
+                strSQL = "UPDATE TRN_FILE_GENERATION_LOG " + "SET        OUTPUT_FILE_PATH = '" + cmnService.J_ReplaceQuote(txtOutputFolder.Text) + "' " + " WHERE FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ?)";
 
-                if (!dmlService.J_ExecSql(strSQL))
+                if (!dmlService.J_ExecSql(dmlService.J_ParamCommand(lngBasicInfoID), strSQL))
                 {
                     return;
                 }
