@@ -708,7 +708,7 @@ namespace BelveDor.FormTrn
 
                     if (lngRemaining > 0)
                     {
-                        for (long intRow = 0; intRow <= lngRemaining - 1; intRow++)
+                        for (long intRow = 0; intRow <= lngRctCnt - 1; intRow++)
                         {
                             #region Get Ids
 
@@ -746,43 +746,43 @@ namespace BelveDor.FormTrn
                             strSQL = "INSERT INTO MST_COMPANY (            GROUP_ID,            ASST_ID,            TAN_NO,            PAN_NO,            COMPANY_NAME,            BRANCH_DIV,            D_CATEGORY_ID,            MINISTRY_ID,            MINISTRY_OTHER,            ADDRESS1,            ADDRESS2,            ADDRESS3,            ADDRESS4,            ADDRESS5,            STATE_ID,            PIN_CODE,            STD,            PHONE,            EMAIL,            PERSON_NAME,            DESIGNATION,            FATHER_NAME,            P_ADDRESS1,            P_ADDRESS2,            P_ADDRESS3,            P_ADDRESS4,            P_ADDRESS5,            P_STATE_ID,            P_PIN_CODE,            P_STD,            P_PHONE,            P_EMAIL,            P_MOBILE,            PAO_CODE,            PAO_REG_NO,            DDO_CODE,            DDO_REG_NO,            D_STATE_ID,            FILE_PREFIX)      VALUES( "
                               + lngGroupID + ",              "
                               + BelveDor.Classes.BelveDor.T_pFinancialYearId + ",            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.TanNO])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PanNo])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.CompName])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.BranchDiv])) + "',             "
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.TanNO]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PanNo]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.CompName]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.BranchDiv]) + "',             "
                               + lngCategoryID + ",             "
                               + lngMinistryID + ",            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.MinistryOther])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address1])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address2])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address3])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address4])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address5])) + "',             "
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.MinistryOther]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address1]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address2]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address3]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address4]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Address5]) + "',             "
                               + lngStateID + ",            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Pincode])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.STD])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Phone])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.eMail])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PersonName])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Designation])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Father_Name])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress1])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress2])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress3])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress4])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress5])) + "',             "
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Pincode]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.STD]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Phone]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.eMail]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PersonName]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Designation]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Father_Name]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress1]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress2]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress3]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress4]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAddress5]) + "',             "
                               + lngPStateID + ",            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PPincode])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PSTD])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PPhone])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Pemail])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PMobileNo])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAOCode])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAORegNo])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.DDOCode])) + "',            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.DDORegNo])) + "',             "
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PPincode]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PSTD]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PPhone]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.Pemail]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PMobileNo]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAOCode]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.PAORegNo]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.DDOCode]) + "',            '"
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.DDORegNo]) + "',             "
                               + lngDStateID + ",            '"
-                              + cmnService.J_ReplaceQuote(cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.FilePrefix])) + "')";
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.FilePrefix]) + "')";
 
                             // Stops at the first failed company insert. Groups and any companies
                             // already copied remain in the target.
@@ -883,7 +883,7 @@ namespace BelveDor.FormTrn
 
                     if (lngRemaining > 0)
                     {
-                        for (long intRow = 0; intRow <= lngRemaining - 1; intRow++)
+                        for (long intRow = 0; intRow <= lngRctCnt - 1; intRow++)
                         {
                             #region Get Ids
 
@@ -997,7 +997,7 @@ namespace BelveDor.FormTrn
 
                     if (lngRemaining > 0)
                     {
-                        for (long intRow = 0; intRow <= lngRemaining - 1; intRow++)
+                        for (long intRow = 0; intRow <= lngRctCnt - 1; intRow++)
                         {
                             #region Get Ids
 
