@@ -106,7 +106,8 @@ namespace BelveDor.Tests
                 "CREATE TABLE mstDeductee (CompID, GroupID, DeducteeCode, PAN, PanRef, DeducteeName, Address1, Address2, Address3, Address4, Address5, State, StateCode, PIN, InWords);" +
                 "CREATE TABLE mstEmployee (EmpID, CompID, GroupID, PAN, PanRef, EmpName, FromDate, ToDate, Designation, Category);" +
                 "INSERT INTO mstGroup VALUES (10, 'NORTH'), (20, 'SOUTH');" +
-                "INSERT INTO mstCompany (AsstID, GroupID, TanNO, PanNo, CompName, Address1) VALUES (1, 20, 'DELA12345B', 'AAACA1234A', 'ALPHA LTD', '1 MALL ROAD'), (1, 10, 'CHEB12345C', 'AAACB1234B', 'BETA LTD', '2 BEACH ROAD');" +
+                "INSERT INTO mstCompany (AsstID, GroupID, TanNO, PanNo, CompName, Address1) VALUES (1, 20, 'DELA12345B', 'AAACA1234A', 'ALPHA LTD', '1 MALL ROAD'), (1, 10, 'CHEB12345C', 'AAACB1234B', 'BETA LTD', '2 BEACH ROAD')," +
+                " (1, 10, 'BOMC12345D', 'AAACC1234C', 'GAMMA''S LTD', '3 O''NEIL ROAD'), (1, 30, 'PUNE12345E', 'AAACD1234D', 'NO GROUP LTD', '4 LANE');" +
                 "INSERT INTO mstDeductee (GroupID, DeducteeCode, PAN, DeducteeName, Address1) VALUES (10, '01', 'ABCDE1234F', 'RAM', 'R ROAD'), (10, '02', 'BCDEF2345G', 'SHYAM', 'S ROAD'), (20, '01', 'CDEFG3456H', 'MOHAN', 'M ROAD');" +
                 "INSERT INTO mstEmployee (EmpID, GroupID, PAN, EmpName, Designation, Category) VALUES (1, 10, 'DEFGH4567J', 'ASHA', 'CLERK', '1'), (2, 20, 'EFGHI5678K', 'USHA', 'MANAGER', '2')");
             Field<ToolStripMenuItem>(new mdiBelveDor(), "mnuMasterDataImport").PerformClick();
@@ -116,8 +117,9 @@ namespace BelveDor.Tests
             Assert.Equal("Master Data Imported", CommonService.J_pLastMessage);
             frm.Close();
             Assert.Equal("NORTH;SOUTH", dml.J_ExecSqlReturnScalar("SELECT GROUP_CONCAT(GROUP_NAME, ';') FROM MST_GROUP"));
-            Assert.Equal("ALPHA LTD,DELA12345B,AAACA1234A,1 MALL ROAD,SOUTH;BETA LTD,CHEB12345C,AAACB1234B,2 BEACH ROAD,NORTH", dml.J_ExecSqlReturnScalar(
+            Assert.Equal("ALPHA LTD,DELA12345B,AAACA1234A,1 MALL ROAD,SOUTH;BETA LTD,CHEB12345C,AAACB1234B,2 BEACH ROAD,NORTH;GAMMA'S LTD,BOMC12345D,AAACC1234C,3 O'NEIL ROAD,NORTH", dml.J_ExecSqlReturnScalar(
                 "SELECT GROUP_CONCAT(COMPANY_NAME || ',' || TAN_NO || ',' || PAN_NO || ',' || ADDRESS1 || ',' || GROUP_NAME, ';') FROM MST_COMPANY C, MST_GROUP G WHERE C.GROUP_ID = G.GROUP_ID"));
+            Assert.Equal(3L, dml.J_ExecSqlReturnScalar("SELECT COUNT(*) FROM MST_COMPANY"));
             Assert.Equal("01,RAM,ABCDE1234F,R ROAD,NORTH;02,SHYAM,BCDEF2345G,S ROAD,NORTH;01,MOHAN,CDEFG3456H,M ROAD,SOUTH", dml.J_ExecSqlReturnScalar(
                 "SELECT GROUP_CONCAT(DEDUCTEE_CODE || ',' || DEDUCTEE_NAME || ',' || DEDUCTEE_PAN || ',' || ADDRESS1 || ',' || GROUP_NAME, ';') FROM MST_DEDUCTEE D, MST_GROUP G WHERE D.GROUP_ID = G.GROUP_ID"));
             Assert.Equal("ASHA,DEFGH4567J,CLERK,S,BETA LTD;USHA,EFGHI5678K,MANAGER,G,ALPHA LTD", dml.J_ExecSqlReturnScalar(
@@ -127,7 +129,16 @@ namespace BelveDor.Tests
         [Fact]
         public void ExitAsksAndClosesOnYes()
         {
+            // With no year loaded the window closes without asking.
             mdiBelveDor main = new mdiBelveDor();
+            main.Show();
+            BelveDor.Classes.BelveDor.T_pFinancialYearId = 0;
+            CommonService.J_pLastMessage = "";
+            main.Close();
+            Assert.True(main.IsDisposed);
+            Assert.Equal("", CommonService.J_pLastMessage);
+
+            main = new mdiBelveDor();
             main.Show();
             BelveDor.Classes.BelveDor.T_pFinancialYearId = 4;
             CommonService.J_pAutoAnswer = DialogResult.No;

@@ -132,6 +132,8 @@ namespace BelveDor.Tests
             Assert.Equal("600000.00", info.lblTotalSalaryAmount.Text);
             Assert.Equal("Woman", info.txtDispEmpCategory.Text);
             EnterBreakUp(info);
+            Type(info, "txtChViA80CCFGA", "20000");
+            Type(info, "txtChViA80CCFDA", "10000");
             Field<Button>(info, "btnSaveSD").PerformClick();
             Assert.Equal("Data Saved", CommonService.J_pLastMessage);
 
@@ -139,6 +141,7 @@ namespace BelveDor.Tests
             // deduction stays at 100000.
             info = OpenAdditionalInformation(form);
             Assert.Equal("610000.00", Field<Label>(info, "lblGrossSalaryAmount").Text);
+            Assert.Equal("10000.00", Field<TextBox>(info, "txtChViA80CCFDA").Text);
             Type(info, "txtSec80CVal1", "150000");
             Field<Button>(info, "btnSaveSD").PerformClick();
             Assert.Equal("Data Saved", CommonService.J_pLastMessage);
@@ -150,6 +153,7 @@ namespace BelveDor.Tests
             Assert.Equal(150000, Amount(row, "CVIA_SEC80C_GROSS_TOTAL"));
             Assert.Equal(100000, Amount(row, "CVIA_SEC80C_DED_TOTAL"));
             Assert.Equal(5000, Amount(row, "CVIA_OTH_ITEM_1_DED_AMOUNT"));
+            Assert.Equal(new[] { 20000.0, 10000.0 }, new[] { Amount(row, "CVIA_SEC80CCF_GROSS_AMOUNT"), Amount(row, "CVIA_SEC80CCF_DED_AMOUNT") });
             Assert.Equal(600000, Amount(row, "TS_BALANCE"));
         }
 
