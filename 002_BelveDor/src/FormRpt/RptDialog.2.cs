@@ -16,10 +16,7 @@ namespace BelveDor.FormRpt
                     return;
 
                 else
-                {
-                    int value = i;
-                    this.Invoke((MethodInvoker)delegate { ((ToolStripProgressBar)Classes.J_Var.frmMain.stbMessage.Items[6]).Value = value; });
-                }
+                    this.Invoke((MethodInvoker)delegate { ((ToolStripProgressBar)Classes.J_Var.frmMain.stbMessage.Items[(int)enmPanelIndex.eProgressBar]).Value = i; });
 
                 System.Threading.Thread.Sleep(100);
             }

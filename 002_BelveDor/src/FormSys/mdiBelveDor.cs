@@ -301,7 +301,7 @@ namespace BelveDor.FormSys
 		/// </summary>
 		private void tmrWait_Tick(object sender, EventArgs e)
 		{
-			if (stbMessage.Items[0].Text != "")
+			if (stbMessage.Items[(int)J_PanelIndex.e00_DisplayText].Text != "")
 			{
 				tmrWait.Interval = 10000;
 				cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "");
