@@ -443,7 +443,7 @@ namespace BelveDor.FormTrn
 		{
 			// CurrentRowIndex is -1 when the grid has no current row. Focus then returns to the
 			// name field.
-			if (Convert.ToInt64(Convert.ToString(dgcViewDeductee.CurrentRowIndex)) < 0)
+			if (dgcViewDeductee.CurrentRowIndex < 0)
 			{
 				txtDeducteeName.Focus();
 			}

@@ -373,7 +373,7 @@ namespace BelveDor.FormTrn
 		private void dgcViewDeductee_Click(object sender, System.EventArgs e)
 		{
 			// A negative row index means no row is current, so focus returns to the name box.
-			if(Convert.ToInt64(Convert.ToString(dgcViewDeductee.CurrentRowIndex))<0)   
+			if(dgcViewDeductee.CurrentRowIndex<0)   
 			{ 
 				txtDeducteeName.Focus();
 				return;
