@@ -1,7 +1,7 @@
 // Stands in for the Jet OLE DB provider of System.Data.OleDb, which Mono does not implement. Master Data Import
 // (TrnImportMaster, BelveDor.T_IsDatabaseObjectExistConn) reads an older version's .mdb, SQLite here as is the
 // program's own data file: the connection opens the "Data Source" of the Jet connection string (a missing file
-// is an error) and every statement passes through JetEngine.J_Translate. Only the members the callers use do
+// is an error) and every statement passes through JetEngine.J_Translate, its ? parameters bound in order. Only the members the callers use do
 // work; the rest that IDbConnection and IDbCommand require throw. Declared in source, these types win (CS0436).
 using System.Data.Common;
 using Jet;
@@ -110,11 +110,11 @@ namespace System.Data.OleDb
         IDataReader IDbCommand.ExecuteReader(CommandBehavior behavior) { throw new NotSupportedException(); }
         CommandType IDbCommand.CommandType { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         IDbConnection IDbCommand.Connection { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
-        IDataParameterCollection IDbCommand.Parameters { get { throw new NotSupportedException(); } }
+        IDataParameterCollection IDbCommand.Parameters { get { return J_sCommand.Parameters; } }
         IDbTransaction IDbCommand.Transaction { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         UpdateRowSource IDbCommand.UpdatedRowSource { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         void IDbCommand.Cancel() { throw new NotSupportedException(); }
-        IDbDataParameter IDbCommand.CreateParameter() { throw new NotSupportedException(); }
+        IDbDataParameter IDbCommand.CreateParameter() { return J_sCommand.CreateParameter(); }
         void IDbCommand.Prepare() { throw new NotSupportedException(); }
     }
 }

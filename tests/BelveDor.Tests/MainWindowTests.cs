@@ -98,18 +98,20 @@ namespace BelveDor.Tests
         [Fact]
         public void MasterImportCopiesAnOlderVersionsFile()
         {
-            // The older layout: mstCompany still lacks the columns from DStatus on, which the import adds.
+            // The older layout: mstCompany still lacks the columns from DStatus on but the CIT address, which the import adds.
             string mdb = Path.Combine(Directory.CreateDirectory(strFolder).FullName, "old.mdb");
             SqliteFile(mdb, "CREATE TABLE mstGroup (GroupID, GroupName);" +
-                "CREATE TABLE mstCompany (AsstID, GroupID, TanNO, PanNo, CompName, Address1, Address2, Address3, Address4, Address5, StateID, StateCode, Pincode, PersonName, Designation," +
-                " PAddress1, PAddress2, PAddress3, PAddress4, PAddress5, PStateID, PStateCode, PPincode, AssessingOfficerCode, FilePrefix, Phone, STD, PPhone, PSTD, Status, BranchDiv, eMail, Pemail, TdsCircle);" +
+                "CREATE TABLE mstCompany (CompID, AsstID, GroupID, TanNO, PanNo, CompName, Address1, Address2, Address3, Address4, Address5, StateID, StateCode, Pincode, PersonName, Designation," +
+                " PAddress1, PAddress2, PAddress3, PAddress4, PAddress5, PStateID, PStateCode, PPincode, AssessingOfficerCode, FilePrefix, Phone, STD, PPhone, PSTD, Status, BranchDiv, eMail, Pemail, TdsCircle, CIT_TDS_Address, CIT_TDS_City, CIT_TDS_PinCode);" +
+                "CREATE TABLE TranEmployeeE24 (EmpNo, CompID);" +
                 "CREATE TABLE mstDeductee (CompID, GroupID, DeducteeCode, PAN, PanRef, DeducteeName, Address1, Address2, Address3, Address4, Address5, State, StateCode, PIN, InWords);" +
                 "CREATE TABLE mstEmployee (EmpID, CompID, GroupID, PAN, PanRef, EmpName, FromDate, ToDate, Designation, Category);" +
                 "INSERT INTO mstGroup VALUES (10, 'NORTH'), (20, 'SOUTH');" +
-                "INSERT INTO mstCompany (AsstID, GroupID, TanNO, PanNo, CompName, Address1) VALUES (1, 20, 'DELA12345B', 'AAACA1234A', 'ALPHA LTD', '1 MALL ROAD'), (1, 10, 'CHEB12345C', 'AAACB1234B', 'BETA LTD', '2 BEACH ROAD')," +
-                " (1, 10, 'BOMC12345D', 'AAACC1234C', 'GAMMA''S LTD', '3 O''NEIL ROAD'), (1, 30, 'PUNE12345E', 'AAACD1234D', 'NO GROUP LTD', '4 LANE');" +
+                "INSERT INTO mstCompany (CompID, AsstID, GroupID, TanNO, PanNo, CompName, Address1, CIT_TDS_Address, CIT_TDS_City, CIT_TDS_PinCode) VALUES (11, 1, 20, 'DELA12345B', 'AAACA1234A', 'ALPHA LTD', '1 MALL ROAD', 'CIT BHAWAN', 'DELHI', '110002')," +
+                " (12, 1, 10, 'CHEB12345C', 'AAACB1234B', 'BETA LTD', '2 BEACH ROAD', '', '', ''), (13, 1, 10, 'BOMC12345D', 'AAACC1234C', 'GAMMA''S LTD', '3 O''NEIL ROAD', '', '', ''), (14, 1, 30, 'PUNE12345E', 'AAACD1234D', 'NO GROUP LTD', '4 LANE', '', '', '');" +
                 "INSERT INTO mstDeductee (GroupID, DeducteeCode, PAN, DeducteeName, Address1) VALUES (10, '01', 'ABCDE1234F', 'RAM', 'R ROAD'), (10, '02', 'BCDEF2345G', 'SHYAM', 'S ROAD'), (20, '01', 'CDEFG3456H', 'MOHAN', 'M ROAD');" +
-                "INSERT INTO mstEmployee (EmpID, GroupID, PAN, EmpName, Designation, Category) VALUES (1, 10, 'DEFGH4567J', 'ASHA', 'CLERK', '1'), (2, 20, 'EFGHI5678K', 'USHA', 'MANAGER', '2')");
+                "INSERT INTO mstEmployee (EmpID, GroupID, PAN, EmpName, Designation, Category) VALUES (1, 10, 'DEFGH4567J', 'ASHA', 'CLERK', '1'), (2, 20, 'EFGHI5678K', 'USHA', 'MANAGER', '2'), (3, 10, 'FGHIJ6789L', 'RAJ', 'PEON', '9');" +
+                "INSERT INTO TranEmployeeE24 VALUES (3, 13)");
             Field<ToolStripMenuItem>(new mdiBelveDor(), "mnuMasterDataImport").PerformClick();
             TrnImportMaster frm = Application.OpenForms.OfType<TrnImportMaster>().Last();
             Field<TextBox>(frm, "txtImportFilePath").Text = mdb;
@@ -122,7 +124,9 @@ namespace BelveDor.Tests
             Assert.Equal(3L, dml.J_ExecSqlReturnScalar("SELECT COUNT(*) FROM MST_COMPANY"));
             Assert.Equal("01,RAM,ABCDE1234F,R ROAD,NORTH;02,SHYAM,BCDEF2345G,S ROAD,NORTH;01,MOHAN,CDEFG3456H,M ROAD,SOUTH", dml.J_ExecSqlReturnScalar(
                 "SELECT GROUP_CONCAT(DEDUCTEE_CODE || ',' || DEDUCTEE_NAME || ',' || DEDUCTEE_PAN || ',' || ADDRESS1 || ',' || GROUP_NAME, ';') FROM MST_DEDUCTEE D, MST_GROUP G WHERE D.GROUP_ID = G.GROUP_ID"));
-            Assert.Equal("ASHA,DEFGH4567J,CLERK,S,BETA LTD;USHA,EFGHI5678K,MANAGER,G,ALPHA LTD", dml.J_ExecSqlReturnScalar(
+            Assert.Equal("DELA12345B,CIT BHAWAN,DELHI,110002", dml.J_ExecSqlReturnScalar("SELECT TAN_NO || ',' || CIT_TDS_ADDRESS || ',' || CIT_TDS_CITY || ',' || CIT_TDS_PINCODE FROM MST_COMPANY WHERE CIT_TDS_ADDRESS <> ''"));
+            // An employee's company is the imported one of his source company's TAN; an unknown category code stays blank.
+            Assert.Equal("ASHA,DEFGH4567J,CLERK,S,BETA LTD;USHA,EFGHI5678K,MANAGER,G,ALPHA LTD;RAJ,FGHIJ6789L,PEON,,GAMMA'S LTD", dml.J_ExecSqlReturnScalar(
                 "SELECT GROUP_CONCAT(EMPLOYEE_NAME || ',' || EMPLOYEE_PAN || ',' || E.DESIGNATION || ',' || CATEGORY || ',' || COMPANY_NAME, ';') FROM MST_EMPLOYEE E, MST_COMPANY C WHERE E.COMPANY_ID = C.COMPANY_ID AND E.GROUP_ID = C.GROUP_ID"));
         }
 

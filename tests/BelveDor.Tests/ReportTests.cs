@@ -114,6 +114,15 @@ namespace BelveDor.Tests
             Assert.Equal("01/04/2011", Text(rptReport, "txtStartDate"));
             Assert.Equal("Pune", Text(rptReport, "txtPlace"));
             Assert.Equal("R Shah", Text(rptReport, "txtFullName"));
+
+            // Form 16 lists each employee of the company's Q4 return once, and none for a company with no Q4 return.
+            Sql("INSERT INTO TRN_SALARY_DETAILS (BASIC_INFO_ID, SL_NO, EMPLOYEE_ID) VALUES (2, 2, 1)");
+            Sql("INSERT INTO MST_COMPANY (COMPANY_ID, GROUP_ID, COMPANY_NAME) VALUES (2, 1, 'Beta Traders')");
+            dlg = Open(J_Reports.CertForm1624Q, "Form No. 16 [24Q]");
+            grdv = Ctl<DataGridView>(dlg, "grdvDescription");
+            Assert.Equal(new[] { "Anil Joshi" }, grdv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
+            Ctl<ComboBox>(dlg, "cmbCombo2").Text = "Beta Traders";
+            Assert.Empty(grdv.Rows);
         }
 
         [Fact]
@@ -150,9 +159,11 @@ namespace BelveDor.Tests
             Assert.Single(Ok(Open(J_Reports.EmloyeeList, "Employee List")).Rows);
             Assert.Single(Ok(Open(J_Reports.FileGenerationLog, "File Generation Log")).Rows);
 
-            RptDialog dlg = Open(J_Reports.DeducteeList, "Deductee List");
-            Ctl<RadioButton>(dlg, "rbnSort1").Checked = true;
-            Assert.Equal(2, Ok(dlg).Rows.Count);
+            // A plain OK previews the deductees with their address.
+            ReportDocument rptDeductees;
+            Assert.Equal(2, Ok(Open(J_Reports.DeducteeList, "Deductee List"), out rptDeductees).Rows.Count);
+            Assert.Equal("Deductee List", Text(rptDeductees, "txtReportTitle"));
+            RptDialog dlg;
 
             // Each return's receipt comes with the company details given in that return.
             DataTable dtRows = Ok(Open(J_Reports.CompanyDetails, "Company Details"));

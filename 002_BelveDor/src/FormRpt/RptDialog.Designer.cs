@@ -56,6 +56,7 @@ namespace BelveDor.FormRpt
                         rbnSort1.Text = "With Address";
                         rbnSort2.Visible = true;
                         rbnSort2.Text = "Without Address";
+                        rbnSort1.Checked = true;
 
                         lblComboTitle1.Text = "Company [TAN]";
                         strSQL = " SELECT COMPANY_ID, " + 

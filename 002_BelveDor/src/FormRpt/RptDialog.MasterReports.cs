@@ -121,8 +121,6 @@ namespace BelveDor.FormRpt
                           + "                  ON MST_DEDUCTEE.STATE_ID        = MST_STATE.STATE_ID) "
                           + "           ORDER BY MST_GROUP.GROUP_NAME, MST_DEDUCTEE.DEDUCTEE_NAME";
 
-            // If neither sort option is checked, rptcls is not set here and keeps whatever report
-            // was assigned earlier.
             if (this.rbnSort1.Checked)
             {
                 rptcls = new BelveDor.Reports.MasterListing.crCompanyWiseDeducteeListWithAddress();
@@ -135,9 +133,7 @@ namespace BelveDor.FormRpt
             string[,] strParam = new string[1, 2];
 
             strParam[0, 0] = "txtReportTitle";
-            // The title reads the same as the company listing even though this report lists
-            // deductees.
-            strParam[0, 1] = "Company List (Deductors)";
+            strParam[0, 1] = "Deductee List";
 
             rptService.J_PreviewReport(ref rptcls, this, strQueryString, strParam);
         }

@@ -49,8 +49,8 @@ namespace BelveDor.FormRpt
 
 						// The basic-info id is found from the financial year, the quarter text in
 						// cmbCombo3, the company id in cmbCombo2's item data and the form number.
-						// Unlike the 24Q certificate case, a zero id is not rejected here, so the
-						// query runs and the grid may come back empty.
+						// A zero id is not rejected, so the query runs and the grid may come back
+						// empty.
 						lngBasicInfoID = TdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand, BelveDor.Classes.BelveDor.T_pFinancialYearId, cmbCombo3.Text, Convert.ToInt32(Support.GetItemData(cmbCombo2, cmbCombo2.SelectedIndex)), "26Q");
 
 						// Each row of the heading array describes one grid column, in the same
@@ -776,11 +776,6 @@ namespace BelveDor.FormRpt
 							return false;
 
 						lngBasicInfoID = TdsMan.T_ReturnBasicInfoId(dmlService.J_pCommand, BelveDor.Classes.BelveDor.T_pFinancialYearId, "Q4", Convert.ToInt32(Support.GetItemData(cmbCombo2, cmbCombo2.SelectedIndex)), "24Q");
-						// A zero id is taken to mean no Q4 24Q return exists, so nothing is
-						// loaded.
-						if (lngBasicInfoID == 0)
-							return false;
-
 						string[,] strHeading_16A24Q1 = new string[,] {{
 							"Employee ID",
 							"0",
@@ -807,9 +802,8 @@ namespace BelveDor.FormRpt
 							"fill"
 						}};
 
-						// There is no DISTINCT here, so an employee with several salary rows in
-						// the return appears once per row. There is also no ORDER BY.
-						strSQL = "SELECT MST_EMPLOYEE.EMPLOYEE_ID,             MST_EMPLOYEE.EMPLOYEE_NAME,             MST_EMPLOYEE.EMPLOYEE_PAN      FROM    TRN_BASIC_INFO,             MST_EMPLOYEE,             TRN_SALARY_DETAILS      WHERE   TRN_SALARY_DETAILS.BASIC_INFO_ID = TRN_BASIC_INFO.BASIC_INFO_ID      AND     TRN_SALARY_DETAILS.EMPLOYEE_ID   = MST_EMPLOYEE.EMPLOYEE_ID      AND     TRN_SALARY_DETAILS.BASIC_INFO_ID = " + lngBasicInfoID + " ";
+						// A zero id, no Q4 24Q return, leaves the list empty.
+						strSQL = "SELECT DISTINCT MST_EMPLOYEE.EMPLOYEE_ID,             MST_EMPLOYEE.EMPLOYEE_NAME,             MST_EMPLOYEE.EMPLOYEE_PAN      FROM    TRN_BASIC_INFO,             MST_EMPLOYEE,             TRN_SALARY_DETAILS      WHERE   TRN_SALARY_DETAILS.BASIC_INFO_ID = TRN_BASIC_INFO.BASIC_INFO_ID      AND     TRN_SALARY_DETAILS.EMPLOYEE_ID   = MST_EMPLOYEE.EMPLOYEE_ID      AND     TRN_SALARY_DETAILS.BASIC_INFO_ID = " + lngBasicInfoID + " ORDER BY MST_EMPLOYEE.EMPLOYEE_NAME, MST_EMPLOYEE.EMPLOYEE_ID ";
 						rptService.J_PopulateGridView(grdvDescription, strSQL, strHeading_16A24Q1, ref cmbSearch, true);
 						chkSelectDeselect.Checked = false;
 						break;

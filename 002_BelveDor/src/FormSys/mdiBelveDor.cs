@@ -457,8 +457,9 @@ namespace BelveDor.FormSys
                         // The database service is disposed, and the form closed, before the
                         // restore program starts. That program is launched only when its file
                         // exists in the startup folder; otherwise nothing happens after the user
-                        // answers Yes.
+                        // answers Yes. As in Update Now, the id is reset so the close asks nothing.
                         this.dmlService.Dispose();
+                        BelveDor.Classes.BelveDor.T_pFinancialYearId = 0;
                         this.Close();
                         this.Dispose();
                         System.Diagnostics.Process.Start(Application.StartupPath + "/" + BelveDor.Classes.BelveDor.T_pRestoreApplication);
@@ -535,6 +536,7 @@ namespace BelveDor.FormSys
                     if (File.Exists(Application.StartupPath + "/" + BelveDor.Classes.BelveDor.T_pRestoreApplication))
                     {
                         this.dmlService.Dispose();
+                        BelveDor.Classes.BelveDor.T_pFinancialYearId = 0;
                         this.Close();
                         this.Dispose();
                         System.Diagnostics.Process.Start(Application.StartupPath + "/" + BelveDor.Classes.BelveDor.T_pRestoreApplication);

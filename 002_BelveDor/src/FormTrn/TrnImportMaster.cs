@@ -308,8 +308,8 @@ namespace BelveDor.FormTrn
 
                 long lngEmpCompanyID = 0;
 
-                // Set only for category codes "0", "1" and "2". For any other code, the value from
-                // the previous employee row is carried into the insert.
+                // Set for each employee: W, S or G for category codes "0", "1" and "2", blank for any
+                // other code.
                 string strCategory = "";
 
                 // Built before the connection is opened because the existence checks below take
@@ -743,7 +743,7 @@ namespace BelveDor.FormTrn
 
                             // ASST_ID takes the current financial year id rather than the source
                             // AsstID, so every copied company belongs to the year now open.
-                            strSQL = "INSERT INTO MST_COMPANY (            GROUP_ID,            ASST_ID,            TAN_NO,            PAN_NO,            COMPANY_NAME,            BRANCH_DIV,            D_CATEGORY_ID,            MINISTRY_ID,            MINISTRY_OTHER,            ADDRESS1,            ADDRESS2,            ADDRESS3,            ADDRESS4,            ADDRESS5,            STATE_ID,            PIN_CODE,            STD,            PHONE,            EMAIL,            PERSON_NAME,            DESIGNATION,            FATHER_NAME,            P_ADDRESS1,            P_ADDRESS2,            P_ADDRESS3,            P_ADDRESS4,            P_ADDRESS5,            P_STATE_ID,            P_PIN_CODE,            P_STD,            P_PHONE,            P_EMAIL,            P_MOBILE,            PAO_CODE,            PAO_REG_NO,            DDO_CODE,            DDO_REG_NO,            D_STATE_ID,            FILE_PREFIX)      VALUES( "
+                            strSQL = "INSERT INTO MST_COMPANY (            GROUP_ID,            ASST_ID,            TAN_NO,            PAN_NO,            COMPANY_NAME,            BRANCH_DIV,            D_CATEGORY_ID,            MINISTRY_ID,            MINISTRY_OTHER,            ADDRESS1,            ADDRESS2,            ADDRESS3,            ADDRESS4,            ADDRESS5,            STATE_ID,            PIN_CODE,            STD,            PHONE,            EMAIL,            PERSON_NAME,            DESIGNATION,            FATHER_NAME,            P_ADDRESS1,            P_ADDRESS2,            P_ADDRESS3,            P_ADDRESS4,            P_ADDRESS5,            P_STATE_ID,            P_PIN_CODE,            P_STD,            P_PHONE,            P_EMAIL,            P_MOBILE,            PAO_CODE,            PAO_REG_NO,            DDO_CODE,            DDO_REG_NO,            D_STATE_ID,            FILE_PREFIX,            CIT_TDS_ADDRESS,            CIT_TDS_CITY,            CIT_TDS_PINCODE)      VALUES( "
                               + lngGroupID + ",              "
                               + BelveDor.Classes.BelveDor.T_pFinancialYearId + ",            '"
                               + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.TanNO]) + "',            '"
@@ -782,11 +782,11 @@ namespace BelveDor.FormTrn
                               + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.DDOCode]) + "',            '"
                               + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.DDORegNo]) + "',             "
                               + lngDStateID + ",            '"
-                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.FilePrefix]) + "')";
+                              + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmCompanyIndex.FilePrefix]) + "', ?, ?, ?)";
 
                             // Stops at the first failed company insert. Groups and any companies
                             // already copied remain in the target.
-                            if (dmlService.J_ExecSql(strSQL) == false)
+                            if (dmlService.J_ExecSql(dmlService.J_ParamCommand(strArray[intRow, (long)enmCompanyIndex.CIT_TDS_Address], strArray[intRow, (long)enmCompanyIndex.CIT_TDS_City], strArray[intRow, (long)enmCompanyIndex.CIT_TDS_PinCode]), strSQL) == false)
                                 return;
 
                             if (prgBar.Value < prgBar.Maximum)
@@ -1018,6 +1018,16 @@ namespace BelveDor.FormTrn
                             else
                                 lngEmpCompanyID = 0;
 
+                            // That source CompID is mapped through its TAN to the company imported
+                            // with that TAN in the employee's group; none found gives 0.
+                            if (lngEmpCompanyID != 0)
+                            {
+                                dmlService.J_ParamCommand(J_IdbCommand, lngEmpCompanyID);
+                                string strTanNo = Convert.ToString(T_ExecSqlReturnScalar("SELECT TanNO FROM mstCompany WHERE CompID = ?"));
+                                J_IdbCommand.Parameters.Clear();
+                                lngEmpCompanyID = Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(dmlService.J_ParamCommand(strTanNo, lngGroupID), "SELECT COMPANY_ID FROM MST_COMPANY WHERE TAN_NO = ? AND GROUP_ID = ?"));
+                            }
+
                             // The fallback uses the lowest COMPANY_ID in the employee's group in
                             // the target. This depends on the companies already being inserted
                             // above.
@@ -1029,6 +1039,7 @@ namespace BelveDor.FormTrn
 
                             // Source category codes are mapped to letters: "0" becomes W, "1"
                             // becomes S and "2" becomes G.
+                            strCategory = "";
                             if (cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmEMPLOYEEIndex.Category]) == "0")
                                 strCategory = "W";
                             else if (cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmEMPLOYEEIndex.Category]) == "1")
@@ -1038,9 +1049,7 @@ namespace BelveDor.FormTrn
 
                             #endregion
 
-                            // The company id written here is the id in the target when it comes
-                            // from the fallback. When it comes from TranEmployeeE24, it is the
-                            // CompID value stored in the source file.
+                            // The company id written here is the id in the target.
                             strSQL = "INSERT INTO MST_EMPLOYEE (            EMPLOYEE_PAN,            EMPLOYEE_NAME,            GROUP_ID,            COMPANY_ID,            DESIGNATION,            CATEGORY)      VALUES('" + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmEMPLOYEEIndex.PAN]) + "',            '" + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmEMPLOYEEIndex.EmpName]) + "',             " + lngGroupID + ",              " + lngEmpCompanyID + ",            '" + cmnService.J_ReplaceQuote(strArray[intRow, (long)TrnImportMaster.enmEMPLOYEEIndex.Designation]) + "',            '" + strCategory + "')";
 
                             if (dmlService.J_ExecSql(strSQL) == false)
