@@ -154,6 +154,29 @@ namespace BelveDor.Tests
         }
 
         [Fact]
+        public void TheYearChosenOpensTheReturnAndItsOptions()
+        {
+            // The blank year opens no return.
+            Open("26Q");
+            ComboBox cmbYear = Get<ComboBox>("cmbFinancialYear");
+            cmbYear.SelectedIndex = 0;
+            Assert.False(Get<TabControl>("tbcCompany").Visible);
+
+            // Higher Rate is hidden for a challan of 2009-10 and shown again for one of a later year.
+            string[,] years = { { "2009-2010", "07/05/2009" }, { "2010-2011", "07/05/2010" } };
+            for (int i = 0; i < 2; i++)
+            {
+                cmbYear.SelectedIndex = cmbYear.FindStringExact(years[i, 0]);
+                Click("btnChallanDeducteeEntry");
+                Challan("194C", years[i, 1], "0510308", "00012", "1500");
+                OpenChallan(0);
+                Assert.Equal(i == 1, Get<RadioButton>("rbnHigherRate").Visible);
+                Click("btnChallanDeducteeEntry");
+                Click("btnChallanDeducteeEntry");
+            }
+        }
+
+        [Fact]
         public void NilReturnKeepsOneChallanOfTheQuarterEnd()
         {
             Open("26Q");

@@ -149,17 +149,17 @@ namespace BelveDor.FormTrn
         }
 
         /// <summary>
-        /// This reverses the tab swap and hidden buttons done in btnViewStatus. TabPages.Add
-        /// appends, so Basic Information returns as the last tab.
+        /// This reverses the tab swap and hidden buttons done in btnViewStatus, Salary Detail for Q4
+        /// only. TabPages.Add appends, so Basic Information returns as the last tab.
         /// </summary>
         private void btnErrorViewClose_Click(Object sender, EventArgs e)
         {
-            tbcCompany.TabPages.Remove(tbpGenerateTDSReturn);
             tbcCompany.TabPages.Add(tbpBasicInformation);
+            tbcCompany.TabPages.Remove(tbpGenerateTDSReturn);
 
             btnChallanDeducteeEntry.Visible = true;
             BtnCancel.Visible = true;
-            btnSalaryDetail.Visible = true;
+            btnSalaryDetail.Visible = cmbQuarter.Text == "Q4";
         }
 
         /// <summary>
@@ -345,8 +345,8 @@ namespace BelveDor.FormTrn
 
                 if(File.Exists(strFilePath + "_Electronic_Statement_Warning_File.html")) {                
                     // Display the Warning File and remove unused Tabs
-                    tbcCompany.TabPages.Remove(tbpBasicInformation);
                     tbcCompany.TabPages.Add(tbpGenerateTDSReturn);
+                    tbcCompany.TabPages.Remove(tbpBasicInformation);
                     grpViewErrors.Visible = true;
             
                     wbrDisplayErrors.Navigate(strFilePath + "_Electronic_Statement_Warning_File.html");
@@ -360,8 +360,8 @@ namespace BelveDor.FormTrn
             
                 if(File.Exists(strFilePath + "err.html")) {                
                     // Display the Error File and remove unused Tabs
-                    tbcCompany.TabPages.Remove(tbpBasicInformation);
                     tbcCompany.TabPages.Add(tbpGenerateTDSReturn);
+                    tbcCompany.TabPages.Remove(tbpBasicInformation);
                     grpViewErrors.Visible = true;
             
                     wbrDisplayErrors.Navigate(strFilePath + "err.html");

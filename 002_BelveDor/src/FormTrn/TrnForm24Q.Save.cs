@@ -649,8 +649,8 @@ namespace BelveDor.FormTrn
 								return;
 
 							// After a delete, the grid is positioned on the highest remaining
-							// deduction row under this basic info.
-							lngDeducteeDetailID = dmlService.J_ReturnMaxValue("TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID", "BASIC_INFO_ID = " + lngBasicInfoID);
+							// deduction row of this challan.
+							lngDeducteeDetailID = dmlService.J_ReturnMaxValue("TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID", "CHALLAN_ID = " + lngChallanID);
 							dmlService.J_setGridPosition(ref dgcViewDeductee, dsetGridClone, "DEDUCTEE_DETAIL_ID", lngDeducteeDetailID);
 
 							lblMode.Text = "Add Mode";

@@ -84,13 +84,15 @@ namespace BelveDor.FormTrn
 				swText.Close();
 
 				// The batch uses start, so it returns without waiting for the jar. Results are
-				// picked up later from the .err or .fvu file by EnabilityLastGenerationStatus.
+				// picked up later from the .err or .fvu file by EnabilityLastGenerationStatus,
+				// which tmrShowValidationStatus runs until it finds one.
 				// Disposing the Process only releases the handle.
 				Process processValidate = new Process();
 				processValidate.EnableRaisingEvents = false;
 				processValidate.StartInfo.FileName = strBatFile;
 				processValidate.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				processValidate.Start();
+				this.tmrShowValidationStatus.Enabled = true;
 				processValidate.Dispose();
 			}
 			catch (System.Exception excep)
@@ -477,8 +479,9 @@ namespace BelveDor.FormTrn
 					this.grpLastGenerationStatus.Visible = true;
 					this.btnViewStatus.Visible = false;
 					// The checks run in order: warning file (status 2), then .err (status 3), then
-					// .fvu (status 1). The first match wins. If none of the files exists, the
-					// group stays visible with the button hidden and the label unchanged.
+					// .fvu (status 1). The first match wins and stops the timer. If none of the
+					// files exists, the group stays visible with the button hidden and the label
+					// unchanged.
 					if (System.IO.File.Exists(strOutputFilePath + "_Electronic_Statement_Warning_File.html"))
 					{
 						this.strSQL = "SELECT DATE_TIME_OF_CREATION FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = " + BasicInfoId + " ORDER BY FG_LOG_ID DESC";
@@ -487,6 +490,7 @@ namespace BelveDor.FormTrn
 						this.lblLastGenerationStatus.Text = "The file is successfully generated. However, there is a mismatch in the Challan records with that of the IT Dept. records. Click view the mismatch report. (" + strGenerateTime + ")";
 						this.lblLastGenerationStatus.ForeColor = Color.Green;
 						this.btnViewStatus.Visible = true;
+						this.tmrShowValidationStatus.Enabled = false;
 
 						if (UpdtStatus == true)
 						{
@@ -511,6 +515,7 @@ namespace BelveDor.FormTrn
 						this.lblLastGenerationStatus.Text = "An error has occurred while validation. Click on the button below to see the error report. ("+ strGenerateTime +")";
 						this.lblLastGenerationStatus.ForeColor = Color.Red;
 						this.btnViewStatus.Visible = true;
+						this.tmrShowValidationStatus.Enabled = false;
 
 						if (UpdtStatus == true)
 						{
@@ -534,6 +539,7 @@ namespace BelveDor.FormTrn
 						this.lblLastGenerationStatus.Text = "The file is successfully generated and is ready for submission. ("+ strGenerateTime +")";
 						this.lblLastGenerationStatus.ForeColor = Color.Green;
 						this.btnViewStatus.Visible = false;
+						this.tmrShowValidationStatus.Enabled = false;
 
 						if (UpdtStatus == true)
 						{

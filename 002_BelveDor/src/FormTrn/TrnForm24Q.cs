@@ -372,9 +372,8 @@ namespace BelveDor.FormTrn
         /// </summary>
         private void cmbMain_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The year only needs some item selected (index 0 counts as a choice). The company
-            // check below also treats index 0 as no selection.
-            if (cmbFinancialYear.SelectedIndex < 0)
+            // The year and the company each treat index 0, the blank item, as no selection.
+            if (cmbFinancialYear.SelectedIndex <= 0)
             {
                 ClearControls();
                 tbcCompany.Visible = false;

@@ -83,8 +83,8 @@ namespace BelveDor.FormTrn
         {
             // Undoes btnViewStatus_Click: brings back the basic information tab and the buttons it
             // hid.
-            tbcCompany.TabPages.Remove(tbpGenerateTDSReturn);
             tbcCompany.TabPages.Add(tbpBasicInformation);
+            tbcCompany.TabPages.Remove(tbpGenerateTDSReturn);
             this.btnChallanDeducteeEntry.Visible = true;
             this.BtnCancel.Visible = true;
         }
@@ -250,8 +250,8 @@ namespace BelveDor.FormTrn
 
                 if (System.IO.File.Exists(strFileName + "_Electronic_Statement_Warning_File.html"))
                 {
-                    tbcCompany.TabPages.Remove(tbpBasicInformation);
                     tbcCompany.TabPages.Add(tbpGenerateTDSReturn);
+                    tbcCompany.TabPages.Remove(tbpBasicInformation);
 
                     grpViewErrors.Visible = true;
 
@@ -264,8 +264,8 @@ namespace BelveDor.FormTrn
 
                 if (System.IO.File.Exists(strFileName + "err.html"))
                 {
-                    tbcCompany.TabPages.Remove(tbpBasicInformation);
                     tbcCompany.TabPages.Add(tbpGenerateTDSReturn);
+                    tbcCompany.TabPages.Remove(tbpBasicInformation);
 
                     grpViewErrors.Visible = true;
                     wbrDisplayErrors.Navigate(strFileName + "err.html");

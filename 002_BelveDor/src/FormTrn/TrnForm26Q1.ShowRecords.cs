@@ -436,14 +436,15 @@ namespace BelveDor.FormTrn
 					
 					// Runs after the section rules so it overrides them. When the selected
 					// financial year's item data is below 4, the transporter, higher-rate and
-					// threshold options are hidden whatever the section is. rbnHigherRate is only
-					// ever hidden here, never made visible.
+					// threshold options are hidden whatever the section is; otherwise rbnHigherRate is
+					// shown.
 					if (System.Convert.ToInt32(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)) < 4)
 					{
 						rbnTransporter.Visible = false;
 						rbnHigherRate.Visible = false;
 						rbnThresholdLimit.Visible = false;
 					}
+					else rbnHigherRate.Visible = true;
 
 					idrShowChallanDetailsRecord.Close();
 					idrShowChallanDetailsRecord.Dispose();

@@ -672,12 +672,12 @@ namespace BelveDor.FormTrn
 
 		/// <summary>
 		/// Shared handler for the year, quarter and company lists. Each incomplete selection clears
-		/// and hides the tabs and summaries. This covers no year (index below 0), company index 0
-		/// or below, or an empty quarter. A return only opens when all three are set.
+		/// and hides the tabs and summaries. This covers year or company index 0 or below, or an
+		/// empty quarter. A return only opens when all three are set.
 		/// </summary>
 		private void cmbMain_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (cmbFinancialYear.SelectedIndex < 0)
+			if (cmbFinancialYear.SelectedIndex <= 0)
 			{
 				ClearControls();
 				tbcCompany.Visible = false;
