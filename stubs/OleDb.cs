@@ -1,8 +1,9 @@
 // Stands in for the Jet OLE DB provider of System.Data.OleDb, which Mono does not implement. Master Data Import
 // (TrnImportMaster, BelveDor.T_IsDatabaseObjectExistConn) reads an older version's .mdb, SQLite here as is the
 // program's own data file: the connection opens the "Data Source" of the Jet connection string (a missing file
-// is an error) and every statement passes through JetEngine.J_Translate, its ? parameters bound in order. Only the members the callers use do
-// work; the rest that IDbConnection and IDbCommand require throw. Declared in source, these types win (CS0436).
+// is an error) and every statement passes through JetEngine.J_Translate, its ? parameters bound in order. Only
+// the members the callers use do work; the rest that IDbConnection and IDbCommand require throw. Declared in
+// source, these types win (CS0436).
 using System.Data.Common;
 using Jet;
 using Mono.Data.Sqlite;

@@ -160,10 +160,10 @@ namespace BelveDor.Tests
             Assert.Single(Ok(Open(J_Reports.FileGenerationLog, "File Generation Log")).Rows);
 
             // A plain OK previews the deductees with their address.
+            RptDialog dlg = Open(J_Reports.DeducteeList, "Deductee List");
             ReportDocument rptDeductees;
-            Assert.Equal(2, Ok(Open(J_Reports.DeducteeList, "Deductee List"), out rptDeductees).Rows.Count);
+            Assert.Equal(2, Ok(dlg, out rptDeductees).Rows.Count);
             Assert.Equal("Deductee List", Text(rptDeductees, "txtReportTitle"));
-            RptDialog dlg;
 
             // Each return's receipt comes with the company details given in that return.
             DataTable dtRows = Ok(Open(J_Reports.CompanyDetails, "Company Details"));
